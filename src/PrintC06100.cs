@@ -1,0 +1,132 @@
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Print;
+
+namespace Hand.Fendevio.Hojin37
+{
+	/// <summary>
+	/// Print layout for page C06100. All page-specific behaviour lives in the nested draw class it
+	/// registers.
+	/// </summary>
+	internal class  PrintC06100:PrintClass
+	{
+		public PrintC06100(string id_,DataManager dm_):base(id_,dm_)
+		{
+			drawClasses.Add(new  DrawC06100( id_, PrintHojin.PRINTDATADLL, dm_ ));
+		}
+
+		#region 描画クラス
+
+		private class  DrawC06100:HojinDrawClass
+		{
+
+			public	DrawC06100(string id_,string printdll_,DataManager dm_):base(id_,printdll_,dm_)
+			{
+				// Both handlers are attached to base-class events, so the base decides when each
+				// field is tested or rewritten.
+				onJyokenZero  +=	new Hand.Fendevio.Lambda.Print.DrawClass.JyokenZero(		Zero		);
+				onJudgeJyoken +=	new Hand.Fendevio.Lambda.Print.DrawClass.judgeJyoken(	JyokenPrint	);
+			}
+
+			#region フィールド・条件式０の判定
+
+			/// <summary>
+			/// Returns true only when the field this one depends on holds a nonzero value. Field
+			/// names not listed always give false.
+			/// </summary>
+			private		bool		Zero(				FieldNameClass			fieldname_	,
+														DataManager				dm_			,
+														int						recno_		)
+			{
+				switch( fieldname_.ToString() )
+				{
+					// These six rows test C06110 fields, not C06100, so this page reads values
+					// kept under another page's prefix.
+					case "C06110_T_1_1_6"	:
+						return	dm_["C06110_T_1_1_5"].C	!=0;
+
+					case "C06110_T_1_2_3"	:
+						return	dm_["C06110_T_1_2_2"].C	!=0;
+
+					case "C06110_T_1_2_6"	:
+						return	dm_["C06110_T_1_2_3"].C	!=0;
+							
+					case "C06110_T_2_1_6"	:
+						return	dm_["C06110_T_2_1_5"].C	!=0;
+
+					case "C06110_T_2_2_3"	:
+						return	dm_["C06110_T_2_2_2"].C	!=0;
+
+					case "C06110_T_2_2_7"	:
+						return	dm_["C06110_T_2_2_3"].C	!=0;
+							
+					// Each row-4 field pairs with the row-2 field of the same final index, e.g.
+					// C06100_T_3_4_7 tests C06100_T_3_2_7.
+					case "C06100_T_3_4_1"	:
+					case "C06100_T_3_4_2"	:
+					case "C06100_T_3_4_3"	:
+					case "C06100_T_3_4_4"	:
+					case "C06100_T_3_4_5"	:
+					case "C06100_T_3_4_6"	:
+					case "C06100_T_3_4_7"	:
+					case "C06100_T_3_4_8"	:
+					case "C06100_T_3_4_9"	:
+					case "C06100_T_3_4_10"	:
+						return	dm_["C06100_T_3_2_"+fieldname_.要素３].C != 0 ;
+
+					default:
+						return false;
+
+				}
+			}
+
+			#endregion
+
+			#region フィールドの条件印字
+
+			/// <summary>
+			/// Rewrites only the listed era fields. Every other field is printed as produced by the
+			/// base.
+			/// </summary>
+			private		void		JyokenPrint(	ref OutRecClass			outrec_		,
+														DataManager				dm_			,
+														int						recno_		)
+			{
+				switch( outrec_.FieldName.ToString() )
+				{
+					// These suffixes run 101 to 177 in steps of 4, which is twenty entries. A new
+					// entry must keep that step or it is never converted.
+					case "C06100_T_3_1_101"	:
+					case "C06100_T_3_1_105"	:
+					case "C06100_T_3_1_109"	:
+					case "C06100_T_3_1_113"	:
+					case "C06100_T_3_1_117"	:
+					case "C06100_T_3_1_121"	:
+					case "C06100_T_3_1_125"	:
+					case "C06100_T_3_1_129"	:
+					case "C06100_T_3_1_133"	:
+					case "C06100_T_3_1_137"	:
+					case "C06100_T_3_1_141"	:
+					case "C06100_T_3_1_145"	:
+					case "C06100_T_3_1_149"	:
+					case "C06100_T_3_1_153"	:
+					case "C06100_T_3_1_157"	:
+					case "C06100_T_3_1_161"	:
+					case "C06100_T_3_1_165"	:
+					case "C06100_T_3_1_169"	:
+					case "C06100_T_3_1_173"	:
+					case "C06100_T_3_1_177"	:
+						// The source value is read from the instance's DataManager and not from
+						// dm_, and only the first text slot is replaced.
+						outrec_.Text[0]	=	Utility.GengoFromShort( base.DataManager[outrec_.FieldName.ToString()].S );
+						break;
+				}
+			}
+
+			#endregion
+
+		}
+
+		#endregion
+
+	}
+}
