@@ -2,7 +2,7 @@ using System;
 using Hand.Fendevio.Lambda;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using Hand.Utility;
+//using Hand.Utility;
 using System.Data;
 
 namespace Hand.Fendevio.Hojin37

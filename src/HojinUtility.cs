@@ -396,7 +396,7 @@ namespace Hand.Fendevio.Hojin37
             return DateTime.DaysInMonth(date.Year, date.Month);
         }
 
-        public static string TrimCRLF(string value)
+        public static string TrimCRLF(this string value)
         {
             // Every CR and LF is removed, not just a trailing line break.
             return value.Replace("\r", "").Replace("\n", "");
