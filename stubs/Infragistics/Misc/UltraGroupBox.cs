@@ -1,0 +1,12 @@
+// Stand-in for Infragistics' UltraGroupBox: a Windows Forms group box.
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Misc
+{
+    public class UltraGroupBox : GroupBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Infragistics' MdiTabContextMenuEventArgs.
+using System.ComponentModel;
+
+namespace Infragistics.Win.UltraWinTabbedMdi
+{
+    public class MdiTabContextMenuEventArgs : CancelEventArgs
+    {
+    }
+}

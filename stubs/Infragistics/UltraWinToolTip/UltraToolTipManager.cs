@@ -1,0 +1,28 @@
+// Stand-in for Infragistics' UltraToolTipManager, over a Windows Forms ToolTip.
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinToolTip
+{
+    public class UltraToolTipManager : Component
+    {
+        private readonly ToolTip _toolTip = new ToolTip();
+
+        public UltraToolTipManager() { }
+        public UltraToolTipManager(IContainer container) { container?.Add(this); }
+
+        public ContainerControl ContainingControl { get; set; }
+
+        public void SetUltraToolTip(Control control, UltraToolTipInfo info)
+        {
+            bool on = info != null && info.Enabled != DefaultableBoolean.False;
+            _toolTip.SetToolTip(control, on ? info.ToolTipText : null);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) _toolTip.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

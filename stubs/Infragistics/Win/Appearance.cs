@@ -1,0 +1,14 @@
+// Stand-in for Infragistics.Win.Appearance: the colours and font settings a control draws with.
+using System.Drawing;
+
+namespace Infragistics.Win
+{
+    public class Appearance
+    {
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public GradientStyle BackGradientStyle { get; set; }
+        public Color ForeColor { get; set; }
+        public FontData FontData { get; } = new FontData();
+    }
+}

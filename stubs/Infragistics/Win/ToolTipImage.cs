@@ -1,0 +1,5 @@
+// Stand-in for Infragistics.Win.ToolTipImage.
+namespace Infragistics.Win
+{
+    public enum ToolTipImage { Default, None, Info }
+}
