@@ -5,7 +5,7 @@ namespace Hand.Fendevio.Hojin37
     using Hand.Fendevio.Lambda;
     using Hand.Fendevio.FendevioCommon2;
 
-    public class ConvertChukan
+    public partial class ConvertChukan
     {
         public static void Execute(DataManager D)
         {
@@ -3313,6 +3313,31 @@ namespace Hand.Fendevio.Hojin37
                 // back in this method, so the data can be left partly converted.
                 throw new LambdaException("データ変換エラー <ConvertChukan>", ex);
             }
+        }
+
+        /// <summary>
+        /// 前処理（旧年度データの確認）
+        /// </summary>
+        public static void PreExecute1(DataManager D)
+        {
+            ConvertChukanHIREN.PreExecute(D);
+        }
+
+        /// <summary>
+        /// 中間から確定は同じ事業年度なので、前期欄へ移す値はない
+        /// </summary>
+        public static void NewDataProc(DataManager D)
+        {
+        }
+
+        public static void OldExecute(DataManager D)
+        {
+            ConvertChukanHIREN.ExecuteOld(D);
+        }
+
+        public static void PostExecute(DataManager D)
+        {
+            ConvertOpen.DeleteFields(D, ConvertMode.Chukan);
         }
     }
 }

@@ -6,7 +6,7 @@ using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Hojin37
 {
-    public class ConvertKurikoshi
+    public partial class ConvertKurikoshi
     {
         public static void FuhyoProc(DataManager D) {
 

@@ -5,7 +5,7 @@ using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Hojin37
 {
-	public class ConvertKurikoshi
+	public partial class ConvertKurikoshi
 	{
 		/// <summary>
 		/// Moves each XBRL statement value into its prior-year column and blanks the current one.
@@ -460,6 +460,36 @@ namespace Hand.Fendevio.Hojin37
 			catch (Exception ex)
 			{
 				throw ex;
+			}
+		}
+		/// <summary>
+		/// 繰越変換本体（別表の前期欄への繰越、翌事業年度への切替え）
+		/// </summary>
+		/// <param name="D"></param>
+		public static void Execute(DataManager D)
+		{
+			try
+			{
+				// 別表の繰越は終了した事業年度（X_JIGYONENDO*）を前期として読むので、期間の切替えより先に行う
+				ConvertKurikoshiHIREN.Execute(D);
+				FuhyoProc(D);
+
+				// 翌事業年度（K01000_T_2_1_*）を当期とする
+				D["X_JIGYONENDOFROMyy"].SS = D["K01000_T_2_1_1"].S;
+				D["X_JIGYONENDOFROMmm"].SS = D["K01000_T_2_1_2"].S;
+				D["X_JIGYONENDOFROMdd"].SS = D["K01000_T_2_1_3"].S;
+				D["X_JIGYONENDOTOyy"].SS = D["K01000_T_2_1_4"].S;
+				D["X_JIGYONENDOTOmm"].SS = D["K01000_T_2_1_5"].S;
+				D["X_JIGYONENDOTOdd"].SS = D["K01000_T_2_1_6"].S;
+				D["K01000_T_1_1_60"].SS = D["K01000_T_2_1_60"].S;
+				D["K01000_T_1_1_61"].SS = D["K01000_T_2_1_61"].S;
+
+				D["K01000_T_1_1_2"].SS = "0";
+				D["X_SHINKOKUKBNkubunCD"].SS = "1";	// 確定申告
+			}
+			catch (Exception ex)
+			{
+				throw new LambdaException("データ変換エラー <ConvertKurikoshi>", ex);
 			}
 		}
 		public static void PostExecute(DataManager D)
