@@ -1,8 +1,10 @@
-// Stand-in for the maker's product-kind enum (Hand.Fendevio.FendevioCommon2.ProductType).
+// Stand-in for the maker's FendevioCommon2.ProductType: the maker's products whose data the programs exchange.
 namespace Hand.Fendevio.FendevioCommon2
 {
     public enum ProductType
     {
-        None = 0,
+        None,
+        HojinData,
+        GenkaData37,
     }
 }

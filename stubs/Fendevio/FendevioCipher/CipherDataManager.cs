@@ -1,11 +1,11 @@
-// Stand-in for the maker's encrypted-data manager (Hand.Fendevio.FendevioCipher.CipherDataManager): holds the designer's settings only.
+// Stand-in for the maker's FendevioCipher.CipherDataManager: the state of an enciphered data file (none is written here).
 using Hand.Fendevio.FendevioCommon2;
 
 namespace Hand.Fendevio.FendevioCipher
 {
     public class CipherDataManager
     {
-        public string DataFile { get; set; }
+        public object DataFile { get; set; }
         public string FilePath { get; set; }
         public string FileVersion { get; set; }
         public bool IsInUse { get; set; }

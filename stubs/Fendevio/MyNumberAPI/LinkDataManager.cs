@@ -1,4 +1,4 @@
-// Stand-in for the maker's my-number service link (Hand.Fendevio.MyNumberAPI.LinkDataManager): holds the designer's settings only, never signs in.
+// Stand-in for the maker's MyNumberAPI.LinkDataManager: the sign-in state of the my-number link service, which is not reached here.
 namespace Hand.Fendevio.MyNumberAPI
 {
     public class LinkDataManager
