@@ -14,7 +14,8 @@
 // - Calculators: every class that implements ICalculate in the loaded assemblies (the program's
 //   assembly is loaded when the schema is found), one instance per DataManager, grouped by
 //   FormName. Within one FormName they run in the order the schema's <Calculate> lines give,
-//   then by class name. ForcedInvokeCalculate(form) runs that form's group.
+//   then by class name. ForcedInvokeCalculate(form) runs that form's group, followed by the
+//   second stages "form_1", "form_2"... (for example H06260_1 after H06260).
 // - Real-time calculation: setting a field (C, I, S, SC, B) or a detail cell runs the group of
 //   the field's or table's form (first six characters) when InvokeEvent is true, the setting
 //   ConfigManager...IsRealTimeCalc is on and no calculation is running already. Cell changes pass
@@ -274,8 +275,7 @@ namespace Hand.Fendevio.Lambda
         private void RunCalculators(string formName_, EventArgs eventArgs_)
         {
             if (_calculators == null) _calculators = Schema.CreateCalculators();
-            List<ICalculate> group;
-            if (!_calculators.TryGetValue(formName_, out group)) return;
+            List<ICalculate> group = _calculators.Where(p => p.Key == formName_ || IsSecondStage(p.Key, formName_)).OrderBy(p => p.Key, StringComparer.Ordinal).SelectMany(p => p.Value).ToList();
             bool was = _calculating;
             _calculating = true;
             try
@@ -286,6 +286,12 @@ namespace Hand.Fendevio.Lambda
             {
                 _calculating = was;
             }
+        }
+
+        /// <summary>"H06260_1" is a second stage of "H06260": it runs right after that form's calculators.</summary>
+        private static bool IsSecondStage(string name_, string formName_)
+        {
+            return name_.Length > formName_.Length + 1 && name_.StartsWith(formName_ + "_", StringComparison.Ordinal) && name_.Skip(formName_.Length + 1).All(char.IsDigit);
         }
 
         #endregion

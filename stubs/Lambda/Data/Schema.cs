@@ -119,13 +119,15 @@ namespace Hand.Fendevio.Lambda
             DataTable table = new DataTable(element_.GetAttribute("Name"));
             foreach (XmlElement column in element_.ChildNodes.OfType<XmlElement>())
                 AddColumn(table, column.GetAttribute("Name"), column.GetAttribute("Type"));
-            var types = new SortedDictionary<int, string>();
+            int count = element_.HasAttribute("Count") ? int.Parse(element_.GetAttribute("Count")) : 0;
+            var types = new string[count + 1];
+            for (int n = 1; n <= count; n++) types[n] = element_.GetAttribute("Default");
             foreach (string kind in new[] { "Decimal", "String", "Int", "Byte", "Bool" })
             {
                 foreach (int n in Numbers(element_.GetAttribute(kind))) types[n] = kind;
             }
-            foreach (KeyValuePair<int, string> pair in types) AddColumn(table, "C" + pair.Key, pair.Value);
-            foreach (int n in Numbers(element_.GetAttribute("Attr"))) AddColumn(table, "A_C" + n, "Int");
+            for (int n = 1; n <= count; n++) AddColumn(table, "C" + n, types[n]);
+            for (int n = 1; n <= count; n++) AddColumn(table, "A_C" + n, "Int");
             if (element_.GetAttribute("ViewIdx") != "false") AddColumn(table, "VIEWIDX", "Int");
             return table;
         }
