@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>連結精算表（単体用）('０４／’３２改正用）(④－６、２－１、２－１－２、２－２セット）</summary>
+    public class Table_C06006 : Table_C06002Base
+    {
+        public Table_C06006(DataManager dataManager_) : base(dataManager_)
+        {
+        }
+    }
+}

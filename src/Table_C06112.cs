@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>連結申告書別表四（参考様式）（②－１、②－２セット）</summary>
+    public class Table_C06112 : FormMDIBase
+    {
+        public Table_C06112(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>連結申告書別表[（':４（一）':）改正前ver.（':４の（一）':）]（②－４－１</summary>
+    public class Table_C06230 : FormMDIBase
+    {
+        public Table_C06230(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+
+        /// <summary>行 row_（0 から 9）の項目番号</summary>
+        public static string[] GetRowFieldNoC06230(int row_)
+        {
+            // 事業年度（自・至）と、欄2～12 の金額
+            System.Collections.Generic.List<string> f = new System.Collections.Generic.List<string>();
+            for (int i = 0; i < 8; i++) f.Add("C06230_T_1_1_" + (101 + 8 * row_ + i));
+            for (int c = 2; c <= 12; c++) f.Add("C06230_T_1_" + c + "_" + (row_ + 1));
+            return f.ToArray();
+        }
+
+        /// <summary>項目番号の行（どの行でもなければ -1）</summary>
+        public static int GetRowIndexC06230(string fieldNo_)
+        {
+            for (int r = 0; r < 10; r++)
+                if (Array.IndexOf(GetRowFieldNoC06230(r), fieldNo_) >= 0) return r;
+            return -1;
+        }
+
+        /// <summary>行を上下に入れ替えた後の、同じ欄の項目番号</summary>
+        public static string GetMoveFieldNoC06230(string fieldNo_, bool isUp_)
+        {
+            int r = GetRowIndexC06230(fieldNo_);
+            return GetRowFieldNoC06230(isUp_ ? r - 1 : r + 1)[Array.IndexOf(GetRowFieldNoC06230(r), fieldNo_)];
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>連結申告書別表四('０３／’３２改正用）</summary>
+    public class Table_C06501 : FormMDIBase
+    {
+        public Table_C06501(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

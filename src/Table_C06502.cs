@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>連結申告書別表四（②－１、②－２、②－９－２、②－１０－１、②－１４）</summary>
+    public class Table_C06502 : FormMDIBase
+    {
+        public Table_C06502(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>欠損金額等に関する明細書（②－７－１）</summary>
+    public class Table_C06526 : FormMDIBase
+    {
+        public Table_C06526(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

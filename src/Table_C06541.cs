@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>その他</summary>
+    public class Table_C06541 : FormMDIBase
+    {
+        public Table_C06541(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

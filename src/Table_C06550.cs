@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>対象展開連結損金額の計算に関する明細書（②－９－１）</summary>
+    public class Table_C06550 : FormMDIBase
+    {
+        public Table_C06550(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

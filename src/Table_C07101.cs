@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>連結税額計算（②－２７－２）</summary>
+    public class Table_C07101 : FormMDIBase
+    {
+        public Table_C07101(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

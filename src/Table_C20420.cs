@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>雑損控除額の計算（２）</summary>
+    public class Table_C20420 : FormMDIBase
+    {
+        public Table_C20420(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>当期欠損金の明細（連結）</summary>
+    public class Table_C20430 : TableWithKeyGrid
+    {
+        public Table_C20430(DataManager dataManager_) : base(dataManager_)
+        {
+        }
+    }
+}

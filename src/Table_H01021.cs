@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>貸借対照表科目内訳書（Ａ）</summary>
+    public class Table_H01021 : FormMDIBase
+    {
+        public Table_H01021(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>売上（収入）金額・仕入金額の内訳素（各項目）</summary>
+    public class Table_H06060 : FormMDIBase
+    {
+        public Table_H06060(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

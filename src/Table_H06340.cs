@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>個別一括評価金銭債権に係る貸倒引当金の計算書【個別評価金銭債権】</summary>
+    public class Table_H06340 : FormMDIBase
+    {
+        public Table_H06340(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>特別償却準備金</summary>
+    public class Table_H06390 : FormMDIBase
+    {
+        public Table_H06390(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

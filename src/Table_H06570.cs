@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>売上（収入）金額・仕入金額の内訳書（和歌山県）</summary>
+    public class Table_H06570 : FormMDIBase
+    {
+        public Table_H06570(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

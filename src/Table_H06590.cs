@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>売上（収入）金額・仕入金額の内訳書（修正申告書）</summary>
+    public class Table_H06590 : FormMDIBase
+    {
+        public Table_H06590(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

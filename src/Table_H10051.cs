@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>繰延資産台帳</summary>
+    public class Table_H10051 : FormMDIBase
+    {
+        public Table_H10051(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>利子等の支払調書総括表</summary>
+    public class Table_H11012 : FormMDIBase
+    {
+        public Table_H11012(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

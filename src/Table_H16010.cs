@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>外国税額控除額の計算書</summary>
+    public class Table_H16010 : FormMDIBase
+    {
+        public Table_H16010(DataManager dataManager_)
+        {
+            D = dataManager_;
+            Controls.Add(splitContainer1);
+        }
+
+        /// <summary>左に単一項目、右に明細</summary>
+        public SplitContainer splitContainer1 = new SplitContainer { Dock = DockStyle.Fill };
+    }
+}

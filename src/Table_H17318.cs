@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>返品調整引当金の損金不算入額の計算に関する付表（別表10(7）)</summary>
+    public class Table_H17318 : FormMDIBase
+    {
+        public Table_H17318(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

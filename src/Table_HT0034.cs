@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>申告期限延長の届出書</summary>
+    public class Table_HT0034 : FormMDIBase
+    {
+        public Table_HT0034(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

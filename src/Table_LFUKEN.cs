@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>連動(法人)</summary>
+    public class Table_LFUKEN : FormMDIBase
+    {
+        public Table_LFUKEN(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

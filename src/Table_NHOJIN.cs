@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>登録(法人)</summary>
+    public class Table_NHOJIN : FormMDIBase
+    {
+        public Table_NHOJIN(DataManager dataManager_)
+        {
+            D = dataManager_;
+        }
+    }
+}

@@ -1,0 +1,331 @@
+// Stand-in for the framework's FormMDIBase: an input screen of one form. It shows the cells its designer gives, or
+// else the form's single fields and detail tables, hands edits to the DataManager through the screen's hooks and
+// tells the main window of its state.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Hand.Fendevio.FendevioCommon2;
+using Hand.Fendevio.Lambda.Controls;
+
+namespace Hand.Fendevio.Lambda
+{
+    public class FormMDIBase : Form
+    {
+        Row _activeRow;
+        IBoundEditor _activeEditor;
+        readonly Row _noRow = new Row();
+        readonly List<RowList> _autoLists = new List<RowList>();
+
+        public delegate void InvokeChangeState(bool state);
+        public delegate void InvokeChangeRowsEditState(RowEditState state);
+        public delegate void InvokeChangeCellEditState(bool isEditing);
+        public delegate void InvokeChangeSaveState(bool modified);
+        public delegate void InvokeChangePageState(bool isFirst, bool isFinal);
+        public delegate void InvokeAfterCalcurate(string ID_, string fieldNo_, DataRow row_);
+
+        /// <summary>Insert or overwrite mode changed.</summary>
+        public event InvokeChangeState ChangeOverWriteState;
+        /// <summary>A combo box cell was entered or left.</summary>
+        public event InvokeChangeState ChangeSelectComboBox;
+        /// <summary>The row commands allowed at the cursor changed.</summary>
+        public event InvokeChangeRowsEditState ChangeRowEditState;
+        public event InvokeChangeCellEditState ChangeCellEditState;
+        /// <summary>The data was changed.</summary>
+        public event InvokeChangeSaveState ChangeSaveState;
+        public event InvokeChangePageState ChangePageState;
+        /// <summary>An entry was stored and calculated.</summary>
+        public event InvokeAfterCalcurate AfterCalcurate;
+
+        public FormMDIBase()
+        {
+            KeyPreview = true;
+            AutoScroll = true;
+            DummyScrollControl = new Label { Size = new Size(1, 1), Location = new Point(0, 0) };
+            Controls.Add(DummyScrollControl);
+        }
+
+        /// <summary>The return data.</summary>
+        public DataManager D { get; set; }
+        public MessageManager MessageMan { get; set; }
+        /// <summary>Main window of a screen shown as a dialog.</summary>
+        public FormMainBase DialogFormMainBase { get; set; }
+        public FormMainBase MdiParentForm { get { return MdiParent as FormMainBase ?? DialogFormMainBase; } }
+        /// <summary>Field the cursor starts in.</summary>
+        public string DefaultFieldNo { get; set; }
+        public LaColorIndex CalcColor { get; set; }
+        protected Control DummyScrollControl { get; private set; }
+
+        /// <summary>The row that holds the cursor.</summary>
+        public Row Row { get { return _activeRow ?? AllRows().FirstOrDefault() ?? _noRow; } }
+
+        /// <summary>Form id: the screen's name up to its first '_' (H07011 for H07011_HOJIN).</summary>
+        internal string FormId
+        {
+            get
+            {
+                string n = string.IsNullOrEmpty(Name) || Name.StartsWith("Table_") ? GetType().Name.Substring(GetType().Name.IndexOf('_') + 1) : Name;
+                return n.Split('_')[0];
+            }
+        }
+
+        #region hooks for the screens
+        /// <summary>Puts the records in the lists; the screens with their own lists override it.</summary>
+        public virtual void DBReDraw()
+        {
+            foreach (RowList l in _autoLists)
+                l.DataRows = D.T.Tables[(string)l.Tag].Select("", "VIEWIDX");
+        }
+
+        public virtual void FormMDIBase_MovingCell(MoveEventArgs e_) { }
+        public virtual void FormMDIBase_BeforeCalculate(CalcEventArgs e) { }
+        public virtual void FormMDIBase_CalculatedCell(string fno_) { ReDraw(); }
+        public virtual void FormMDIBase_EnterCell(object sender)
+        {
+            ChangeRowEditState?.Invoke(ChangeRowEditStateEx());
+            ChangeSelectComboBox?.Invoke(sender is ComboBox);
+            ChangeCellEditState?.Invoke(sender is TextBox || sender is ComboBox);
+            ChangePageState?.Invoke(GetIsFirstRow(), GetIsFinalRow());
+        }
+
+        /// <summary>Row commands allowed at the cursor: none outside a list, no move past its ends.</summary>
+        protected virtual RowEditState ChangeRowEditStateEx()
+        {
+            RowEditState s = new RowEditState();
+            if (!(Row is Rows))
+            {
+                s.IsLength = s.IsInsert = s.IsCopy = s.IsPaste = s.IsTop = s.IsBottom = s.IsDelete = false;
+                return s;
+            }
+            s.IsTop = !GetIsFirstRow();
+            s.IsBottom = !GetIsFinalRow();
+            return s;
+        }
+
+        public virtual bool FormValidating() { return true; }
+        public virtual void RowAdd(int index_, string tableId_, string fieldNo_) { }
+        #endregion
+
+        #region what the screens and the main window call
+        /// <summary>Shows the data's values again.</summary>
+        public void ReDraw()
+        {
+            foreach (Row r in AllRows()) { r.Build(); r.ShowAll(); }
+        }
+
+        /// <summary>Tells the main window the data changed.</summary>
+        public void StateChange()
+        {
+            ChangeSaveState?.Invoke(D != null && D.Modified);
+            ChangeOverWriteState?.Invoke(true);
+        }
+
+        public void ControlScroll() { AutoScroll = true; }
+
+        public void SetContextMenuStrip(ContextMenuStrip menu)
+        {
+            foreach (Row r in AllRows()) r.ContextMenuStrip = menu;
+        }
+
+        public Cell GetCell(string fieldNo)
+        {
+            return AllRows().SelectMany(r => r.Cells).FirstOrDefault(c => c.FieldName == fieldNo);
+        }
+
+        public string GetActiveFldNo()
+        {
+            return _activeEditor != null ? _activeEditor.Cell.FieldName : DefaultFieldNo ?? "";
+        }
+
+        /// <summary>Record of the cell that has the cursor, or null outside a list.</summary>
+        public DataRow GetActiveRow()
+        {
+            return _activeEditor == null ? null : _activeRow.RecordOf(_activeEditor);
+        }
+
+        public int GetActiveRowIndex() { return _activeEditor == null ? 0 : _activeEditor.CurrentRecordNum; }
+        public int GetAllActiveRowIndex() { return GetActiveRowIndex(); }
+        public bool GetIsFirstRow() { return GetActiveRowIndex() == 0; }
+        public bool GetIsFinalRow()
+        {
+            Rows rows = Row as Rows;
+            return rows == null || GetActiveRowIndex() >= rows.DataRows.Length - 1;
+        }
+
+        public void MoveFieldNo(string fno) { MoveFieldNo(fno, 0); }
+        public void MoveFieldNo(string fno, int rowIndex) { MoveTo(AllRows(), fno, rowIndex); }
+        public void MoveFieldNo(string fno, Row row) { MoveTo(new[] { row }, fno, 0); }
+        public void MoveFieldNo(RowList list, string fno, bool isTop)
+        {
+            MoveTo(list.Parts, fno, isTop ? 0 : Math.Max(0, list.DataRows.Length - 1));
+        }
+        public void MoveFieldNoForSchemaCheck(string fno, int rowIndex) { MoveFieldNo(fno, rowIndex); }
+
+        /// <summary>Runs a row command (insert, delete, copy, paste, up, down) on the record at the cursor.</summary>
+        public bool EditActiveRow(DBEditType type)
+        {
+            DataRow rec = GetActiveRow();
+            if (rec == null) return false;
+            RowEditState s = ChangeRowEditStateEx();
+            bool allowed = type == DBEditType.Insert ? s.IsInsert : type == DBEditType.Delete ? s.IsDelete
+                : type == DBEditType.Copy ? s.IsCopy : type == DBEditType.Paste ? s.IsPaste
+                : type == DBEditType.Up || type == DBEditType.MoveUp ? s.IsTop : s.IsBottom;
+            if (!allowed) return false;
+            string fno = GetActiveFldNo();
+            int index = GetActiveRowIndex();
+            Row.ExecuteLeaveCell();
+            D.DBRowEdit(rec, type == DBEditType.Up ? DBEditType.MoveUp : type == DBEditType.Down ? DBEditType.MoveDown : type);
+            DBReDraw();
+            ReDraw();
+            StateChange();
+            if (type == DBEditType.Up || type == DBEditType.MoveUp) index--;
+            else if (type == DBEditType.Down || type == DBEditType.MoveDown) index++;
+            MoveFieldNo(fno, Math.Max(0, index));
+            return true;
+        }
+        #endregion
+
+        #region what the rows call
+        internal void CellEntered(Row row, IBoundEditor editor)
+        {
+            _activeRow = row;
+            _activeEditor = editor;
+            FormMDIBase_EnterCell(editor);
+        }
+
+        internal void MovingCell(Row row, IBoundEditor editor, KeyEventArgs k)
+        {
+            MoveEventArgs e = new MoveEventArgs(editor.Cell.FieldName, k);
+            (editor as IInputCompo).LeaveCell();
+            FormMDIBase_MovingCell(e);
+            k.Handled = k.SuppressKeyPress = true;
+            if (e.Handled) return;
+            bool back = k.KeyCode == Keys.Up || (k.KeyCode == Keys.Enter && k.Shift);
+            Rows rows = row as Rows;
+            if (rows != null && k.KeyCode != Keys.Enter && rows.EditorOf(editor.Cell.FieldName, editor.CurrentRecordNum + (back ? -1 : 1)) != null)
+            {
+                MoveFieldNo(editor.Cell.FieldName, editor.CurrentRecordNum + (back ? -1 : 1));
+                return;
+            }
+            SelectNextControl(editor.Control, !back, true, true, true);
+        }
+
+        /// <summary>Stores an entry unless the screen's BeforeCalculate takes it, then lets the screen follow the calculation.</summary>
+        internal void CommitCell(Row row, IBoundEditor editor, string value, DataRow record)
+        {
+            if (D == null) return;
+            CalcEventArgs e = new CalcEventArgs(editor.Cell.FieldName, value);
+            FormMDIBase_BeforeCalculate(e);
+            if (e.Handled) { ReDraw(); return; }
+            if (record == null) D[e.FNo].SS = value;
+            else
+            {
+                DataColumn c = record.Table.Columns[editor.Cell.ColumnName];
+                try
+                {
+                    record[c] = c.DataType == typeof(string) ? (object)value
+                        : Convert.ChangeType(value.Length == 0 ? 0m : decimal.Parse(value), c.DataType);
+                }
+                catch (FormatException) { ReDraw(); return; }
+                catch (OverflowException) { ReDraw(); return; }
+            }
+            D.Modified = true;
+            FormMDIBase_CalculatedCell(e.FNo);
+            AfterCalcurate?.Invoke(FormId, e.FNo, record);
+            StateChange();
+        }
+        #endregion
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (D != null && !DesignMode)
+            {
+                if (!AllRows().Any()) BuildFromSchema();
+                DBReDraw();
+                ReDraw();
+            }
+            base.OnLoad(e);
+            IBoundEditor first = AllRows().SelectMany(r => r.editors).FirstOrDefault();
+            if (!string.IsNullOrEmpty(DefaultFieldNo)) MoveFieldNo(DefaultFieldNo);
+            else if (first != null && _activeEditor == null) MoveFieldNo(first.Cell.FieldName, 0);
+        }
+
+        IEnumerable<Row> AllRows() { return RowsIn(this); }
+
+        static IEnumerable<Row> RowsIn(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is Row) yield return (Row)child;
+                foreach (Row r in RowsIn(child)) yield return r;
+            }
+        }
+
+        void MoveTo(IEnumerable<Row> rows, string fno, int record)
+        {
+            foreach (Row r in rows)
+            {
+                IBoundEditor ed = r.EditorOf(fno, record);
+                if (ed == null) continue;
+                _activeRow = r;
+                _activeEditor = ed;
+                r.Editor = ed.Control;
+                ed.Control.Focus();
+                return;
+            }
+        }
+
+        /// <summary>
+        /// A screen with no cells of its own shows the form's single fields (label and value, one a line) and then
+        /// each of its detail tables (the form id followed by a number: H070111…) as a list; with a split container
+        /// the fields go left and the lists right, with a tab control each gets a page.
+        /// </summary>
+        void BuildFromSchema()
+        {
+            string id = FormId;
+            Row fields = new Row { Dock = DockStyle.Fill };
+            int y = 0;
+            foreach (string f in D.FieldNames(id + "_"))
+            {
+                fields.FixedCells.Add(new FixedCell { Text = f, Location = new Point(4, y), Size = new Size(200, 20) });
+                fields.Cells.Add(new Cell { FieldName = f, Location = new Point(206, y), Size = new Size(160, 20) });
+                y += 22;
+            }
+            List<Control> parts = new List<Control>();
+            if (fields.Cells.Count > 0) parts.Add(fields);
+            foreach (DataTable t in D.T.Tables)
+            {
+                if (!t.TableName.StartsWith(id) || t.TableName.Length == id.Length || !t.TableName.Substring(id.Length).All(char.IsDigit)) continue;
+                if (t.Rows.Count == 0)
+                {
+                    bool modified = D.Modified;
+                    D.CreateInitDBRows(t.TableName, 1);
+                    D.Modified = modified;
+                }
+                RowList l = new RowList { Tag = t.TableName, Dock = DockStyle.Fill, Text = t.TableName };
+                _autoLists.Add(l);
+                parts.Add(l);
+            }
+            SplitContainer split = Controls.OfType<SplitContainer>().FirstOrDefault();
+            TabControl tabs = Controls.OfType<TabControl>().FirstOrDefault();
+            Panel panel = Controls.OfType<Panel>().FirstOrDefault(p => p.Name == "panelRowList");
+            for (int i = 0; i < parts.Count; i++)
+            {
+                Control host = this;
+                if (tabs != null)
+                {
+                    TabPage page = new TabPage(parts[i].Text.Length > 0 ? parts[i].Text : id);
+                    tabs.TabPages.Add(page);
+                    host = page;
+                }
+                else if (split != null) host = i == 0 && parts[i] == fields ? split.Panel1 : split.Panel2;
+                else if (panel != null) host = panel;
+                else if (parts.Count > 1) { parts[i].Dock = DockStyle.Top; parts[i].Height = i == 0 && parts[i] == fields ? Math.Min(y + 4, 300) : 240; }
+                host.Controls.Add(parts[i]);
+                parts[i].BringToFront();
+            }
+        }
+    }
+}
