@@ -59,6 +59,7 @@ namespace Hand.Fendevio.Lambda.Controls
         public string Text { get; set; }
         public Point Location { get; set; }
         public Size Size { get; set; }
+        public ContentAlignment Alignment { get; set; } = ContentAlignment.MiddleLeft;
     }
 
     /// <summary>Reads a Cell or FixedCell from its .resx text.</summary>

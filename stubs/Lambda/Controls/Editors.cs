@@ -50,6 +50,8 @@ namespace Hand.Fendevio.Lambda.Controls
         public object DataItem { get; set; }
         public bool IsInput { get; set; }
         public bool IsNoChangeBeforeCalc { get; set; }
+        /// <summary>Field the combo box edits.</summary>
+        public string GetFldNo() { return Cell == null ? "" : Cell.FieldName; }
         Row IBoundEditor.Owner { get; set; }
         Control IBoundEditor.Control { get { return this; } }
         string IBoundEditor.Value { get { return Text; } set { Text = _shown = value; } }

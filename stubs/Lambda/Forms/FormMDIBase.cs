@@ -243,6 +243,7 @@ namespace Hand.Fendevio.Lambda
             if (D != null && !DesignMode)
             {
                 if (!AllRows().Any()) BuildFromSchema();
+                foreach (Row r in AllRows().Where(r => r.Cells.Count == 0 && !(r.Parent is RowList)).ToList()) AddFields(r);
                 DBReDraw();
                 ReDraw();
             }
@@ -261,6 +262,35 @@ namespace Hand.Fendevio.Lambda
                 if (child is Row) yield return (Row)child;
                 foreach (Row r in RowsIn(child)) yield return r;
             }
+        }
+
+        /// <summary>Gives a row the form's single fields, a label and a value a line; returns the height.</summary>
+        int AddFields(Row row)
+        {
+            int y = 0;
+            List<string> names = new List<string>();
+            D.EnumDataItemProc((key, item) => { if (key.StartsWith(FormId + "_")) names.Add(key); });
+            names.Sort(CompareFieldNames);
+            foreach (string f in names)
+            {
+                row.FixedCells.Add(new FixedCell { Text = f, Location = new Point(4, y), Size = new Size(200, 20) });
+                row.Cells.Add(new Cell { FieldName = f, Location = new Point(206, y), Size = new Size(160, 20) });
+                y += 22;
+            }
+            return y;
+        }
+
+        /// <summary>Orders field names by their numbered parts (H01011_T_1_2_10 after H01011_T_1_2_9).</summary>
+        static int CompareFieldNames(string a, string b)
+        {
+            string[] x = a.Split('_'), y = b.Split('_');
+            for (int i = 0; i < Math.Min(x.Length, y.Length); i++)
+            {
+                int m, n;
+                int c = int.TryParse(x[i], out m) && int.TryParse(y[i], out n) ? m.CompareTo(n) : string.CompareOrdinal(x[i], y[i]);
+                if (c != 0) return c;
+            }
+            return x.Length.CompareTo(y.Length);
         }
 
         void MoveTo(IEnumerable<Row> rows, string fno, int record)
@@ -286,13 +316,7 @@ namespace Hand.Fendevio.Lambda
         {
             string id = FormId;
             Row fields = new Row { Dock = DockStyle.Fill };
-            int y = 0;
-            foreach (string f in D.FieldNames(id + "_"))
-            {
-                fields.FixedCells.Add(new FixedCell { Text = f, Location = new Point(4, y), Size = new Size(200, 20) });
-                fields.Cells.Add(new Cell { FieldName = f, Location = new Point(206, y), Size = new Size(160, 20) });
-                y += 22;
-            }
+            int y = AddFields(fields);
             List<Control> parts = new List<Control>();
             if (fields.Cells.Count > 0) parts.Add(fields);
             foreach (DataTable t in D.T.Tables)
