@@ -246,6 +246,7 @@ namespace Hand.Fendevio.Lambda
                 foreach (Row r in AllRows().Where(r => r.Cells.Count == 0 && !(r.Parent is RowList)).ToList()) AddFields(r);
                 DBReDraw();
                 ReDraw();
+                HideUnbound(this);
             }
             base.OnLoad(e);
             IBoundEditor first = AllRows().SelectMany(r => r.editors).FirstOrDefault();
@@ -254,6 +255,21 @@ namespace Hand.Fendevio.Lambda
         }
 
         IEnumerable<Row> AllRows() { return RowsIn(this); }
+
+        /// <summary>Editors no cell names are not shown (text, combo) or not usable (check, radio).</summary>
+        static void HideUnbound(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                IBoundEditor e = child as IBoundEditor;
+                if (e != null && e.Owner == null)
+                {
+                    if (child is TextBox || child is ComboBox) child.Visible = false;
+                    else child.Enabled = false;
+                }
+                else if (!(child is Row)) HideUnbound(child);
+            }
+        }
 
         static IEnumerable<Row> RowsIn(Control c)
         {
