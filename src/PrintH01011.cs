@@ -3,7 +3,7 @@ using System.Drawing;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Microsoft.VisualBasic;
-using Hand.Fendevio.Lambda.Print.DrawClass;
+using static Hand.Fendevio.Lambda.Print.DrawClass;
 using Lambda = Hand.Fendevio.Lambda;
 using System.Windows.Forms;
 

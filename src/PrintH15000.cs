@@ -6,7 +6,7 @@ using System.Data;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Drawing;
-using Hand.Control;
+//using Hand.Control;
 
 namespace Hand.Fendevio.Hojin37
 {

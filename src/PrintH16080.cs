@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Drawing;
-using Hand.Control;
+//using Hand.Control;
 
 namespace Hand.Fendevio.Hojin37
 {

@@ -170,6 +170,8 @@ namespace Hand.Fendevio.Hojin37
                     printPreview.Document = handDocument;
                     printPreview.DataManager = this.DataManager;
                     printPreview.MessageMan = this.MessageMan;
+                    printPreview.Option1 = processSelectButtonEnabled;
+                    printPreview.Option1_Click += this.Option1_Click;
                     printPreview.Option2 = printSettingButtonEnabled;
                     // Subscribes the event as it stands; if no handler has been attached yet,
                     // nothing is added.
@@ -296,6 +298,10 @@ namespace Hand.Fendevio.Hojin37
 					return new PrintH01011(id_, dm_);
 				case "H01012": 
 					return new PrintH01012(id_, dm_);
+				case "H01021":
+					return new PrintH01021(id_, dm_);
+				case "H01022":
+					return new PrintH01022(id_, dm_);
 				case "H02000": 
 					return new PrintH02000(id_, dm_);
                 case "H03010":

@@ -6,7 +6,7 @@ using Hand.Fendevio.Lambda.Print;
 using Hand.Fendevio.Lambda.InputForm;
 using Hand.Fendevio.Lambda.DataRules;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Print.DrawClass;
+using static Hand.Fendevio.Lambda.Print.DrawClass;
 using Hand.Fendevio.Shared37;
 using Infragistics.Win.UltraWinEditors;
 

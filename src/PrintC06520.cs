@@ -1,0 +1,17 @@
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Print;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>
+    /// C06520（欠損金額等に関する明細書（②－７－１））の印刷クラスです。帳票の項目を印刷します。
+    /// </summary>
+    class PrintC06520 : PrintClass
+    {
+        public PrintC06520(string id_, DataManager dm_)
+            : base(id_, dm_)
+        {
+            drawClasses.Add(new HojinDrawClass(id_, PrintHojin.PRINTDATADLL, dm_));
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Data;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Print;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>
+    /// C06541（その他）の印刷クラスです。帳票の項目と明細（C065411、C065412）を印刷します。
+    /// </summary>
+    class PrintC06541 : PrintClass
+    {
+        public PrintC06541(string id_, DataManager dm_)
+            : base(id_, dm_)
+        {
+            HojinDrawClass draw = new HojinDrawClass(id_, PrintHojin.PRINTDATADLL, dm_);
+            draw.DataRows = new DataRow[][] { dm_.T.Tables["C065411"].Select("", "VIEWIDX"), dm_.T.Tables["C065412"].Select("", "VIEWIDX") };
+            drawClasses.Add(draw);
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Data;
+
+namespace Hand.Fendevio.Hojin37
+{
+    /// <summary>
+    /// 白紙印刷：申告書の帳票（法人税・地方税のメニューで選ばれているもの）を白紙に印刷します。
+    /// </summary>
+    public class PrintHakushiDialog : PrintSelectDialog
+    {
+        public PrintHakushiDialog()
+        {
+            Text = "白紙印刷";
+        }
+
+        protected override void AddItems()
+        {
+            foreach (DataRow row in DataManager.T.Tables["MainMenu"].Select("(KUBUN = 'HOJIN' OR KUBUN = 'TIHOU') AND VISIBLE = true"))
+            {
+                items.Items.Add(new Item(row["ID"].ToString(), row["MEI"].ToString()));
+            }
+        }
+    }
+}
