@@ -1,0 +1,148 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Hand.Fendevio.FendevioCommon2;
+using Hand.Fendevio.Hojin37;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Print;
+using Xunit;
+
+namespace Hojin37.Tests
+{
+    /// <summary>The print jobs of the toolbar (印刷プレビュー, 白紙印刷, 納付書B4印刷, OCR印刷, あて名印刷) through PrintHojin, then the rules they rest on.</summary>
+    public class PrintTests : IDisposable
+    {
+        private readonly string printFolder = Path.Combine(Path.GetTempPath(), "Hojin37PrintTests", Guid.NewGuid().ToString("N"));
+        private readonly DataManager dm = new DataManager { InvokeEvent = false };
+
+        public PrintTests()
+        {
+            Environment.SetEnvironmentVariable("HOJIN37_PRINT_DIR", printFolder);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("HOJIN37_PRINT_DIR", null);
+            MessageManager.Responder = null;
+            if (Directory.Exists(printFolder)) Directory.Delete(printFolder, true);
+        }
+
+        /// <summary>Runs act on the dialog of type T once the job shows it (act closes it, which ends the job's modal loop).</summary>
+        private static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                Application.Idle -= idle;
+                act(form);
+            };
+            Application.Idle += idle;
+        }
+
+        /// <summary>The text of the pages a preview shows.</summary>
+        private string Preview(string id, int row)
+        {
+            string text = null;
+            OnDialog<Hand.Fendevio.Hojin37.PrintPreviewDialog>(d =>
+            {
+                text = string.Join("\n", ((HandDocument)d.Document).PageTexts);
+                d.Close();
+            });
+            new PrintHojin(dm).Preview(id, row);
+            return text;
+        }
+
+        /// <summary>Checks the dialog's items whose names are given (all others unchecked) and prints.</summary>
+        private static void PrintFrom(PrintSelectDialog dialog, params string[] names)
+        {
+            CheckedListBox items = dialog.Controls.OfType<CheckedListBox>().Single();
+            for (int i = 0; i < items.Items.Count; i++) items.SetItemChecked(i, names.Contains(items.Items[i].ToString()));
+            dialog.AcceptButton.PerformClick();
+        }
+
+        /// <summary>The text of the pages printed into the print folder, in page order.</summary>
+        private string Printed()
+        {
+            return Directory.Exists(printFolder)
+                ? string.Join("\n", Directory.GetFiles(printFolder, "*.txt").OrderBy(f => f, StringComparer.Ordinal).Select(File.ReadAllText))
+                : string.Empty;
+        }
+
+        private DataRow AddRow(string table, int viewIdx, params object[] columnValues)
+        {
+            DataRow row = dm.T.Tables[table].NewRow();
+            row["VIEWIDX"] = viewIdx;
+            for (int i = 0; i < columnValues.Length; i += 2) row[(string)columnValues[i]] = columnValues[i + 1];
+            dm.T.Tables[table].Rows.Add(row);
+            return row;
+        }
+
+        [Fact]
+        public void PreviewShowsTheFormsValuesAsItsPrintClassFormatsThem()
+        {
+            dm["H06030_T_1_1_9"].S = "12.0";
+            dm["H06030_T_1_2_1"].C = 1234567m;
+
+            string pages = Preview("H06030", -1);
+
+            Assert.Contains("H06030_T_1_1_9  12％", pages);
+            Assert.Contains("H06030_T_1_2_1  1,234,567", pages);
+        }
+
+        [Fact]
+        public void BlankFormPrintPrintsTheFormsChosenFromTheMenu()
+        {
+            dm.T.Tables["MainMenu"].Rows.Add("H06030", "HOJIN", "別表六(三)", true);
+            dm.T.Tables["MainMenu"].Rows.Add("H06290", "HOJIN", "別表六(二十九)", false);
+            dm["H06030_T_1_1_9"].S = "12.0";
+            dm["H06290_T_1_1_1"].C = 777m;
+
+            OnDialog<PrintHakushiDialog>(d => PrintFrom(d, "別表六(三)"));
+            new PrintHojin(dm).Hakushi();
+
+            Assert.Contains("H06030_T_1_1_9  12％", Printed());
+            Assert.DoesNotContain("777", Printed());
+        }
+
+        [Fact]
+        public void B4PaymentSlipsPrintTheAmountWithTheYenMark()
+        {
+            dm["NHOJIN_T_1_1_8"].C = 12345m;
+
+            OnDialog<PrintB4Dialog>(d => PrintFrom(d, "法人税・地方法人税納付書"));
+            new PrintHojin(dm).NofushoB4(null);
+
+            Assert.Contains("NHOJIN_T_1_1_8  \\12345", Printed());
+        }
+
+        [Fact]
+        public void OcrSlipsPrintEachTaxOnItsOwnSlip()
+        {
+            dm["NHOJIN_T_1_1_8"].C = 12345m;
+            dm["NHOJIN_T_1_1_15"].C = 3000m;
+
+            OnDialog<PrintOCRDialog>(d => PrintFrom(d, "地方法人税OCR納付書"));
+            new PrintHojin(dm).OCR();
+
+            Assert.Contains("NHOJIN_T_1_1_15  \\3000", Printed());
+            Assert.DoesNotContain("\\12345", Printed());
+        }
+
+        [Fact]
+        public void AddressPrintPrintsALabelForEachChosenOffice()
+        {
+            AddRow("C060001", 1, "C2", "東京都");
+            AddRow("C060001", 2, "C2", "大阪府");
+
+            OnDialog<PrintAtenaDialog>(d => PrintFrom(d, "大阪府"));
+            new PrintHojin(dm).Atena();
+
+            Assert.Contains("大阪府", Printed());
+            Assert.DoesNotContain("東京都", Printed());
+        }
+    }
+}
