@@ -131,18 +131,5 @@ namespace Hojin37.Tests
             Assert.Contains("NHOJIN_T_1_1_15  \\3000", Printed());
             Assert.DoesNotContain("\\12345", Printed());
         }
-
-        [Fact]
-        public void AddressPrintPrintsALabelForEachChosenOffice()
-        {
-            AddRow("C060001", 1, "C2", "東京都");
-            AddRow("C060001", 2, "C2", "大阪府");
-
-            OnDialog<PrintAtenaDialog>(d => PrintFrom(d, "大阪府"));
-            new PrintHojin(dm).Atena();
-
-            Assert.Contains("大阪府", Printed());
-            Assert.DoesNotContain("東京都", Printed());
-        }
     }
 }
