@@ -9,6 +9,9 @@ using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
 using Xunit;
 
+// The tests open the program's windows (modal dialogs found through Application.OpenForms), so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Hojin37.Tests
 {
     /// <summary>The print jobs of the toolbar (印刷プレビュー, 白紙印刷, 納付書B4印刷, OCR印刷, あて名印刷) through PrintHojin, then the rules they rest on.</summary>
