@@ -1,4 +1,4 @@
-// Stand-in for the maker's namespace Hand.Fendevio.Shared37: print classes name it in a using line and use nothing from it.
+// Stand-in for the maker's namespace Hand.Fendevio.Shared37: ConvertKurikoshiHIREN.cs (and Program.cs) names it in a using line and uses nothing from it.
 namespace Hand.Fendevio.Shared37
 {
     public static class NamespaceDoc
