@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hojin37
 {
@@ -10,15 +11,25 @@ namespace Hand.Fendevio.Hojin37
         public Table_C06901(DataManager dataManager_)
         {
             D = dataManager_;
+            AddRowFields(10, GetRowFieldNoC06901);
+        }
+
+        /// <summary>行の上下移動は、行の項目にカーソルがあるときだけ</summary>
+        protected override RowEditState ChangeRowEditStateEx()
+        {
+            return FieldRowsEditState(GetRowIndexC06901(GetActiveFldNo()), 9, true);
         }
 
         /// <summary>行 row_（0 から 9）の項目番号</summary>
         public static string[] GetRowFieldNoC06901(int row_)
         {
-            // 事業年度（自・至）と、欄2～12 の金額
+            // 事業年度（自・至の元号付き日付 101+8r・105+8r、元号番号と年月日 8r+1～8r+8）と、行の金額
+            // （CalculateC06901 と同じ番号）
             System.Collections.Generic.List<string> f = new System.Collections.Generic.List<string>();
-            for (int i = 0; i < 8; i++) f.Add("C06901_T_1_1_" + (101 + 8 * row_ + i));
-            for (int c = 2; c <= 12; c++) f.Add("C06901_T_1_" + c + "_" + (row_ + 1));
+            f.Add("C06901_T_1_1_" + (101 + 8 * row_));
+            f.Add("C06901_T_1_1_" + (105 + 8 * row_));
+            for (int i = 1; i <= 8; i++) f.Add("C06901_T_1_1_" + (8 * row_ + i));
+            foreach (int c in new[] { 2, 3, 4, 9, 10, 11 }) f.Add("C06901_T_1_" + c + "_" + (row_ + 1));
             return f.ToArray();
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hojin37
 {
@@ -10,17 +11,25 @@ namespace Hand.Fendevio.Hojin37
         public Table_H07010(DataManager dataManager_)
         {
             D = dataManager_;
+            AddRowFields(10, GetRowFieldNoH07010);
+        }
+
+        /// <summary>行の上下移動は、行の項目にカーソルがあるときだけ</summary>
+        protected override RowEditState ChangeRowEditStateEx()
+        {
+            return FieldRowsEditState(GetRowIndexH07010(GetActiveFldNo()), 9, true);
         }
 
         /// <summary>行 row_（0 から 9）の項目番号</summary>
         public static string[] GetRowFieldNoH07010(int row_)
         {
-            // 事業年度（自・至）と、欄2～11 の欠損金額・災害損失金
+            // 事業年度（自・至の元号付き日付 201+2r・202+2r、元号番号と年月日 8r+1～8r+8）と、
+            // 控除未済欠損金額・当期控除額・欄 9～11（CalculateH07010 と同じ番号）
             System.Collections.Generic.List<string> f = new System.Collections.Generic.List<string>();
             f.Add("H07010_T_1_1_" + (201 + 2 * row_));
             f.Add("H07010_T_1_1_" + (202 + 2 * row_));
             for (int i = 1; i <= 8; i++) f.Add("H07010_T_1_1_" + (8 * row_ + i));
-            for (int c = 2; c <= 11; c++) f.Add("H07010_T_1_" + c + "_" + (1 + 2 * row_));
+            foreach (int c in new[] { 2, 3, 9, 10, 11 }) f.Add("H07010_T_1_" + c + "_" + (1 + 2 * row_));
             return f.ToArray();
         }
 

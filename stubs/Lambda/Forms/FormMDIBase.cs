@@ -7,7 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Hand.Fendevio.FendevioCommon2;
+using Hand.Fendevio.MahoujinCommon2;
 using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Lambda
@@ -18,6 +18,7 @@ namespace Hand.Fendevio.Lambda
         IBoundEditor _activeEditor;
         readonly Row _noRow = new Row();
         readonly List<RowList> _autoLists = new List<RowList>();
+        readonly List<string> _rowFields = new List<string>();
 
         public delegate void InvokeChangeState(bool state);
         public delegate void InvokeChangeRowsEditState(RowEditState state);
@@ -102,6 +103,25 @@ namespace Hand.Fendevio.Lambda
             s.IsTop = !GetIsFirstRow();
             s.IsBottom = !GetIsFinalRow();
             return s;
+        }
+
+        /// <summary>
+        /// Row commands of a screen whose rows are fixed fields: the cursor's row (-1: not on a row) of rows 0..last;
+        /// moveOnly allows only up and down.
+        /// </summary>
+        protected RowEditState FieldRowsEditState(int row, int last, bool moveOnly)
+        {
+            RowEditState s = new RowEditState();
+            s.IsLength = s.IsInsert = s.IsCopy = s.IsPaste = s.IsDelete = row >= 0 && !moveOnly;
+            s.IsTop = row > 0 && row <= last;
+            s.IsBottom = row >= 0 && row < last;
+            return s;
+        }
+
+        /// <summary>Shows the fields of rows 0..rowCount-1 of a fixed-row screen, blank ones too.</summary>
+        protected void AddRowFields(int rowCount, Func<int, string[]> fieldsOfRow)
+        {
+            for (int r = 0; r < rowCount; r++) _rowFields.AddRange(fieldsOfRow(r));
         }
 
         public virtual bool FormValidating() { return true; }
@@ -286,6 +306,7 @@ namespace Hand.Fendevio.Lambda
             int y = 0;
             List<string> names = new List<string>();
             D.EnumDataItemProc((key, item) => { if (key.StartsWith(FormId + "_")) names.Add(key); });
+            names = names.Union(_rowFields).ToList();
             names.Sort(CompareFieldNames);
             foreach (string f in names)
             {
