@@ -10,5 +10,7 @@ namespace Infragistics.Win
         public GradientStyle BackGradientStyle { get; set; }
         public Color ForeColor { get; set; }
         public FontData FontData { get; } = new FontData();
+        public string TextHAlignAsString { get; set; }
+        public string TextVAlignAsString { get; set; }
     }
 }

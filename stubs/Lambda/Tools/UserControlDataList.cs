@@ -86,13 +86,6 @@ namespace Hand.Fendevio.Lambda
             }
         }
 
-        /// <summary>Ticks the row of path_.</summary>
-        public void Check(string path_)
-        {
-            foreach (DataGridViewRow row in grid.Rows)
-                if ((string)row.Tag == path_) row.Cells["CHECK"].Value = true;
-        }
-
         public string SelectedFile
         {
             get { return grid.CurrentRow == null ? null : (string)grid.CurrentRow.Tag; }

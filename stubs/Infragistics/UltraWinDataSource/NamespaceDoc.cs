@@ -1,0 +1,7 @@
+// Stand-in for the namespace Infragistics.Win.UltraWinDataSource: FormMain.cs, FormBackup.cs, FormDebug_Part8.cs and Table_H07011.cs name it in a using line and use nothing from it.
+namespace Infragistics.Win.UltraWinDataSource
+{
+    public static class NamespaceDoc
+    {
+    }
+}

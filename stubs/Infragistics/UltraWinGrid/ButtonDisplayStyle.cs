@@ -1,0 +1,8 @@
+// Stand-in for Infragistics' ButtonDisplayStyle grid setting.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum ButtonDisplayStyle
+    {
+        OnMouseEnter, Always,
+    }
+}

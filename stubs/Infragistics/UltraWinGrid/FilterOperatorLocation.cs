@@ -1,0 +1,8 @@
+// Stand-in for Infragistics' FilterOperatorLocation grid setting.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum FilterOperatorLocation
+    {
+        Default, WithOperand,
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Infragistics' ScrollStyle grid setting.
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum ScrollStyle
+    {
+        Deferred, Immediate,
+    }
+}

@@ -1,0 +1,69 @@
+// Stand-in for Infragistics' UltraGridColumn: the settings of one column, applied to the grid's column once it is shown.
+using System.Collections;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public class UltraGridColumn
+    {
+        private int width = 100;
+        private bool hidden;
+
+        public UltraGridColumn(string key_)
+        {
+            Key = key_;
+            Header = new ColumnHeader(this);
+        }
+
+        public UltraGridColumn(string key_, int index_, object valueList_, int sortIndex_, SortIndicator sortIndicator_, bool hidden_) : this(key_)
+        {
+            SortIndicator = sortIndicator_;
+            hidden = hidden_;
+        }
+
+        public string Key { get; }
+        public ColumnHeader Header { get; }
+        public int MaxWidth { get; set; }
+        public Appearance CellAppearance { get; set; }
+        public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
+        public SortIndicator SortIndicator { get; set; }
+        public ColumnStyle Style { get; set; }
+        public IComparer SortComparer { get; set; }
+
+        /// <summary>The grid column showing this column (null until the grid shows it).</summary>
+        internal DataGridViewColumn GridColumn { get; set; }
+
+        public int Width
+        {
+            get { return width; }
+            set { width = value; Apply(); }
+        }
+
+        public bool Hidden
+        {
+            get { return hidden; }
+            set { hidden = value; Apply(); }
+        }
+
+        /// <summary>Creates the grid column that shows this column.</summary>
+        internal DataGridViewColumn CreateGridColumn()
+        {
+            GridColumn = Style == ColumnStyle.Button
+                ? (DataGridViewColumn)new DataGridViewButtonColumn()
+                : new DataGridViewTextBoxColumn();
+            GridColumn.Name = Key;
+            GridColumn.DataPropertyName = Key;
+            return GridColumn;
+        }
+
+        internal void Apply()
+        {
+            if (GridColumn == null) return;
+            GridColumn.HeaderText = Header.Caption;
+            GridColumn.Visible = !hidden;
+            GridColumn.Width = MaxWidth > 0 && width > MaxWidth ? MaxWidth : width;
+            if (GridColumn.DataGridView != null && Header.VisiblePosition < GridColumn.DataGridView.Columns.Count)
+                GridColumn.DisplayIndex = Header.VisiblePosition;
+        }
+    }
+}
