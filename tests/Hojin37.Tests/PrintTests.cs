@@ -134,5 +134,55 @@ namespace Hojin37.Tests
             Assert.Contains("NHOJIN_T_1_1_15  \\3000", Printed());
             Assert.DoesNotContain("\\12345", Printed());
         }
+
+        [Fact]
+        public void PreviewOfAFormWithoutAPrintClassIsReportedAsMessageM64()
+        {
+            dm.MessageMan = new MessageManager();
+            string shown = null;
+            MessageManager.Responder = (id, title, text, buttons) => { shown = id + " " + text; return "OK"; };
+
+            new PrintHojin(dm).Preview("ZZ0000");
+
+            Assert.StartsWith("M64", shown);
+            Assert.Contains("（帳票ID：ZZ0000）該当する帳票はありません！", shown);
+        }
+
+        [Fact]
+        public void PreviewButtonsRunTheMainWindowsHandlerAndShowTheFormAgain()
+        {
+            dm["H06030_T_1_1_9"].S = "12.0";
+            var print = new PrintHojin(dm) { ProcessSelectButtonEnabled = true };
+            print.Option1_Click += (sender, e) => dm["H06030_T_1_1_9"].S = "8.0";
+            string pages = null;
+            OnDialog<Hand.Fendevio.Hojin37.PrintPreviewDialog>(d =>
+            {
+                ToolStripItem option1 = d.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "処理選択");
+                option1.PerformClick();
+                pages = string.Join("\n", ((HandDocument)d.Document).PageTexts);
+                d.Close();
+            });
+
+            print.Preview("H06030", -1);
+
+            Assert.Contains("H06030_T_1_1_9  8％", pages);
+        }
+
+        [Fact]
+        public void ListsWithMoreRowsThanTheFirstPageCarryTheContinuationTotalAndPageTotals()
+        {
+            var table = new DataTable("T1");
+            table.Columns.Add("VIEWIDX", typeof(int)).DefaultValue = 0;
+            table.Columns.Add("C1", typeof(decimal)).DefaultValue = 0m;
+            for (int i = 1; i <= 12; i++) table.Rows.Add(i, i * 10m);
+
+            DataTable pages = PrintHojin.CreateTempDataTable(table, "", 5, 4, true);
+
+            // first page: 4 rows and the total of the continuation pages; then pages of 3 rows and their total
+            int[] codes = pages.Rows.Cast<DataRow>().Select(r => (int)r["VIEWIDX"] < 0 ? (int)r["VIEWIDX"] : 0).ToArray();
+            Assert.Equal(new[] { 0, 0, 0, 0, -2, 0, 0, 0, -1, 0, 0, 0, -1, 0, 0, -1, -2 }, codes);
+            decimal[] totals = pages.Rows.Cast<DataRow>().Where(r => (int)r["VIEWIDX"] < 0).Select(r => (decimal)r["C1"]).ToArray();
+            Assert.Equal(new[] { 680m, 180m, 270m, 230m, 680m }, totals);
+        }
     }
 }
