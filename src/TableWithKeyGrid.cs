@@ -21,10 +21,15 @@ namespace Hand.Fendevio.Hojin37
         readonly RowList _rowList = new RowList { Dock = DockStyle.Fill, GridType = MeisaiType.縦 };
         readonly string _tableName;
 
-        public TableWithKeyGrid(DataManager dataManager_)
+        public TableWithKeyGrid(DataManager dataManager_) : this(dataManager_, null)
+        {
+        }
+
+        /// <summary>id_: 一覧する明細の様式（null なら画面自身の様式）</summary>
+        protected TableWithKeyGrid(DataManager dataManager_, string id_)
         {
             D = dataManager_;
-            string id = GetType().Name.Substring(6, 6);
+            string id = id_ ?? GetType().Name.Substring(6, 6);
             DataTable t = D.T.Tables.Cast<DataTable>().FirstOrDefault(x => x.TableName.StartsWith(id) && x.TableName.Length > 6);
             dataGridView1.Columns.Add("KenMei", "県名");
             dataGridView1.Columns.Add("Idx", "Idx");

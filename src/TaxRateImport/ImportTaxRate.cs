@@ -170,7 +170,7 @@ namespace Hand.Fendevio.Hojin37.TaxRateImport
         private static bool IsEnteredInTargetFields(DataRow row, DataManager dataManager)
         {
             // Same choice as SetTaxRate: C29 when CKKISO_T_1_1_7 is "該当", C28 otherwise.
-            var fieldName = dataManager["CKKISO_T_1_1_7"].S == "該当" ? "C28" : "C29";
+            var fieldName = dataManager["CKKISO_T_1_1_7"].S == "該当" ? "C29" : "C28";
             if ((decimal)row[fieldName] != 0)
             {
                 return true;
