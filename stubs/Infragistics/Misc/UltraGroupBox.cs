@@ -6,6 +6,9 @@ namespace Infragistics.Win.Misc
 {
     public class UltraGroupBox : GroupBox, ISupportInitialize
     {
+        public Appearance Appearance { get; set; }
+        public GroupBoxBorderStyle BorderStyle { get; set; }
+
         public void BeginInit() { }
         public void EndInit() { }
     }

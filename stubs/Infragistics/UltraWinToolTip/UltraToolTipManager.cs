@@ -13,8 +13,19 @@ namespace Infragistics.Win.UltraWinToolTip
 
         public ContainerControl ContainingControl { get; set; }
 
+        private readonly System.Collections.Generic.Dictionary<Control, UltraToolTipInfo> _infos = new System.Collections.Generic.Dictionary<Control, UltraToolTipInfo>();
+
+        /// <summary>The tooltip settings of a control (new ones when it has none).</summary>
+        public UltraToolTipInfo GetUltraToolTip(Control control)
+        {
+            UltraToolTipInfo info;
+            if (!_infos.TryGetValue(control, out info)) _infos[control] = info = new UltraToolTipInfo("", ToolTipImage.Default, "", DefaultableBoolean.Default);
+            return info;
+        }
+
         public void SetUltraToolTip(Control control, UltraToolTipInfo info)
         {
+            _infos[control] = info;
             bool on = info != null && info.Enabled != DefaultableBoolean.False;
             _toolTip.SetToolTip(control, on ? info.ToolTipText : null);
         }

@@ -12,5 +12,10 @@ namespace Infragistics.Win
         public FontData FontData { get; } = new FontData();
         public string TextHAlignAsString { get; set; }
         public string TextVAlignAsString { get; set; }
+        /// <summary>An image, or the key of an image in the owner's image list.</summary>
+        public object Image { get; set; }
+        public Image ImageBackground { get; set; }
+        public ImageBackgroundStyle ImageBackgroundStyle { get; set; }
+        public HAlign ImageHAlign { get; set; }
     }
 }

@@ -5,5 +5,6 @@ namespace Infragistics.Win
     {
         public string BoldAsString { get; set; }
         public float SizeInPoints { get; set; }
+        public DefaultableBoolean Bold { get; set; }
     }
 }

@@ -163,7 +163,7 @@ namespace Hand.Fendevio.Lambda
         private void Search()
         {
             if (SearchForm != null && SearchForm.ShowDialog(this) == DialogResult.OK)
-                sourceList.SetFilter(SearchForm.SearchText);
+                sourceList.SetFilter(d => d.FileName.Contains(SearchForm.SearchText) || d.Data["X_NOZEISHANM"].S.Contains(SearchForm.SearchText));
         }
 
         private void BrowseFolder()

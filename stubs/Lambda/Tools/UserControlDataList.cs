@@ -63,16 +63,27 @@ namespace Hand.Fendevio.Lambda
                 int row = grid.Rows.Add(false, data.FileName, data.Data["X_NOZEISHANM"].S,
                     Utility.FieldFormatDecode(data, "<X_HOJINKUBUN=0:普通,1:公益,2:協同組合>"),
                     Nendo(data.Data, "FROM") + "～" + Nendo(data.Data, "TO"), File.GetLastWriteTime(path).ToString("yyyy/MM/dd HH:mm"));
-                grid.Rows[row].Tag = path;
+                grid.Rows[row].Tag = data;
             }
         }
 
-        /// <summary>Shows only the rows whose file name or corporation name holds text_ (all when empty).</summary>
-        public void SetFilter(string text_)
+        /// <summary>Shows only the rows of the data match_ accepts (all when null).</summary>
+        public void SetFilter(Predicate<MahoujinData> match_)
         {
             grid.CurrentCell = null;
-            foreach (DataGridViewRow row in grid.Rows)
-                row.Visible = string.IsNullOrEmpty(text_) || row.Cells["ファイル名"].Value.ToString().Contains(text_) || row.Cells["法人名"].Value.ToString().Contains(text_);
+            foreach (DataGridViewRow row in grid.Rows) row.Visible = match_ == null || match_((MahoujinData)row.Tag);
+        }
+
+        /// <summary>The column widths, "width,width,…" (empty: as they are).</summary>
+        public string ColumnSetting
+        {
+            get { return string.Join(",", grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Width)); }
+            set
+            {
+                string[] widths = (value ?? "").Split(',');
+                for (int i = 0; i < widths.Length && i < grid.Columns.Count; i++)
+                    if (int.TryParse(widths[i], out int width)) grid.Columns[i].Width = width;
+            }
         }
 
         /// <summary>The ticked files (or the selected one when there are no check boxes).</summary>
@@ -82,13 +93,19 @@ namespace Hand.Fendevio.Lambda
             {
                 grid.EndEdit();
                 if (!CheckBoxes) return SelectedFile == null ? new List<string>() : new List<string> { SelectedFile };
-                return grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && true.Equals(r.Cells["CHECK"].Value)).Select(r => (string)r.Tag).ToList();
+                return grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible && true.Equals(r.Cells["CHECK"].Value)).Select(r => ((MahoujinData)r.Tag).FilePath).ToList();
             }
         }
 
         public string SelectedFile
         {
-            get { return grid.CurrentRow == null ? null : (string)grid.CurrentRow.Tag; }
+            get { return SelectedData?.FilePath; }
+        }
+
+        /// <summary>The data of the selected row (null when none).</summary>
+        public MahoujinData SelectedData
+        {
+            get { return grid.CurrentRow == null || !grid.CurrentRow.Visible ? null : (MahoujinData)grid.CurrentRow.Tag; }
         }
 
         private static string Nendo(DataManager d_, string fromTo_)

@@ -1,0 +1,5 @@
+// Stand-in for Infragistics' ImageBackgroundStyle setting.
+namespace Infragistics.Win
+{
+    public enum ImageBackgroundStyle { Default, Centered, Stretched, Tiled }
+}

@@ -1,0 +1,5 @@
+// Stand-in for Infragistics' TextRenderingMode setting.
+namespace Infragistics.Win
+{
+    public enum TextRenderingMode { Default, GDI, GDIPlus }
+}
