@@ -29,6 +29,9 @@ namespace Hand.Fendevio.Lambda
         /// <summary>Folder of the saved returns; their files are listed.</summary>
         public string Folder { get; set; }
 
+        /// <summary>Which files of Folder are returns.</summary>
+        public string Pattern { get; set; } = "*";
+
         /// <summary>The chosen return, or null.</summary>
         public string FilePath
         {
@@ -39,7 +42,7 @@ namespace Hand.Fendevio.Lambda
         {
             base.OnLoad(e);
             if (Directory.Exists(Folder))
-                _files.Items.AddRange(Directory.GetFiles(Folder, "*.xml").Select(Path.GetFileName).OrderBy(n => n).ToArray());
+                _files.Items.AddRange(Directory.GetFiles(Folder, Pattern).Select(Path.GetFileName).OrderBy(n => n).ToArray());
             if (_files.Items.Count > 0) _files.SelectedIndex = 0;
         }
     }
