@@ -6,7 +6,7 @@ using Infragistics.Win.UltraWinToolTip;
 
 namespace Hand.Fendevio.Lambda
 {
-    public class FormBase : Form
+    public partial class FormBase : Form
     {
         private readonly UltraToolTipManager _toolTips = new UltraToolTipManager();
         private bool _toolTipEnabled = true;

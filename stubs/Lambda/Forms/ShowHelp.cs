@@ -9,12 +9,12 @@ namespace Hand.Fendevio.Lambda
     public static class ShowHelp
     {
         /// <summary>The help file's name, looked for beside the program (the program sets it).</summary>
-        public static string HelpFileName { get; set; } = "Help.pdf";
+        public static string HelpFileName { get; set; }
 
         /// <summary>Where the help file is looked for: the program's folder.</summary>
         public static string HelpFilePath
         {
-            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, HelpFileName); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, HelpFileName ?? ""); }
         }
 
         /// <summary>What opens the file at a page: the desktop's viewer, unless a test says otherwise.</summary>
@@ -24,7 +24,7 @@ namespace Hand.Fendevio.Lambda
         public static bool ShowPDFHelp(int page)
         {
             string path = HelpFilePath;
-            if (!File.Exists(path))
+            if (string.IsNullOrEmpty(HelpFileName) || !File.Exists(path))
             {
                 FendevioCommon2.MessageManager.SimpleMessageShow("ヘルプ", "ヘルプファイルが見つかりません", path, "", FendevioCommon2.MessageIconType.WARNING);
                 return false;
