@@ -13,6 +13,12 @@ namespace Infragistics.Win.UltraWinToolTip
 
         public ContainerControl ContainingControl { get; set; }
 
+        public bool Enabled
+        {
+            get => _toolTip.Active;
+            set => _toolTip.Active = value;
+        }
+
         public void SetUltraToolTip(Control control, UltraToolTipInfo info)
         {
             bool on = info != null && info.Enabled != DefaultableBoolean.False;

@@ -31,6 +31,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (item is ToolStripMenuItem menuItem && SharedProps.Shortcut != Keys.None)
                 menuItem.ShortcutKeys = SharedProps.Shortcut;
             Instances.Add(item);
+            item.Disposed += (s, e) => Instances.Remove(item);
             return item;
         }
 
@@ -40,6 +41,9 @@ namespace Infragistics.Win.UltraWinToolbars
             item.Click += (s, e) => OnClick();
             return item;
         }
+
+        /// <summary>Runs the tool as a click on one of its items does.</summary>
+        public void PerformClick() { OnClick(); }
 
         /// <summary>What a click on one of the tool's items does.</summary>
         protected internal virtual void OnClick() { Manager?.OnToolClick(this); }

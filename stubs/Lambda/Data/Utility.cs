@@ -259,14 +259,26 @@ namespace Hand.Fendevio.Lambda
         }
 
         /// <summary>Whether the program already runs in another process of this user.</summary>
+        /// A lock on a file in the temporary folder, held while the process runs (a named mutex is not
+        /// seen by other processes under Mono).
         public static bool IsDuplexExecution(string productName_)
         {
-            bool created;
-            _single = new System.Threading.Mutex(true, "Hand.Fendevio." + productName_ + "." + Environment.UserName, out created);
-            return !created;
+            string path = Path.Combine(Path.GetTempPath(), "Hand.Fendevio." + productName_ + "." + Environment.UserName + ".lock");
+            _single = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
+            {
+                _single.Lock(0, 1);
+                return false;
+            }
+            catch (IOException)
+            {
+                _single.Dispose();
+                _single = null;
+                return true;
+            }
         }
 
-        private static System.Threading.Mutex _single;
+        private static FileStream _single;
 
         #endregion
     }
