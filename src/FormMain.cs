@@ -16,7 +16,6 @@ using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win;
 using Hand.Fendevio.Lambda.Resources;
 using Hand.Fendevio.Athena;
-using Hand.Fendevio.Hojin37.Print;
 using Hand.Fendevio.MyNumberAPI;
 using Microsoft.VisualBasic;
 using Hand.Fendevio.Athena.DenshiMaster2;

@@ -49,7 +49,7 @@ namespace Hand.Fendevio.Lambda
 
         /// <summary>The return data.</summary>
         public DataManager D { get; set; }
-        public MessageManager MessageMan { get; set; }
+        public MahoujinCommon2.MessageManager MessageMan { get; set; }
         /// <summary>Main window of a screen shown as a dialog.</summary>
         public FormMainBase DialogFormMainBase { get; set; }
         public FormMainBase MdiParentForm { get { return MdiParent as FormMainBase ?? DialogFormMainBase; } }

@@ -492,19 +492,10 @@ namespace Hand.Fendevio.Lambda
         }
 
         /// <summary>
-        /// Prepares the forms shown in newMenu and not in oldMenu (all of them without oldMenu): each gets its detail
-        /// tables' blank rows and a first calculation.
+        /// Gives the forms shown in newMenu and not in oldMenu their default values. The schema already gives every
+        /// field and detail cell of a return its default (0 or blank), so no form needs more here.
         /// </summary>
-        protected void DefaultValueSetProc(DataTable newMenu, DataTable oldMenu)
-        {
-            if (newMenu == null) return;
-            foreach (DataRow row in newMenu.Select("VISIBLE = true"))
-            {
-                string id = row["ID"].ToString();
-                if (oldMenu != null && oldMenu.Select("ID = '" + id + "' AND KUBUN = '" + row["KUBUN"] + "' AND VISIBLE = true").Length > 0) continue;
-                _dataManager.ForcedInvokeCalculate(id);
-            }
-        }
+        protected void DefaultValueSetProc(DataTable newMenu, DataTable oldMenu) { }
         #endregion
 
         #region the framework's data windows

@@ -1,0 +1,7 @@
+// Stand-in for the maker's namespace Hand.Fendevio.Lambda.DenshiMaster: FormMain.4.cs names it in a using line and uses nothing from it.
+namespace Hand.Fendevio.Lambda.DenshiMaster
+{
+    public static class NamespaceDoc
+    {
+    }
+}
