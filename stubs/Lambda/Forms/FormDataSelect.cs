@@ -109,7 +109,9 @@ namespace Hand.Fendevio.Lambda
             FormSearch form = SearchForm ?? new FormSearch();
             try
             {
-                if (form.ShowDialog(this) == DialogResult.OK) DataList.SetFilter(form.SearchText);
+                if (form.ShowDialog(this) != DialogResult.OK) return;
+                string text = form.SearchText;
+                DataList.SetFilter(string.IsNullOrEmpty(text) ? null : (Predicate<MahoujinData>)(d => d.FileName.Contains(text) || d.Data[LambdaMainProperty.NameField].S.Contains(text)));
             }
             finally
             {
