@@ -161,7 +161,10 @@ namespace Hand.Fendevio.Hojin37 {
 				DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
 				col.Name = c.Name;
 				col.HeaderText = c.Text;
-				col.Width = Utility.AdjustDPI(this.Handle, c.Width);
+				// Mono refuses a width below MinimumWidth (5, at least 2) where .NET lowers the minimum;
+				// the hidden 1-wide VIEWIDX column is 2 wide there.
+				col.MinimumWidth = 2;
+				col.Width = Math.Max(2, Utility.AdjustDPI(this.Handle, c.Width));
 				col.Visible = c.Visible;
 				col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 				col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
