@@ -127,6 +127,7 @@ namespace Hojin37.Tests
 
             Assert.Equal(3, D["X_SHINKOKUKBNkubunCD"].I);
             Assert.Equal("2", D["K01000_T_1_1_2"].S);
+            Assert.Equal("4", D["NKYOTU_T_1_1_1"].S);
             Assert.Equal("5.6.4.1-5.7.3.31", Period());
         }
 
