@@ -19,7 +19,9 @@ namespace Hand.Fendevio.Hojin37
         /// <summary>
         /// 9 is 1 plus 8, so this value also tests true for the 見出し行 bit.
         /// </summary>
-        株主前期末残高 = 9
+        株主前期末残高 = 9,
+        合計行 = 16,
+        総括表参照用 = 32
     }
 
     public enum ConvertMode

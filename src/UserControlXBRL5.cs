@@ -74,7 +74,7 @@ namespace Hand.Fendevio.Hojin37 {
                         if (biko != "電子申告勘定科目一覧に存在しない科目名です" && biko != "電子申告勘定科目一覧に同じ科目名が複数あります" && biko != "金額の入力ができない項目です") {
                             // 設定対象外の行は設定ボタンを表示しない
                             row.Cells["SETTING"].Value = string.Empty;
-                            row.Cells["SETTING"].Style = ColumnStyle.Edit;
+                            row.Cells["SETTING"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Edit;
                             row.Cells["SETTING"].ButtonAppearance.BackColor = Color.Transparent;
                         }
                     }
