@@ -15,6 +15,15 @@ namespace Hojin37.Tests
             return (T)parent_.Controls.Find(name_, true)[0];
         }
 
+        private static System.Collections.Generic.IEnumerable<Control> All(Control parent_)
+        {
+            foreach (Control child in parent_.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in All(child)) yield return grandChild;
+            }
+        }
+
         private static string NewFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "Hojin37Tools", Guid.NewGuid().ToString("N"));
@@ -73,6 +82,112 @@ namespace Hojin37.Tests
                 setting.WorkDirectory = workBack;
                 ConfigManager.ConfigPath = configBack;
             }
+        }
+
+        /// <summary>A depreciation data file: the ledger rows of 別表十六（一） and one disposed asset.</summary>
+        private static string WriteDepreciationData(string folder_)
+        {
+            DataManager genka = new DataManager { Version = "1.0" };
+            genka["X_NOZEISHANM"].S = "株式会社テスト";
+            genka["H16010_T_1_1_3"].S = "器具及び備品";
+            System.Data.DataTable asset = new Hand.Fendevio.GenkaData37.DB().Tables["ASSET"].Clone();
+            asset.Columns.Add("C2", typeof(string));
+            asset.Columns.Add("C5", typeof(decimal));
+            asset.Rows.Add(2, "Type01", 0, "応接セット", 300000m);
+            asset.Rows.Add(1, "Type01", 0, "パソコン", 250000m);
+            asset.Rows.Add(3, "Type01", 1, "複写機", 800000m);
+            asset.Rows.Add(4, "Type02", 0, "車両", 2000000m);
+            genka.T.Tables.Add(asset);
+            string path = Path.Combine(folder_, "genka.h37");
+            genka.Save(path);
+            return path;
+        }
+
+        private static void Click(Control form_, string button_)
+        {
+            Find<Button>(form_, button_).PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void DepreciationImportFillsScheduleSixteenFromTheDataFile()
+        {
+            LambdaSetting setting = ConfigManager.GetInstance().Setting;
+            string genkaBack = setting.HojinSetting.GenkaDataDirectory;
+            try
+            {
+                string folder = NewFolder();
+                WriteDepreciationData(folder);
+                setting.HojinSetting.GenkaDataDirectory = folder;
+                setting.HojinSetting.H16Setting["H16010"].IsNotPrintJyokyaku = true;
+                DataManager d = new DataManager();
+                d.T.Tables["MainMenu"].Rows.Add("H16010", "HOJIN", "別表十六（一）", true);
+                d.InvokeEvent = false;   // as FormMain.GenkaDataImport runs it
+                string[] shown = null;
+                Hand.Fendevio.FendevioCommon2.MessageManager.Responder = (id, title, text, buttons) => { shown = new[] { id, text }; return "HOJINOK"; };
+                using (FormGenkaImport form = new FormGenkaImport(d, new Hand.Fendevio.FendevioCommon2.MessageManager(), new Hand.Fendevio.FendevioCommon2.MessageManager()))
+                {
+                    form.Show();
+                    DataGridView list = (DataGridView)All(form).OfType<UserControlDataList>().First().Controls[0];
+                    list.CurrentCell = list.Rows[0].Cells[1];
+                    Click(form, "buttonNext");
+                    All(form).OfType<CheckBox>().First(c => "H16010".Equals(c.Tag)).Checked = true;
+                    Click(form, "buttonNext");
+                    Click(form, "buttonNext");
+                    Assert.False(form.IsImportError, shown == null ? "" : string.Join(" ", shown));
+                }
+                System.Data.DataRow[] rows = d.T.Tables["H160101"].Select("C2 <> ''", "VIEWIDX");
+                Assert.Equal(new[] { "パソコン", "応接セット" }, rows.Select(r => r["C2"]));
+                Assert.Equal(250000m, rows[0]["C5"]);
+                Assert.Equal("器具及び備品", d["H16010_T_1_1_3"].S);
+            }
+            finally
+            {
+                Hand.Fendevio.FendevioCommon2.MessageManager.Responder = null;
+                setting.HojinSetting.GenkaDataDirectory = genkaBack;
+                setting.HojinSetting.H16Setting["H16010"].IsNotPrintJyokyaku = false;
+            }
+        }
+
+        [Fact]
+        public void StatementImportFillsTheFinancialStatementsAndAsksToOpenThem()
+        {
+            string file = Path.Combine(NewFolder(), "kessan.csv");
+            File.WriteAllLines(file, new[] {
+                "帳票,科目,金額",
+                "貸借対照表,現金及び預金,\"1,200,000\"",
+                "貸借対照表,売掛金,300000",
+                "貸借対照表,資本金,1000000",
+                "損益計算書,売上高,5000000",
+                "損益計算書,売上原価,3000000",
+                "損益計算書,雑収入,10000",
+            }, System.Text.Encoding.GetEncoding("Shift_JIS"));
+            DataManager d = new DataManager();
+            string shown = "";
+            Hand.Fendevio.FendevioCommon2.MessageManager.Responder = (id, title, text, buttons) => { shown += id + " "; return "HOJINOK"; };
+            try
+            {
+                using (FormXBRLImport form = new FormXBRLImport(d, new Hand.Fendevio.MahoujinCommon2.MessageManager(), new Hand.Fendevio.MahoujinCommon2.MessageManager()))
+                {
+                    form.Show();
+                    form.FilePath = file;
+                    Click(form, "buttonNext");
+                    Click(form, "buttonNext");
+                    Click(form, "buttonEnd");
+                }
+            }
+            finally
+            {
+                Hand.Fendevio.FendevioCommon2.MessageManager.Responder = null;
+            }
+            Func<string, string, string> value = (table, label) => d.T.Tables[table].Select("LabelValue = '" + label + "'")[0]["Value"].ToString();
+            Assert.Equal("1,200,000", value("XBRLBS", "現金及び預金"));
+            Assert.Equal("1,500,000", value("XBRLBS", "流動資産合計"));
+            Assert.Equal("2,000,000", value("XBRLPL", "売上総利益"));
+            // 雑収入 has no e-filing account: it is left for the user to map, then registered as unmapped.
+            Assert.Equal("未設定", d.T.Tables["XBRLMATCHING"].Select("Kamoku = '雑収入'")[0]["ConvertKamoku"]);
+            Assert.Equal("HOJIN060 ", shown);
+            Assert.Equal("1", d["DZAIMU_T_999_999_999"].S);
         }
 
         [Fact]
