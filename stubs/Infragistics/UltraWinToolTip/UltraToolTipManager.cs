@@ -13,6 +13,12 @@ namespace Infragistics.Win.UltraWinToolTip
 
         public ContainerControl ContainingControl { get; set; }
 
+        public bool Enabled
+        {
+            get => _toolTip.Active;
+            set => _toolTip.Active = value;
+        }
+
         private readonly System.Collections.Generic.Dictionary<Control, UltraToolTipInfo> _infos = new System.Collections.Generic.Dictionary<Control, UltraToolTipInfo>();
 
         /// <summary>The tooltip settings of a control (new ones when it has none).</summary>
