@@ -217,6 +217,8 @@ namespace Hand.Fendevio.Lambda.Controls
                 Point offset = new Point(0, i * height);
                 foreach (FixedCell f in FixedCells) AddLabel(f.Text, new Rectangle(f.Location, f.Size), offset);
                 foreach (Cell c in Cells) AddEditor(c, i, offset);
+                // A text box is as high as its font needs: the records follow the first one's editors.
+                if (i == 0 && editors.Any(e => e.Control.Parent == this)) height = Math.Max(height, editors.Where(e => e.Control.Parent == this).Max(e => e.Control.Bottom) + 1);
             }
             Height = Math.Max(height, count * height);
             ResumeLayout();
