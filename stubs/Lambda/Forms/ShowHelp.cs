@@ -1,19 +1,36 @@
-// Stand-in for the framework's help opener: opens the program's help PDF (Hojin37.pdf beside the program) where it exists.
+// Stand-in for the framework's ShowHelp: opens the program's PDF help when the file is there, and otherwise says so.
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Windows.Forms;
 
 namespace Hand.Fendevio.Lambda
 {
     public static class ShowHelp
     {
-        /// <summary>Opens the help PDF; page is the page the screen's help starts on (the viewer opens the file).</summary>
-        public static void ShowPDFHelp(int page)
+        /// <summary>The help file's name, looked for beside the program (the program sets it).</summary>
+        public static string HelpFileName { get; set; }
+
+        /// <summary>Where the help file is looked for: the program's folder.</summary>
+        public static string HelpFilePath
         {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Hojin37.pdf");
-            if (!File.Exists(path)) return;
-            try { Process.Start(new ProcessStartInfo(path) { UseShellExecute = true }); }
-            catch (System.ComponentModel.Win32Exception) { }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, HelpFileName ?? ""); }
+        }
+
+        /// <summary>What opens the file at a page: the desktop's viewer, unless a test says otherwise.</summary>
+        public static Action<string, int> Opener { get; set; } = (path, page) => Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
+
+        /// <summary>Opens the help at a page (0: its contents); without the file, tells the user. Returns whether it opened.</summary>
+        public static bool ShowPDFHelp(int page)
+        {
+            string path = HelpFilePath;
+            if (string.IsNullOrEmpty(HelpFileName) || !File.Exists(path))
+            {
+                FendevioCommon2.MessageManager.SimpleMessageShow("ヘルプ", "ヘルプファイルが見つかりません", path, "", FendevioCommon2.MessageIconType.WARNING);
+                return false;
+            }
+            Opener(path, page);
+            return true;
         }
     }
 }
