@@ -1,9 +1,10 @@
+using System;
 using System.Data;
 
 namespace Hand.Fendevio.Hojin37
 {
     /// <summary>
-    /// 白紙印刷：申告書の帳票（法人税・地方税のメニューで選ばれているもの）を白紙に印刷します。
+    /// 白紙印刷：申告書の帳票（法人税・地方税のメニューで選ばれていて、印刷する帳票のあるもの）を白紙に印刷します。
     /// </summary>
     public class PrintHakushiDialog : PrintSelectDialog
     {
@@ -14,9 +15,18 @@ namespace Hand.Fendevio.Hojin37
 
         protected override void AddItems()
         {
-            foreach (DataRow row in DataManager.T.Tables["MainMenu"].Select("(KUBUN = 'HOJIN' OR KUBUN = 'TIHOU') AND VISIBLE = true"))
+            foreach (DataRow row in DataManager.T.Tables["MainMenu"].Select("(KUBUN = 'HOJIN' OR KUBUN = 'TIHOU') AND VISIBLE = true", "KUBUN, SORT"))
             {
-                items.Items.Add(new Item(row["ID"].ToString(), row["MEI"].ToString()));
+                string id = row["ID"].ToString();
+                try
+                {
+                    PrintHojin.Load(id, DataManager, false);
+                }
+                catch (FormatException)
+                {
+                    continue;   // 印刷する帳票のない画面
+                }
+                items.Items.Add(new Item(id, row["MEI"].ToString()));
             }
         }
     }

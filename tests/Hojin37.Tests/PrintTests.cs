@@ -101,12 +101,19 @@ namespace Hojin37.Tests
         {
             dm.T.Tables["MainMenu"].Rows.Add("H06030", "HOJIN", "別表六(三)", true);
             dm.T.Tables["MainMenu"].Rows.Add("H06290", "HOJIN", "別表六(二十九)", false);
+            dm.T.Tables["MainMenu"].Rows.Add("H06060", "HOJIN", "別表六(六)", true);
             dm["H06030_T_1_1_9"].S = "12.0";
             dm["H06290_T_1_1_1"].C = 777m;
+            string[] listed = null;
 
-            OnDialog<PrintHakushiDialog>(d => PrintFrom(d, "別表六(三)"));
+            OnDialog<PrintHakushiDialog>(d =>
+            {
+                listed = d.Controls.OfType<CheckedListBox>().Single().Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                PrintFrom(d, "別表六(三)");
+            });
             new PrintHojin(dm).Hakushi();
 
+            Assert.Equal(new[] { "別表六(三)" }, listed);   // hidden forms and forms with nothing to print are not offered
             Assert.Contains("H06030_T_1_1_9  12％", Printed());
             Assert.DoesNotContain("777", Printed());
         }
