@@ -28,19 +28,17 @@ namespace Hand.Fendevio.Lambda.Print
         {
             var images = new List<Bitmap>();
             OnBeginPrint(new PrintEventArgs());
-            PrintPageEventArgs e;
-            do
+            while (pageIndex < pages.Count)
             {
                 Bitmap image = new Bitmap(827, 1169);
                 image.SetResolution(100, 100);
                 using (Graphics graphics = Graphics.FromImage(image))
                 {
                     graphics.Clear(Color.White);
-                    e = new PrintPageEventArgs(graphics, new Rectangle(50, 50, 727, 1069), new Rectangle(0, 0, 827, 1169), DefaultPageSettings);
-                    OnPrintPage(e);
+                    OnPrintPage(new PrintPageEventArgs(graphics, new Rectangle(50, 50, 727, 1069), new Rectangle(0, 0, 827, 1169), DefaultPageSettings));
                 }
                 images.Add(image);
-            } while (e.HasMorePages);
+            }
             OnEndPrint(new PrintEventArgs());
             return images;
         }
