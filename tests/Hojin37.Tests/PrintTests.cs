@@ -143,6 +143,19 @@ namespace Hojin37.Tests
         }
 
         [Fact]
+        public void AddressPrintPrintsALabelForEachChosenOffice()
+        {
+            AddRow("C060001", 1, "C2", "東京都");
+            AddRow("C060001", 2, "C2", "大阪府");
+
+            OnDialog<PrintAtenaDialog>(d => PrintFrom(d, "大阪府"));
+            new PrintHojin(dm).Atena();
+
+            Assert.Contains("大阪府", Printed());
+            Assert.DoesNotContain("東京都", Printed());
+        }
+
+        [Fact]
         public void PreviewOfAFormWithoutAPrintClassIsReportedAsMessageM64()
         {
             dm.MessageMan = new MessageManager();
@@ -190,6 +203,23 @@ namespace Hojin37.Tests
             Assert.Equal(new[] { 0, 0, 0, 0, -2, 0, 0, 0, -1, 0, 0, 0, -1, 0, 0, -1, -2 }, codes);
             decimal[] totals = pages.Rows.Cast<DataRow>().Where(r => (int)r["VIEWIDX"] < 0).Select(r => (decimal)r["C1"]).ToArray();
             Assert.Equal(new[] { 680m, 180m, 270m, 230m, 680m }, totals);
+        }
+
+        [Fact]
+        public void GridFormsPrintAPagePerRowAndThePreviewOnlyTheSelectedRow()
+        {
+            AddRow("H090201", 1, "C17", 111m);
+            AddRow("H090201", 2, "C17", 222m);
+            AddRow("H090201", 3);   // an empty last row adds no page
+
+            string all = Preview("H09020", -1);
+            string selected = Preview("H09020", 2);
+
+            Assert.Contains("H09020_D_1_C17  111", all);
+            Assert.Contains("H09020_D_1_C17  222", all);
+            Assert.Contains("1/2", all.Split('\n')[0]);
+            Assert.DoesNotContain("111", selected);
+            Assert.Contains("H09020_D_1_C17  222", selected);
         }
     }
 }
