@@ -101,12 +101,19 @@ namespace Hojin37.Tests
         {
             dm.T.Tables["MainMenu"].Rows.Add("H06030", "HOJIN", "別表六(三)", true);
             dm.T.Tables["MainMenu"].Rows.Add("H06290", "HOJIN", "別表六(二十九)", false);
+            dm.T.Tables["MainMenu"].Rows.Add("H06060", "HOJIN", "別表六(六)", true);
             dm["H06030_T_1_1_9"].S = "12.0";
             dm["H06290_T_1_1_1"].C = 777m;
+            string[] listed = null;
 
-            OnDialog<PrintHakushiDialog>(d => PrintFrom(d, "別表六(三)"));
+            OnDialog<PrintHakushiDialog>(d =>
+            {
+                listed = d.Controls.OfType<CheckedListBox>().Single().Items.Cast<object>().Select(i => i.ToString()).ToArray();
+                PrintFrom(d, "別表六(三)");
+            });
             new PrintHojin(dm).Hakushi();
 
+            Assert.Equal(new[] { "別表六(三)" }, listed);   // hidden forms and forms with nothing to print are not offered
             Assert.Contains("H06030_T_1_1_9  12％", Printed());
             Assert.DoesNotContain("777", Printed());
         }
@@ -133,6 +140,19 @@ namespace Hojin37.Tests
 
             Assert.Contains("NHOJIN_T_1_1_15  \\3000", Printed());
             Assert.DoesNotContain("\\12345", Printed());
+        }
+
+        [Fact]
+        public void AddressPrintPrintsALabelForEachChosenOffice()
+        {
+            AddRow("C060001", 1, "C2", "東京都");
+            AddRow("C060001", 2, "C2", "大阪府");
+
+            OnDialog<PrintAtenaDialog>(d => PrintFrom(d, "大阪府"));
+            new PrintHojin(dm).Atena();
+
+            Assert.Contains("大阪府", Printed());
+            Assert.DoesNotContain("東京都", Printed());
         }
 
         [Fact]
@@ -183,6 +203,23 @@ namespace Hojin37.Tests
             Assert.Equal(new[] { 0, 0, 0, 0, -2, 0, 0, 0, -1, 0, 0, 0, -1, 0, 0, -1, -2 }, codes);
             decimal[] totals = pages.Rows.Cast<DataRow>().Where(r => (int)r["VIEWIDX"] < 0).Select(r => (decimal)r["C1"]).ToArray();
             Assert.Equal(new[] { 680m, 180m, 270m, 230m, 680m }, totals);
+        }
+
+        [Fact]
+        public void GridFormsPrintAPagePerRowAndThePreviewOnlyTheSelectedRow()
+        {
+            AddRow("H090201", 1, "C17", 111m);
+            AddRow("H090201", 2, "C17", 222m);
+            AddRow("H090201", 3);   // an empty last row adds no page
+
+            string all = Preview("H09020", -1);
+            string selected = Preview("H09020", 2);
+
+            Assert.Contains("H09020_D_1_C17  111", all);
+            Assert.Contains("H09020_D_1_C17  222", all);
+            Assert.Contains("1/2", all.Split('\n')[0]);
+            Assert.DoesNotContain("111", selected);
+            Assert.Contains("H09020_D_1_C17  222", selected);
         }
     }
 }
