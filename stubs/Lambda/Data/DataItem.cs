@@ -11,8 +11,8 @@ namespace Hand.Fendevio.Lambda
     /// table ("FORM_D_n_Cm", used through L and LV). The value is stored once and read through
     /// views: C (decimal), I (int), S (string), B (bool), D (decimal). A value set through one view
     /// reads back through another (S = "19.0" reads as C 19.0; C = 5 reads as S "5"); a blank
-    /// field reads C 0 and S "". Setting C, I, S, SC or B is a change: the DataManager then
-    /// recalculates the field's form (see DataManager). SS sets the text without that.
+    /// field reads C 0 and S "". Setting C, I, S, SS, SC or B is a change: the DataManager then
+    /// recalculates the field's form (see DataManager).
     /// </summary>
     public class DataItem
     {
@@ -54,15 +54,11 @@ namespace Hand.Fendevio.Lambda
             set { Set(value ?? ""); }
         }
 
-        /// <summary>Sets the text as given (decimal places kept), without recalculation.</summary>
+        /// <summary>Sets the text as given (decimal places kept).</summary>
         public string SS
         {
             get { return S; }
-            set
-            {
-                _value = value ?? "";
-                _owner.OnChanged(this, false);
-            }
+            set { Set(value ?? ""); }
         }
 
         /// <summary>Sets the text like S (a screen's entry), with recalculation.</summary>

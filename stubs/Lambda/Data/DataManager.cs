@@ -5,7 +5,7 @@
 //   DataSet of detail tables ("H080201": columns C1..Cn, A_Cn attributes, VIEWIDX 1..n).
 // - NewData() starts an empty return: no fields, and every table of the schema, empty.
 // - Save(path) writes the whole return (program edition, fields with value and attribute, every
-//   table) to one XML file; Load(path) reads it back whole. A file of another edition
+//   table that has rows, with its columns) to one XML file; Load(path) reads it back whole. A file of another edition
 //   (FileEdition != Edition) is read into OldT instead, IsOldEdition is set, and T starts empty.
 // - The schema: the XML resource "DataSchema.xml" embedded in the program (src/DataSchema.xml).
 //   DataManager looks for it in the loaded assemblies, then in the .exe/.dll files of the
@@ -16,7 +16,7 @@
 //   FormName. Within one FormName they run in the order the schema's <Calculate> lines give,
 //   then by class name. ForcedInvokeCalculate(form) runs that form's group, followed by the
 //   second stages "form_1", "form_2"... (for example H06260_1 after H06260).
-// - Real-time calculation: setting a field (C, I, S, SC, B) or a detail cell runs the group of
+// - Real-time calculation: setting a field (C, I, S, SS, SC, B) or a detail cell runs the group of
 //   the field's or table's form (first six characters) when InvokeEvent is true, the setting
 //   ConfigManager...IsRealTimeCalc is on and no calculation is running already. Cell changes pass
 //   the DataColumnChangeEventArgs to the calculators.
@@ -301,8 +301,11 @@ namespace Hand.Fendevio.Lambda
         /// <summary>Writes the whole return to path_.</summary>
         public void Save(string path_)
         {
-            DataSet file = _t.Copy();
-            file.DataSetName = "HojinData";
+            DataSet file = new DataSet("HojinData");
+            foreach (DataTable table in _t.Tables)
+            {
+                if (table.Rows.Count > 0) file.Tables.Add(table.Copy());
+            }
             DataTable info = file.Tables.Add("__INFO");
             info.Columns.Add("Edition");
             info.Columns.Add("Version");
