@@ -85,9 +85,9 @@ namespace Hojin37.Tests
         }
 
         /// <summary>A depreciation data file: the ledger rows of 別表十六（一） and one disposed asset.</summary>
-        private static string WriteDepreciationData(string folder_)
+        private static string WriteDepreciationData(string folder_, string version_ = "1.0")
         {
-            DataManager genka = new DataManager { Version = "1.0" };
+            DataManager genka = new DataManager { Version = version_ };
             genka["X_NOZEISHANM"].S = "株式会社テスト";
             genka["H16010_T_1_1_3"].S = "器具及び備品";
             System.Data.DataTable asset = new Hand.Fendevio.GenkaData37.DB().Tables["ASSET"].Clone();
@@ -140,6 +140,7 @@ namespace Hojin37.Tests
                 Assert.Equal(new[] { "パソコン", "応接セット" }, rows.Select(r => r["C2"]));
                 Assert.Equal(250000m, rows[0]["C5"]);
                 Assert.Equal("器具及び備品", d["H16010_T_1_1_3"].S);
+                Assert.Equal(10, d.T.Tables["H160101"].Rows.Count);   // padded with blank rows up to ten
             }
             finally
             {
@@ -147,6 +148,75 @@ namespace Hojin37.Tests
                 setting.HojinSetting.GenkaDataDirectory = genkaBack;
                 setting.HojinSetting.H16Setting["H16010"].IsNotPrintJyokyaku = false;
             }
+        }
+
+        [Fact]
+        public void DepreciationDataOfANewerVersionIsRefused()
+        {
+            LambdaSetting setting = ConfigManager.GetInstance().Setting;
+            string genkaBack = setting.HojinSetting.GenkaDataDirectory;
+            string shown = "";
+            try
+            {
+                string folder = NewFolder();
+                WriteDepreciationData(folder, "2.0");
+                setting.HojinSetting.GenkaDataDirectory = folder;
+                Hand.Fendevio.FendevioCommon2.MessageManager.Responder = (id, title, text, buttons) => { shown += id + " "; return "HOJINOK"; };
+                DataManager d = new DataManager();
+                using (FormGenkaImport form = new FormGenkaImport(d, new Hand.Fendevio.FendevioCommon2.MessageManager(), new Hand.Fendevio.FendevioCommon2.MessageManager()))
+                {
+                    form.Show();
+                    Click(form, "buttonNext");   // nothing selected yet
+                    DataGridView list = (DataGridView)All(form).OfType<UserControlDataList>().First().Controls[0];
+                    list.CurrentCell = list.Rows[0].Cells[1];
+                    Click(form, "buttonNext");
+                    Assert.False(form.Visible);
+                }
+            }
+            finally
+            {
+                Hand.Fendevio.FendevioCommon2.MessageManager.Responder = null;
+                setting.HojinSetting.GenkaDataDirectory = genkaBack;
+            }
+            Assert.Equal("HOJIN050 HOJIN065 ", shown);
+        }
+
+        /// <summary>Runs the statement import of lines_ into d_ up to its result page; returns the result grid.</summary>
+        private static Infragistics.Win.UltraWinGrid.UltraGrid ImportStatement(FormXBRLImport form_, params string[] lines_)
+        {
+            string file = Path.Combine(NewFolder(), "kessan.csv");
+            File.WriteAllLines(file, lines_, System.Text.Encoding.GetEncoding("Shift_JIS"));
+            form_.Show();
+            form_.FilePath = file;
+            Click(form_, "buttonNext");
+            Click(form_, "buttonNext");
+            return All(form_).OfType<Infragistics.Win.UltraWinGrid.UltraGrid>().First();
+        }
+
+        [Fact]
+        public void StatementImportAppliesTheMatchingListAndReportsRowsItCannotPlace()
+        {
+            DataManager d = new DataManager();
+            d.T.Tables["XBRLMATCHING"].Rows.Add("貸借対照表", "普通預金", "現金及び預金", "CashAndDeposits");
+            d.T.Tables["XBRLMATCHING"].Rows.Add("貸借対照表", "仮払金", "インポート対象外", "");
+            using (FormXBRLImport form = new FormXBRLImport(d, new Hand.Fendevio.MahoujinCommon2.MessageManager(), new Hand.Fendevio.MahoujinCommon2.MessageManager()))
+            {
+                Infragistics.Win.UltraWinGrid.UltraGrid errors = ImportStatement(form,
+                    "貸借対照表,普通預金,700",
+                    "貸借対照表,仮払金,5",
+                    "貸借対照表,売掛金,100",
+                    "貸借対照表,売掛金,200",
+                    "貸借対照表,商品,12.5",
+                    "貸借対照表,流動資産合計,300");
+                Assert.Equal(new[] {
+                        "売掛金 インポートファイル内に同じ科目名が複数あります",
+                        "売掛金 インポートファイル内に同じ科目名が複数あります",
+                        "商品 金額が不正です",
+                        "流動資産合計 金額の入力ができない項目です" },
+                    errors.Rows.Select(r => r.Cells["KAMOKU"].Text + " " + r.Cells["BIKO"].Text));
+            }
+            Assert.Equal("700", d.T.Tables["XBRLBS"].Select("LabelValue = '現金及び預金'")[0]["Value"]);
+            Assert.Equal("700", d.T.Tables["XBRLBS"].Select("LabelValue = '流動資産合計'")[0]["Value"]);
         }
 
         [Fact]
