@@ -135,7 +135,7 @@ namespace Hand.Fendevio.Lambda
         private void CreateTools()
         {
             // The menus: popup tools of other tools; null stands for a separator.
-            AddPopup("ファイル", "新規作成", "開く", "上書き", "名前を付けて保存", null, "閉じる", null,
+            AddPopup("ファイル", "新規作成", "開く", "上書き", null, "閉じる", null,
                 "削除", "ステータス変更", "バックアップ", "リストア", "税理士基本情報一括変更", null,
                 "データ繰越B", "修正申告データ作成", "予定申告データ作成B", null,
                 "印刷プレビュー", "白紙印刷", "納付書B4印刷", "OCR印刷", "あて名印刷", null, "終了");
@@ -150,7 +150,6 @@ namespace Hand.Fendevio.Lambda
             Tools("新規作成").SharedProps.Shortcut = Keys.Control | Keys.N;
             Tools("開く").SharedProps.Shortcut = Keys.Control | Keys.O;
             Tools("上書き").SharedProps.Shortcut = Keys.Control | Keys.S;
-            Tools("目次").SharedProps.Shortcut = Keys.F1;
             ((StateButtonTool)Tools("タブ表示")).Checked = true;
             foreach (string key in new[] { "新規作成", "開く", "上書き", null, "印刷プレビュー", null, "行の挿入", "行の削除", null, "再計算", "処理選択", null, "目次" })
                 _toolStrip.Items.Add(key == null ? new ToolStripSeparator() : Tools(key).CreateInstance(true));
@@ -274,7 +273,6 @@ namespace Hand.Fendevio.Lambda
             bool alive = _dataManager != null && IsDataAlive;
             bool child = ActiveMdiChild is FormMDIBase;
             MenuEnableSetSub("上書き", alive && !_dataManager.IsReadOnly);
-            MenuEnableSetSub("名前を付けて保存", alive);
             MenuEnableSetSub("閉じる", ActiveMdiChild != null);
             MenuEnableSetSub("再計算", alive && !_dataManager.IsReadOnly);
             foreach (string key in new[] { "行の挿入", "行の削除", "行のコピー", "行の貼付け", "行を上へ移動", "行を下へ移動" })
@@ -332,10 +330,7 @@ namespace Hand.Fendevio.Lambda
                     LoadMenuEx(true, true, true, true, true);
                     break;
                 case "上書き":
-                    SaveData(false);
-                    break;
-                case "名前を付けて保存":
-                    SaveData(true);
+                    SaveData();
                     break;
                 case "閉じる":
                     ActiveMdiChild?.Close();
@@ -424,16 +419,16 @@ namespace Hand.Fendevio.Lambda
         {
             if (!IsDataAlive || !_dataManager.Modified || _dataManager.IsReadOnly) return true;
             string answer = messageManagerLambda.MessageShow(cancelable ? "M01" : "M02");
-            if (answer == "LambdaYes") return SaveData(false);
+            if (answer == "LambdaYes") return SaveData();
             return answer == "LambdaNo";
         }
 
-        /// <summary>Saves the return to its file, or to a file the user names (always when asked).</summary>
-        protected bool SaveData(bool askName)
+        /// <summary>Saves the return to its file, or to a file the user names when it has none yet.</summary>
+        protected bool SaveData()
         {
             if (!IsDataAlive) return false;
             string path = _dataManager.FilePath;
-            if (askName || string.IsNullOrEmpty(path))
+            if (string.IsNullOrEmpty(path))
             {
                 string folder = configManager.Setting.WorkDirectory;
                 Directory.CreateDirectory(folder);
@@ -683,6 +678,17 @@ namespace Hand.Fendevio.Lambda
             SetTooltipEnabled();
             LoadMenuEx(true, true, true, true, true);
             base.OnLoad(e);
+        }
+
+        /// <summary>F1 outside the screens opens the help's contents (a screen shows its own page).</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.F1 && ActiveMdiChild == null)
+            {
+                ShowHelp.ShowPDFHelp(0);
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
