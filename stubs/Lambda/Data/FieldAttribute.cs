@@ -22,7 +22,6 @@ namespace Hand.Fendevio.Lambda
         Calculated = 2,
         Edited = 3,
         Hidden = 4,
-        Decimal = 5,
         Kind = 6,
         TypeN = 7,
         Title = 8,
@@ -36,38 +35,41 @@ namespace Hand.Fendevio.Lambda
         符号任意 = 16,
         NoCopy = 17,
         Required = 18,
-        Peculiar = 19,
         TImport = 20,
-        Info = 21,
 
         // Default: enterable
+        W40 = Default, B00 = Default, Temp = Default, 計算 = Default, Info = Default,
         None = Default, NONE = Default, NORMAL = Default, Normal = Default, Input = Default,
         Unlocked = Default, UNPROT = Default, NonProtect = Default, MUTABLE = Default, NO_CHECK = Default,
         NOCHEK = Default, EditAble = Default, Enable = Default, 入力可 = Default, NYURIYOKU = Default,
         FIELD_Input = Default, INPUT_PERMISSION = Default, Optional = Default, Always_Show = Default,
-        Display = Default, TUser = Default, Tab = Default, W10 = Default, LIGHTBLUE = Default,
+        Display = Default, TUser = Default, Tab = Default,
 
         // Protect: not enterable
+        W10 = Protect, LIGHTBLUE = Protect, OUTPUT = Protect,
         PROTECT = Protect, PROTECTED = Protect, Protected = Protect, ReadOnly = Protect, Readonly = Protect,
         READ_ONLY = Protect, Locked = Protect, Lock = Protect, IMUTABLE = Protect, ALL_PROTECT = Protect,
         Disabled = Protect, Disable = Protect, UnInput = Protect, 保護 = Protect, 入力不可能 = Protect,
         非活性 = Protect, Inhibited = Protect, INPUT_INHIBITION = Protect, FIELD_NotInput = Protect,
         NOINPUT = Protect, KOTEI = Protect, Fixed = Protect, NonEdit = Protect, Locked_Writable = Protect,
         TReadOnly = Protect, CalculateOnlyProtected = Protect, 利用不可 = Protect, TypeT = Protect,
-        Always_Skip = Protect, Skip = Protect, OutCell = Protect, 盤外 = Protect, NoInputCopy = Protect,
-        NoInputNoCopy = Protect, OUT1 = Protect, SKYBLUE = Protect, B00 = Protect, W40 = Protect,
+        Always_Skip = Protect, OutCell = Protect, NoInputCopy = Protect,
+        NoInputNoCopy = Protect, OUT1 = Protect, SKYBLUE = Protect,
         Update = Protect, IndentEditable = Protect, ShowCell = Protect,
 
         // Calculated: calculated, may be typed over
-        Init = Calculated, Calc = Calculated, Computed = Calculated, KEISAN = Calculated, 計算 = Calculated,
-        Auto = Calculated, FIELD_Calculation = Calculated, Temp = Calculated, OUTPUT = Calculated, Edit = Calculated,
+        盤外 = Calculated, Peculiar = Calculated,
+        Init = Calculated, Calc = Calculated, Computed = Calculated, KEISAN = Calculated,
+        Auto = Calculated, FIELD_Calculation = Calculated, Edit = Calculated,
 
         // Edited: typed by the user, kept by the calculations
+        Decimal = Edited,
         Read = Edited, UnInput_Fix = Edited, InputValueSum = Edited, NO_INPUT_INHIBITION = Edited,
         Null = Edited, Modified = Edited, Manual = Edited, FIELD_MustInput = Edited,
         HighConfidenceGuessEdit = Edited, ProtectedEIDInvolved = Edited, Editable = Edited, HideCell = Edited,
 
         // Hidden
+        Skip = Hidden,
         NotVisible = Hidden, Invisible = Hidden, HIDDEN = Hidden, 非表示 = Hidden,
     }
 }
