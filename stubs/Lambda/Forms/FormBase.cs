@@ -13,7 +13,7 @@ namespace Hand.Fendevio.Lambda
 
         public FormBase()
         {
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
         }
 
         /// <summary>Gives a control its tool tip (text and title).</summary>

@@ -77,7 +77,6 @@ namespace Hand.Fendevio.Lambda
         public FormMainBase()
         {
             IsMdiContainer = true;
-            Size = new Size(1100, 760);
             StartPosition = FormStartPosition.CenterScreen;
             ultraToolbarsManager1.DockWithinContainer = this;
             ultraTabbedMdiManager1.MdiParent = this;
@@ -677,6 +676,7 @@ namespace Hand.Fendevio.Lambda
             }
             SetTooltipEnabled();
             LoadMenuEx(true, true, true, true, true);
+            Bounds = Screen.FromControl(this).WorkingArea;
             base.OnLoad(e);
         }
 
