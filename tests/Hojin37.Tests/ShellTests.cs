@@ -156,6 +156,8 @@ namespace Hojin37.Tests
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Hojin37.exe");
             var start = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = _dir, RedirectStandardError = true, RedirectStandardOutput = true };
+            // The single-instance lock lives in the temporary folder: this test's own, so other runs do not count.
+            start.EnvironmentVariables["TMPDIR"] = _dir;
             Process first = Process.Start(start);
             try
             {
