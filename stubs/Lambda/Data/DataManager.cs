@@ -3,7 +3,8 @@
 // How the parts use it:
 // - D["FORM_T_a_b_c"] / D["X_..."] gives the field's DataItem (made on first use, blank); D.T is the
 //   DataSet of detail tables ("H080201": columns C1..Cn, A_Cn attributes, VIEWIDX 1..n).
-// - NewData() starts an empty return: no fields, and every table of the schema, empty.
+// - NewData() starts an empty return: every single field of the schema, blank, and every table of
+//   the schema, empty.
 // - Save(path) writes the whole return (program edition, fields with value and attribute, every
 //   table that has rows, with its columns) to one XML file; Load(path) reads it back whole. A file of another edition
 //   (FileEdition != Edition) is read into OldT instead, IsOldEdition is set, and T starts empty.
@@ -89,6 +90,7 @@ namespace Hand.Fendevio.Lambda
         {
             _items = new Dictionary<string, DataItem>(StringComparer.Ordinal);
             SetTables(Schema.CreateDataSet());
+            foreach (string key in Schema.Fields) _items[key] = new DataItem(this, key);
             OldT = new DataSet();
             FilePath = "";
             FileEdition = Edition.ToString();

@@ -16,6 +16,17 @@ namespace Hand.Fendevio.Lambda
         private static DataSet _template;
         private static Dictionary<string, string[]> _order;
         private static List<Type> _calculatorTypes;
+        private static List<string> _fields;
+
+        /// <summary>The single fields the schema lists ("H01010_T_1_1_1"...).</summary>
+        public static List<string> Fields
+        {
+            get
+            {
+                if (_template == null) _template = Read();
+                return _fields;
+            }
+        }
 
         public static DataSet CreateDataSet()
         {
@@ -98,6 +109,7 @@ namespace Hand.Fendevio.Lambda
         {
             DataSet set = new DataSet("HojinData");
             _order = new Dictionary<string, string[]>();
+            _fields = new List<string>();
             using (Stream stream = Find())
             {
                 if (stream == null) return set;
@@ -109,6 +121,8 @@ namespace Hand.Fendevio.Lambda
                         _order[element.GetAttribute("Form")] = element.GetAttribute("Order").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     else if (element.Name == "Table")
                         set.Tables.Add(ReadTable(element));
+                    else if (element.Name == "Fields")
+                        ReadFields(element.GetAttribute("Form"), element.InnerText);
                 }
             }
             return set;
@@ -130,6 +144,21 @@ namespace Hand.Fendevio.Lambda
             for (int n = 1; n <= count; n++) AddColumn(table, "A_C" + n, "Int");
             if (element_.GetAttribute("ViewIdx") != "false") AddColumn(table, "VIEWIDX", "Int");
             return table;
+        }
+
+        /// <summary>"1_2:3-5 Flag01" gives FORM_T_1_2_3 … FORM_T_1_2_5 and FORM_T_Flag01.</summary>
+        private static void ReadFields(string form_, string list_)
+        {
+            foreach (string part in list_.Split(new[] { ' ', '\n', '\r', '\t' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int colon = part.IndexOf(':');
+                if (colon < 0)
+                {
+                    _fields.Add(form_ + "_T_" + part);
+                    continue;
+                }
+                foreach (int n in Numbers(part.Substring(colon + 1))) _fields.Add(form_ + "_T_" + part.Substring(0, colon) + "_" + n);
+            }
         }
 
         private static void AddColumn(DataTable table_, string name_, string kind_)
