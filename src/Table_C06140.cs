@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_C06140(DataManager dataManager_)
         {
             D = dataManager_;
+            FieldFormId = "C06000";
         }
 
         /// <summary>カーソル行の VIEWIDX（行のない画面では 1）</summary>

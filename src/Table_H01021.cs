@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H01021(DataManager dataManager_)
         {
             D = dataManager_;
+            FieldFormId = "H01020";
         }
     }
 }

@@ -53,6 +53,12 @@ namespace Hojin37.Tests
                 Assert.Equal(1234m, d["C06535_T_1_1_1"].C);
                 Assert.True(d.Modified);
             }
+            using (Table_H05010 form = Open(new Table_H05010(d)))
+            {
+                Enter(form, "H05010_T_2_2_4", 0, "1,000");
+                Assert.Equal(1000m, d["H05010_T_2_2_4"].C);
+                Assert.Equal(1000m, d["H05010_T_2_2_10"].C);
+            }
         }
 
         [Fact]

@@ -38,6 +38,8 @@ namespace Hand.Fendevio.Lambda.Controls
         public void LeaveCell() { if (Text != _shown) { _shown = Text; ((IBoundEditor)this).Owner?.Commit(this); } }
         public void RefreshCell() { ((IBoundEditor)this).Owner?.Show(this); }
         protected override void OnLeave(EventArgs e) { LeaveCell(); base.OnLeave(e); }
+        /// <summary>Shows the value formatted (thousands separators) once the cursor has left.</summary>
+        protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); RefreshCell(); }
         protected override void OnEnter(EventArgs e) { base.OnEnter(e); ((IBoundEditor)this).Owner?.Entered(this); }
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if (!e.Handled) ((IBoundEditor)this).Owner?.KeyMove(this, e); }
     }

@@ -72,6 +72,10 @@ namespace Hand.Fendevio.Lambda
             }
         }
 
+        /// <summary>Form whose fields and tables a screen without cells of its own shows, when it is a page of another form
+        /// (別表一（一） H01011 shows H01010's); by default its own.</summary>
+        protected string FieldFormId { get; set; }
+
         #region hooks for the screens
         /// <summary>Puts the records in the lists; the screens with their own lists override it.</summary>
         public virtual void DBReDraw()
@@ -239,7 +243,7 @@ namespace Hand.Fendevio.Lambda
             CalcEventArgs e = new CalcEventArgs(editor.Cell.FieldName, value);
             FormMDIBase_BeforeCalculate(e);
             if (e.Handled) { ReDraw(); return; }
-            if (record == null) D[e.FNo].SS = value;
+            if (record == null) D[e.FNo].SC = value;
             else
             {
                 DataColumn c = record.Table.Columns[editor.Cell.ColumnName];
@@ -262,7 +266,13 @@ namespace Hand.Fendevio.Lambda
         {
             if (D != null && !DesignMode)
             {
-                if (!AllRows().Any()) BuildFromSchema();
+                if (!AllRows().Any())
+                {
+                    BuildFromSchema();
+                    // Without a designed size the screen takes the main window's whole work area.
+                    MdiClient client = MdiParent?.Controls.OfType<MdiClient>().FirstOrDefault();
+                    if (client != null) Bounds = new Rectangle(Point.Empty, client.ClientSize);
+                }
                 foreach (Row r in AllRows().Where(r => r.Cells.Count == 0 && !(r.Parent is RowList)).ToList()) AddFields(r);
                 DBReDraw();
                 ReDraw();
@@ -287,7 +297,7 @@ namespace Hand.Fendevio.Lambda
                     if (child is TextBox || child is ComboBox) child.Visible = false;
                     else child.Enabled = false;
                 }
-                else if (!(child is Row)) HideUnbound(child);
+                else HideUnbound(child);
             }
         }
 
@@ -300,21 +310,31 @@ namespace Hand.Fendevio.Lambda
             }
         }
 
-        /// <summary>Gives a row the form's single fields, a label and a value a line; returns the height.</summary>
-        int AddFields(Row row)
+        /// <summary>
+        /// Gives a row the form's single fields, a label and a value a line. A form none of whose
+        /// fields the return holds yet is calculated first, which brings out the fields its calculation reads and writes.
+        /// </summary>
+        void AddFields(Row row)
         {
             int y = 0;
+            string prefix = (FieldFormId ?? FormId) + "_";
             List<string> names = new List<string>();
-            D.EnumDataItemProc((key, item) => { if (key.StartsWith(FormId + "_")) names.Add(key); });
+            D.EnumDataItemProc((key, item) => { if (key.StartsWith(prefix)) names.Add(key); });
+            if (names.Count == 0 && !D.IsReadOnly)
+            {
+                bool modified = D.Modified;
+                D.ForcedInvokeCalculate(prefix.TrimEnd('_'));
+                D.Modified = modified;
+                D.EnumDataItemProc((key, item) => { if (key.StartsWith(prefix)) names.Add(key); });
+            }
             names = names.Union(_rowFields).ToList();
             names.Sort(CompareFieldNames);
             foreach (string f in names)
             {
                 row.FixedCells.Add(new FixedCell { Text = f, Location = new Point(4, y), Size = new Size(200, 20) });
                 row.Cells.Add(new Cell { FieldName = f, Location = new Point(206, y), Size = new Size(160, 20) });
-                y += 22;
+                y += 24;
             }
-            return y;
         }
 
         /// <summary>Orders field names by their numbered parts (H01011_T_1_2_10 after H01011_T_1_2_9).</summary>
@@ -351,9 +371,9 @@ namespace Hand.Fendevio.Lambda
         /// </summary>
         void BuildFromSchema()
         {
-            string id = FormId;
+            string id = FieldFormId ?? FormId;
             Row fields = new Row { Dock = DockStyle.Fill };
-            int y = AddFields(fields);
+            AddFields(fields);
             List<Control> parts = new List<Control>();
             if (fields.Cells.Count > 0) parts.Add(fields);
             foreach (DataTable t in D.T.Tables)
@@ -383,10 +403,11 @@ namespace Hand.Fendevio.Lambda
                 }
                 else if (split != null) host = i == 0 && parts[i] == fields ? split.Panel1 : split.Panel2;
                 else if (panel != null) host = panel;
-                else if (parts.Count > 1) { parts[i].Dock = DockStyle.Top; parts[i].Height = i == 0 && parts[i] == fields ? Math.Min(y + 4, 300) : 240; }
+                else if (parts.Count > 1 && parts[i] != fields) { parts[i].Dock = DockStyle.Bottom; parts[i].Height = 240; }
                 host.Controls.Add(parts[i]);
-                parts[i].BringToFront();
             }
+            // The fields take what the lists below them leave.
+            fields.BringToFront();
         }
     }
 }
