@@ -21,13 +21,16 @@ namespace Hand.Fendevio.SchemaCheck
             return pane == null ? null : new DockablePaneBase(pane);
         }
 
-        /// <summary>開いている画面のエラー一覧を載せたパネル</summary>
+        /// <summary>開いている画面のエラー一覧を載せたドッキングウィンドウ（なければ親のパネル）</summary>
         private static Control FindPane()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
                 Control found = Find(form);
-                if (found != null) return found.Parent ?? found;
+                if (found == null) continue;
+                for (Control pane = found.Parent; pane != null; pane = pane.Parent)
+                    if (pane is DockableWindow) return pane;
+                return found.Parent ?? found;
             }
             return null;
         }

@@ -1,21 +1,57 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Hand.Fendevio.Hojin37;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.SchemaCheck;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Hojin37.Tests
 {
-    public class ToolsTests
+    /// <summary>
+    /// The tools, each started from its command of the main window as a user does (backup and restore, the debug view,
+    /// the depreciation import, the financial-statement import, the e-filing check), then the rules they rest on.
+    /// </summary>
+    public class ToolsTests : IDisposable
     {
+        private readonly string configBack = ConfigManager.ConfigPath;
+        private readonly LambdaSetting setting = ConfigManager.GetInstance().Setting;
+        private readonly string workBack, genkaBack;
+        private readonly bool debugBack;
+        private readonly List<Form> windows = new List<Form>();
+        /// <summary>The messages shown, by ID; each is answered with its first button, but a 基本情報 without a fiscal year is let close.</summary>
+        private string shown = "";
+
+        public ToolsTests()
+        {
+            workBack = setting.WorkDirectory;
+            genkaBack = setting.HojinSetting.GenkaDataDirectory;
+            debugBack = setting.IsDebugMode;
+            ConfigManager.ConfigPath = Path.Combine(NewFolder(), "Setting.xml");
+            setting.WorkDirectory = NewFolder();
+            Hand.Fendevio.FendevioCommon2.MessageManager.Responder = (id, title, text, buttons) => { shown += id + " "; return id == "HOJIN001" ? "HOJIN001No" : buttons[0]; };
+        }
+
+        public void Dispose()
+        {
+            windows.ForEach(w => w.Dispose());
+            Hand.Fendevio.FendevioCommon2.MessageManager.Responder = null;
+            ConfigManager.ConfigPath = configBack;
+            setting.WorkDirectory = workBack;
+            setting.HojinSetting.GenkaDataDirectory = genkaBack;
+            setting.HojinSetting.H16Setting["H16010"].IsNotPrintJyokyaku = false;
+            setting.IsDebugMode = debugBack;
+        }
+
         private static T Find<T>(Control parent_, string name_) where T : Control
         {
             return (T)parent_.Controls.Find(name_, true)[0];
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> All(Control parent_)
+        private static IEnumerable<Control> All(Control parent_)
         {
             foreach (Control child in parent_.Controls)
             {
@@ -31,6 +67,61 @@ namespace Hojin37.Tests
             return folder;
         }
 
+        /// <summary>The main window with a new return.</summary>
+        private FormMain Start()
+        {
+            FormMain main = new FormMain();
+            windows.Add(main);
+            main.Show();
+            Application.DoEvents();
+            Command(main, "新規作成");
+            return main;
+        }
+
+        private static DataManager Data(FormMain main_)
+        {
+            return main_.MdiChildren.OfType<FormMDIBase>().First(f => f.Name == "K01000_KIHON").D;
+        }
+
+        /// <summary>Clicks a command of the main window's menus.</summary>
+        private static void Command(FormMain main_, string key_)
+        {
+            ToolStripItem item = Items(main_.MainMenuStrip.Items).First(i => i.Name == key_);
+            Assert.True(item.Enabled, key_ + " is disabled");
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items_)
+        {
+            foreach (ToolStripItem item in items_)
+            {
+                yield return item;
+                if (item is ToolStripDropDownItem menu)
+                    foreach (ToolStripItem sub in Items(menu.DropDownItems)) yield return sub;
+            }
+        }
+
+        /// <summary>Runs act_ on the window T once the next command shows it (inside its modal loop).</summary>
+        private static void WhenShown<T>(Action<T> act_) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Dispose();
+                act_(form);
+            };
+            timer.Start();
+        }
+
+        private static void Click(Control form_, string button_)
+        {
+            Find<Button>(form_, button_).PerformClick();
+            Application.DoEvents();
+        }
+
         /// <summary>Ticks the rows of the given files in a data list, as the user does.</summary>
         private static void Tick(UserControlDataList list_, params string[] fileNames_)
         {
@@ -41,47 +132,50 @@ namespace Hojin37.Tests
         [Fact]
         public void BackupThenRestoreBringsASavedReturnBack()
         {
-            LambdaSetting setting = ConfigManager.GetInstance().Setting;
-            string workBack = setting.WorkDirectory, configBack = ConfigManager.ConfigPath;
-            try
-            {
-                setting.WorkDirectory = NewFolder();
-                ConfigManager.ConfigPath = Path.Combine(NewFolder(), "Setting.xml");
-                DataManager d = new DataManager();
-                d["X_NOZEISHANM"].S = "株式会社テスト";
-                d["X_HOJINKUBUN"].S = "1";
-                string saved = Path.Combine(setting.WorkDirectory, "test.h37");
-                d.Save(saved);
-                string backupFolder = NewFolder();
+            DataManager d = new DataManager();
+            d["X_NOZEISHANM"].S = "株式会社テスト";
+            d["X_HOJINKUBUN"].S = "1";
+            string saved = Path.Combine(setting.WorkDirectory, "test.h37");
+            d.Save(saved);
+            string backupFolder = NewFolder();
+            FormMain main = Start();
 
-                using (FormBackup backup = new FormBackup(d, new Hand.Fendevio.MahoujinCommon2.MessageManager(), true))
-                {
-                    backup.Show();
-                    backup.BackupFolder = backupFolder;
-                    Tick(backup.GetDataListControl(), "test.h37");
-                    Assert.Equal(1, backup.Execute());
-                }
-                File.Delete(saved);
-                using (FormBackup restore = new FormBackup(d, new Hand.Fendevio.MahoujinCommon2.MessageManager(), false))
-                {
-                    restore.Show();
-                    restore.BackupFolder = backupFolder;
-                    Tick(restore.GetDataListControl(), "test.h37");
-                    Assert.Equal(1, restore.Execute());
-                }
-
-                DataManager restored = new DataManager();
-                restored.Load(saved);
-                Assert.Equal("株式会社テスト", restored["X_NOZEISHANM"].S);
-                BackupDB.LOGLSTRow[] log = FormBackupBase.ReadLog().LOGLST.Rows.Cast<BackupDB.LOGLSTRow>().ToArray();
-                Assert.Equal(new[] { "バックアップ", "リストア" }, log.Select(r => r.KUBUN));
-                Assert.All(log, r => Assert.Equal("公益", r.EXT1));
-            }
-            finally
+            foreach (string command in new[] { "バックアップ", "リストア" })
             {
-                setting.WorkDirectory = workBack;
-                ConfigManager.ConfigPath = configBack;
+                WhenShown<FormBackup>(f =>
+                {
+                    f.BackupFolder = backupFolder;
+                    Tick(f.GetDataListControl(), "test.h37");
+                    f.Execute();
+                    f.Close();
+                });
+                Command(main, command);
+                if (command == "バックアップ") File.Delete(saved);
             }
+
+            DataManager restored = new DataManager();
+            restored.Load(saved);
+            Assert.Equal("株式会社テスト", restored["X_NOZEISHANM"].S);
+            BackupDB.LOGLSTRow[] log = FormBackupBase.ReadLog().LOGLST.Rows.Cast<BackupDB.LOGLSTRow>().ToArray();
+            Assert.Equal(new[] { "バックアップ", "リストア" }, log.Select(r => r.KUBUN));
+            Assert.All(log, r => Assert.Equal("公益", r.EXT1));
+        }
+
+        [Fact]
+        public void DebugViewShowsTheReturnsComputedValues()
+        {
+            setting.IsDebugMode = true;
+            FormMain main = Start();
+            DataManager d = Data(main);
+            // 別表七（一）付表五: the calculator takes a flagged row's loss from 別表七（一） into section 4.
+            d["H07010_T_1_2_3"].C = 1234567;
+            d["H07015_T_3_8_2"].I = 1;
+
+            Command(main, "デバッグ画面");
+
+            FormDebug debug = Application.OpenForms.OfType<FormDebug>().Single();
+            windows.Add(debug);
+            Assert.Equal("1,234,567", Find<Label>(debug, "label_H07015_T_4_2_1").Text);
         }
 
         /// <summary>A depreciation data file: the ledger rows of 別表十六（一） and one disposed asset.</summary>
@@ -103,85 +197,56 @@ namespace Hojin37.Tests
             return path;
         }
 
-        private static void Click(Control form_, string button_)
-        {
-            Find<Button>(form_, button_).PerformClick();
-            Application.DoEvents();
-        }
-
         [Fact]
         public void DepreciationImportFillsScheduleSixteenFromTheDataFile()
         {
-            LambdaSetting setting = ConfigManager.GetInstance().Setting;
-            string genkaBack = setting.HojinSetting.GenkaDataDirectory;
-            try
+            string folder = NewFolder();
+            WriteDepreciationData(folder);
+            setting.HojinSetting.GenkaDataDirectory = folder;
+            setting.HojinSetting.H16Setting["H16010"].IsNotPrintJyokyaku = true;
+            FormMain main = Start();
+            DataManager d = Data(main);
+            d.T.Tables["MainMenu"].Select("ID = 'H16010' AND KUBUN = 'HOJIN'")[0]["VISIBLE"] = true;
+            WhenShown<FormGenkaImport>(form =>
             {
-                string folder = NewFolder();
-                WriteDepreciationData(folder);
-                setting.HojinSetting.GenkaDataDirectory = folder;
-                setting.HojinSetting.H16Setting["H16010"].IsNotPrintJyokyaku = true;
-                DataManager d = new DataManager();
-                d.T.Tables["MainMenu"].Rows.Add("H16010", "HOJIN", "別表十六（一）", true);
-                d.InvokeEvent = false;   // as FormMain.GenkaDataImport runs it
-                string[] shown = null;
-                Hand.Fendevio.FendevioCommon2.MessageManager.Responder = (id, title, text, buttons) => { shown = new[] { id, text }; return "HOJINOK"; };
-                using (FormGenkaImport form = new FormGenkaImport(d, new Hand.Fendevio.FendevioCommon2.MessageManager(), new Hand.Fendevio.FendevioCommon2.MessageManager()))
-                {
-                    form.Show();
-                    DataGridView list = (DataGridView)All(form).OfType<UserControlDataList>().First().Controls[0];
-                    list.CurrentCell = list.Rows[0].Cells[1];
-                    Click(form, "buttonNext");
-                    All(form).OfType<CheckBox>().First(c => "H16010".Equals(c.Tag)).Checked = true;
-                    Click(form, "buttonNext");
-                    Click(form, "buttonNext");
-                    Assert.False(form.IsImportError, shown == null ? "" : string.Join(" ", shown));
-                }
-                System.Data.DataRow[] rows = d.T.Tables["H160101"].Select("C2 <> ''", "VIEWIDX");
-                Assert.Equal(new[] { "パソコン", "応接セット" }, rows.Select(r => r["C2"]));
-                Assert.Equal(250000m, rows[0]["C5"]);
-                Assert.Equal("器具及び備品", d["H16010_T_1_1_3"].S);
-                Assert.Equal(10, d.T.Tables["H160101"].Rows.Count);   // padded with blank rows up to ten
-            }
-            finally
-            {
-                Hand.Fendevio.FendevioCommon2.MessageManager.Responder = null;
-                setting.HojinSetting.GenkaDataDirectory = genkaBack;
-                setting.HojinSetting.H16Setting["H16010"].IsNotPrintJyokyaku = false;
-            }
+                DataGridView list = (DataGridView)All(form).OfType<UserControlDataList>().First().Controls[0];
+                list.CurrentCell = list.Rows[0].Cells[1];
+                Click(form, "buttonNext");
+                All(form).OfType<CheckBox>().First(c => "H16010".Equals(c.Tag)).Checked = true;
+                Click(form, "buttonNext");
+                Click(form, "buttonNext");
+                Assert.False(form.IsImportError, shown);
+                form.Close();
+            });
+
+            Command(main, "減価償却データ連動");
+
+            System.Data.DataRow[] rows = d.T.Tables["H160101"].Select("C2 <> ''", "VIEWIDX");
+            Assert.Equal(new[] { "パソコン", "応接セット" }, rows.Select(r => r["C2"]));
+            Assert.Equal(250000m, rows[0]["C5"]);
+            Assert.Equal("器具及び備品", d["H16010_T_1_1_3"].S);
+            Assert.Equal(10, d.T.Tables["H160101"].Rows.Count);   // padded with blank rows up to ten
         }
 
         [Fact]
         public void DepreciationDataOfANewerVersionIsRefused()
         {
-            LambdaSetting setting = ConfigManager.GetInstance().Setting;
-            string genkaBack = setting.HojinSetting.GenkaDataDirectory;
-            string shown = "";
-            try
+            string folder = NewFolder();
+            WriteDepreciationData(folder, "2.0");
+            setting.HojinSetting.GenkaDataDirectory = folder;
+            using (FormGenkaImport form = new FormGenkaImport(new DataManager(), new Hand.Fendevio.FendevioCommon2.MessageManager(), new Hand.Fendevio.FendevioCommon2.MessageManager()))
             {
-                string folder = NewFolder();
-                WriteDepreciationData(folder, "2.0");
-                setting.HojinSetting.GenkaDataDirectory = folder;
-                Hand.Fendevio.FendevioCommon2.MessageManager.Responder = (id, title, text, buttons) => { shown += id + " "; return "HOJINOK"; };
-                DataManager d = new DataManager();
-                using (FormGenkaImport form = new FormGenkaImport(d, new Hand.Fendevio.FendevioCommon2.MessageManager(), new Hand.Fendevio.FendevioCommon2.MessageManager()))
-                {
-                    form.Show();
-                    Click(form, "buttonNext");   // nothing selected yet
-                    DataGridView list = (DataGridView)All(form).OfType<UserControlDataList>().First().Controls[0];
-                    list.CurrentCell = list.Rows[0].Cells[1];
-                    Click(form, "buttonNext");
-                    Assert.False(form.Visible);
-                }
-            }
-            finally
-            {
-                Hand.Fendevio.FendevioCommon2.MessageManager.Responder = null;
-                setting.HojinSetting.GenkaDataDirectory = genkaBack;
+                form.Show();
+                Click(form, "buttonNext");   // nothing selected yet
+                DataGridView list = (DataGridView)All(form).OfType<UserControlDataList>().First().Controls[0];
+                list.CurrentCell = list.Rows[0].Cells[1];
+                Click(form, "buttonNext");
+                Assert.False(form.Visible);
             }
             Assert.Equal("HOJIN050 HOJIN065 ", shown);
         }
 
-        /// <summary>Runs the statement import of lines_ into d_ up to its result page; returns the result grid.</summary>
+        /// <summary>Runs the statement import of lines_ up to its result page; returns the result grid.</summary>
         private static Infragistics.Win.UltraWinGrid.UltraGrid ImportStatement(FormXBRLImport form_, params string[] lines_)
         {
             string file = Path.Combine(NewFolder(), "kessan.csv");
@@ -220,58 +285,53 @@ namespace Hojin37.Tests
         }
 
         [Fact]
-        public void StatementImportFillsTheFinancialStatementsAndAsksToOpenThem()
+        public void StatementImportFillsTheFinancialStatementsAndOpensThem()
         {
-            string file = Path.Combine(NewFolder(), "kessan.csv");
-            File.WriteAllLines(file, new[] {
-                "帳票,科目,金額",
-                "貸借対照表,現金及び預金,\"1,200,000\"",
-                "貸借対照表,売掛金,300000",
-                "貸借対照表,資本金,1000000",
-                "損益計算書,売上高,5000000",
-                "損益計算書,売上原価,3000000",
-                "損益計算書,雑収入,10000",
-            }, System.Text.Encoding.GetEncoding("Shift_JIS"));
-            DataManager d = new DataManager();
-            string shown = "";
-            Hand.Fendevio.FendevioCommon2.MessageManager.Responder = (id, title, text, buttons) => { shown += id + " "; return "HOJINOK"; };
-            try
+            FormMain main = Start();
+            DataManager d = Data(main);
+            WhenShown<FormXBRLImport>(form =>
             {
-                using (FormXBRLImport form = new FormXBRLImport(d, new Hand.Fendevio.MahoujinCommon2.MessageManager(), new Hand.Fendevio.MahoujinCommon2.MessageManager()))
-                {
-                    form.Show();
-                    form.FilePath = file;
-                    Click(form, "buttonNext");
-                    Click(form, "buttonNext");
-                    Click(form, "buttonEnd");
-                }
-            }
-            finally
-            {
-                Hand.Fendevio.FendevioCommon2.MessageManager.Responder = null;
-            }
+                ImportStatement(form,
+                    "帳票,科目,金額",
+                    "貸借対照表,現金及び預金,\"1,200,000\"",
+                    "貸借対照表,売掛金,300000",
+                    "損益計算書,売上高,5000000",
+                    "損益計算書,売上原価,3000000",
+                    "損益計算書,雑収入,10000");
+                Click(form, "buttonEnd");
+            });
+
+            Command(main, "テキストファイルの出力");
+
             Func<string, string, string> value = (table, label) => d.T.Tables[table].Select("LabelValue = '" + label + "'")[0]["Value"].ToString();
             Assert.Equal("1,200,000", value("XBRLBS", "現金及び預金"));
             Assert.Equal("1,500,000", value("XBRLBS", "流動資産合計"));
             Assert.Equal("2,000,000", value("XBRLPL", "売上総利益"));
             // 雑収入 has no e-filing account: it is left for the user to map, then registered as unmapped.
             Assert.Equal("未設定", d.T.Tables["XBRLMATCHING"].Select("Kamoku = '雑収入'")[0]["ConvertKamoku"]);
-            Assert.Equal("HOJIN060 ", shown);
-            Assert.Equal("1", d["DZAIMU_T_999_999_999"].S);
+            Assert.Contains("HOJIN060", shown);
+            Assert.Contains(main.MdiChildren, f => f.Name == "DZAIMU_DENSHI");
         }
 
         [Fact]
-        public void DebugViewShowsTheReturnsValues()
+        public void CheckListsTheErrorsAndAnErrorOpensItsForm()
         {
-            DataManager d = new DataManager();
-            // 別表七（一）付表五: the calculator takes a flagged row's loss from 別表七（一） into section 4.
-            d["H07010_T_1_2_3"].C = 1234567;
-            d["H07015_T_3_8_2"].I = 1;
-            using (FormDebug form = new FormDebug(d))
-            {
-                form.Show();
-                Assert.Equal("1,234,567", Find<Label>(form, "label_H07015_T_4_2_1").Text);
-            }
+            FormMain main = Start();
+            DataManager d = Data(main);
+            d["X_NOZEISHANM"].S = "株式会社テスト";
+            d["K01000_T_1_1_54"].S = "12345";
+            Command(main, "H04000_HOJIN");
+            WhenShown<FormSchemaCheck>(form => All(form).OfType<Button>().First(b => b.Text == "チェック実行").PerformClick());
+
+            Command(main, "DCHECK_DENSHI");
+
+            Assert.Contains("M131", shown);
+            DataGridView errors = All(main).OfType<UCSchemaError>().Single().Controls.OfType<TabControl>().Single().TabPages[0].Controls.OfType<DataGridView>().Single();
+            Assert.Equal(new[] { "代表者氏名 代表者氏名が入力されていません。", "法人番号 法人番号は13桁で入力してください。" },
+                errors.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value));
+            Assert.Equal("H04000_HOJIN", main.ActiveMdiChild.Name);
+            All(main).OfType<UCSchemaError>().Single().OpenError(0, errors);
+            Assert.Equal("K01000_KIHON", main.ActiveMdiChild.Name);
         }
     }
 }
