@@ -16,8 +16,9 @@ namespace Hand.Fendevio.Lambda
 
         public static ConfigManager GetInstance()
         {
-            if (_instance == null)
+            lock (typeof(ConfigManager))
             {
+                if (_instance != null) return _instance;
                 LambdaSetting setting = null;
                 try
                 {
@@ -30,8 +31,8 @@ namespace Hand.Fendevio.Lambda
                     // An unreadable settings file gives the defaults.
                 }
                 _instance = new ConfigManager { Setting = setting ?? new LambdaSetting() };
+                return _instance;
             }
-            return _instance;
         }
 
         public void Save()

@@ -17,38 +17,39 @@ namespace Hand.Fendevio.Lambda
         private static Dictionary<string, string[]> _order;
         private static List<Type> _calculatorTypes;
         private static List<string> _fields;
+        private static readonly object _lock = new object();
+
+        private static void Load()
+        {
+            lock (_lock)
+            {
+                if (_template == null) _template = Read();
+            }
+        }
 
         /// <summary>The single fields the schema lists ("H01010_T_1_1_1"...).</summary>
         public static List<string> Fields
         {
             get
             {
-                if (_template == null) _template = Read();
+                Load();
                 return _fields;
             }
         }
 
         public static DataSet CreateDataSet()
         {
-            if (_template == null) _template = Read();
-            return _template.Clone();
+            Load();
+            lock (_lock) return _template.Clone();
         }
 
         /// <summary>One instance of every calculator, grouped by FormName, in run order.</summary>
         public static Dictionary<string, List<ICalculate>> CreateCalculators()
         {
-            if (_template == null) _template = Read();
-            if (_calculatorTypes == null)
+            Load();
+            lock (_lock)
             {
-                _calculatorTypes = new List<Type>();
-                foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-                {
-                    Type[] types;
-                    try { types = assembly.GetTypes(); }
-                    catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(t => t != null).ToArray(); }
-                    _calculatorTypes.AddRange(types.Where(t => t.IsClass && !t.IsAbstract && typeof(ICalculate).IsAssignableFrom(t)
-                        && t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null));
-                }
+                if (_calculatorTypes == null) _calculatorTypes = FindCalculatorTypes();
             }
             var groups = new Dictionary<string, List<ICalculate>>();
             foreach (Type type in _calculatorTypes.OrderBy(t => t.FullName, StringComparer.Ordinal))
@@ -67,6 +68,20 @@ namespace Hand.Fendevio.Lambda
                 pair.Value.AddRange(sorted);
             }
             return groups;
+        }
+
+        private static List<Type> FindCalculatorTypes()
+        {
+            var found = new List<Type>();
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type[] types;
+                try { types = assembly.GetTypes(); }
+                catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(t => t != null).ToArray(); }
+                found.AddRange(types.Where(t => t.IsClass && !t.IsAbstract && typeof(ICalculate).IsAssignableFrom(t)
+                    && t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null));
+            }
+            return found;
         }
 
         private static Stream Find()
