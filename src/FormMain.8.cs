@@ -227,12 +227,27 @@ namespace Hand.Fendevio.Hojin37
         /// </summary>
         private bool ProcessSelect(string formId_, string key_)
         {
-            if (key_ == "処理選択" && formId_ == "H07010")
+            if (key_ != "処理選択") return false;
+            switch (formId_)
             {
-                using (Dialog_H07010Syori dialog = new Dialog_H07010Syori(_dataManager, formId_))
-                {
-                    return dialog.ShowDialog(this) == DialogResult.OK;
-                }
+                case "H07010":
+                    using (Dialog_H07010Syori dialog = new Dialog_H07010Syori(_dataManager, formId_))
+                    {
+                        return dialog.ShowDialog(this) == DialogResult.OK;
+                    }
+                case "C06002":
+                case "C06003":
+                case "C06004":
+                case "C06005":
+                case "C06006":
+                case "C06011":
+                    // 事業税の免除を受ける法人の入力
+                    using (Dialog_C06000JIgyoZeiMenjyo dialog = new Dialog_C06000JIgyoZeiMenjyo(_dataManager))
+                    {
+                        SettingMdiDialog(dialog, "C06000", "1", "事業税の免除を受ける法人");
+                        dialog.ShowDialog(this);
+                        return true;
+                    }
             }
             return false;
         }

@@ -353,5 +353,41 @@ namespace Hojin37.Tests
             Click(main, "RowDataMonitor");
             Assert.Equal("FieldNo", items[0][0]);
         }
+        [Fact]
+        public void TheFormsMenuShowsTheVisibleFormsInTheirOrderAndOpensEachOnce()
+        {
+            FormMain main = Start();
+            Click(main, "新規作成");
+            DataManager d = Screen(main, "K01000_KIHON").D;
+            string[] visible = d.T.Tables["MainMenu"].Select("KUBUN = 'HOJIN' AND VISIBLE = true", "SORT").Select(r => r["MEI"].ToString()).ToArray();
+            TreeNode hojin = All(main).OfType<TreeView>().Single().Nodes["法人税"];
+            Assert.Equal(visible, hojin.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.DoesNotContain(Items(main.MainMenuStrip.Items), i => i.Name == "H02000_HOJIN" && i.Available);
+            Click(main, "H04000_HOJIN");
+            Click(main, "K01000_KIHON");
+            Click(main, "H04000_HOJIN");
+            Assert.Single(main.MdiChildren, f => f.Name == "H04000_HOJIN");
+            Assert.Equal("H04000_HOJIN", main.ActiveMdiChild.Name);
+        }
+
+        [Fact]
+        public void AChangedReturnIsOfferedForSavingAndTheOpenOneIsLeftOutOfDeletion()
+        {
+            string path = SavedReturns("丙")[0];
+            FormMain main = Start();
+            WhenShown<FormOpen>(w => { Select(w, path); Press(w, "開く"); });
+            Click(main, "開く");
+            DataManager d = Screen(main, "K01000_KIHON").D;
+            WhenShown<FormDelete>(w => { Tick(w, path); Press(w, "削除"); w.Close(); });
+            Click(main, "削除");
+            Assert.True(File.Exists(path));
+            Assert.Contains(_shown, m => m.StartsWith("M11"));
+            d[LambdaMainProperty.NameField].SS = "丁";
+            d.Modified = true;
+            Click(main, "新規作成");
+            Assert.Contains(_shown, m => m.StartsWith("M02"));
+            Assert.Equal("", d[LambdaMainProperty.NameField].S);
+            Assert.Equal("丙", Read(path)[LambdaMainProperty.NameField].S);
+        }
     }
 }
