@@ -13,7 +13,8 @@ namespace Hand.Fendevio.Lambda
     ///   Screens set this when the user types into a field or cell that is not Protect.</item>
     /// <item>Hidden: not shown.</item>
     /// </list>
-    /// A few names that a file compares with two others are kept apart (format kinds); they behave as Default.
+    /// A few names that stand for an input format or a special state (半角, 符号任意, Title, TImport...) are kept
+    /// apart; they behave as Default.
     /// </summary>
     public enum FieldAttribute
     {
@@ -22,12 +23,8 @@ namespace Hand.Fendevio.Lambda
         Calculated = 2,
         Edited = 3,
         Hidden = 4,
-        Kind = 6,
-        TypeN = 7,
         Title = 8,
         HLine = 9,
-        OUT2 = 10,
-        Shou = 11,
         InputTime2 = 12,
         HANKAKU_EISUUJI = 13,
         半角 = 14,
@@ -37,7 +34,8 @@ namespace Hand.Fendevio.Lambda
         Required = 18,
         TImport = 20,
 
-        // Default: enterable
+        // Default: enterable (the conversions reset fields to it under their own names)
+        TypeT = Default, NonEdit = Default, OUT1 = Default, Kind = Default, TypeN = Default, OUT2 = Default, Shou = Default,
         W40 = Default, B00 = Default, Temp = Default, 計算 = Default, Info = Default,
         None = Default, NONE = Default, NORMAL = Default, Normal = Default, Input = Default,
         Unlocked = Default, UNPROT = Default, NonProtect = Default, MUTABLE = Default, NO_CHECK = Default,
@@ -51,10 +49,10 @@ namespace Hand.Fendevio.Lambda
         READ_ONLY = Protect, Locked = Protect, Lock = Protect, IMUTABLE = Protect, ALL_PROTECT = Protect,
         Disabled = Protect, Disable = Protect, UnInput = Protect, 保護 = Protect, 入力不可能 = Protect,
         非活性 = Protect, Inhibited = Protect, INPUT_INHIBITION = Protect, FIELD_NotInput = Protect,
-        NOINPUT = Protect, KOTEI = Protect, Fixed = Protect, NonEdit = Protect, Locked_Writable = Protect,
-        TReadOnly = Protect, CalculateOnlyProtected = Protect, 利用不可 = Protect, TypeT = Protect,
+        NOINPUT = Protect, KOTEI = Protect, Fixed = Protect, Locked_Writable = Protect,
+        TReadOnly = Protect, CalculateOnlyProtected = Protect, 利用不可 = Protect,
         Always_Skip = Protect, OutCell = Protect, NoInputCopy = Protect,
-        NoInputNoCopy = Protect, OUT1 = Protect, SKYBLUE = Protect,
+        NoInputNoCopy = Protect, SKYBLUE = Protect,
         Update = Protect, IndentEditable = Protect, ShowCell = Protect,
 
         // Calculated: calculated, may be typed over
