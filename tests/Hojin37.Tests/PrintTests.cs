@@ -221,5 +221,22 @@ namespace Hojin37.Tests
             Assert.DoesNotContain("111", selected);
             Assert.Contains("H09020_D_1_C17  222", selected);
         }
+
+        [Fact]
+        public void BlankFormPrintPrintsThePerOfficeFormOncePerOffice()
+        {
+            dm.T.Tables["MainMenu"].Rows.Add("C20000", "TIHOU", "第二十号様式", true);
+            AddRow("CJIGYO1", 1, "C3", "1", "C5", "札幌市");
+            AddRow("C200001", 1, "C1", "札幌市");
+            AddRow("C200001", 2, "C1", "小樽市");
+
+            OnDialog<PrintHakushiDialog>(d => PrintFrom(d, "第二十号様式"));
+            new PrintHojin(dm).Hakushi();
+
+            string[] pages = Directory.GetFiles(printFolder, "*.txt").OrderBy(f => f, StringComparer.Ordinal).Select(File.ReadAllText).ToArray();
+            Assert.Equal(2, pages.Length);
+            Assert.Contains("札幌市", pages[0]);
+            Assert.Contains("小樽市", pages[1]);
+        }
     }
 }

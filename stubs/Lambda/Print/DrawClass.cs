@@ -179,6 +179,9 @@ namespace Hand.Fendevio.Lambda.Print
 
         private List<string> singleFields;
 
+        /// <summary>The program's own bookkeeping items among the company's items (data status, edition, codes): no form prints them.</summary>
+        private static readonly string[] Bookkeeping = { "X_STATUS", "X_Nendo", "X_Ban", "X_Version", "X_ZEIRISHIKBN", "X_SHINKOKUKBNkubunCD" };
+
         /// <summary>The single fields of the layout, in reading order: the company's items (X_...) as the header, then the fields of
         /// the form that the layout id names, else those of the forms that share its first five letters (H06032 prints H06030's fields).</summary>
         private List<string> SingleFields()
@@ -194,7 +197,7 @@ namespace Hand.Fendevio.Lambda.Print
             {
                 names = held.Where(n => n.StartsWith(tag.Substring(0, 5)) && n.IndexOf("_T_") == 6).ToList();
             }
-            singleFields = held.Where(n => n.StartsWith("X_")).OrderBy(n => n, StringComparer.Ordinal)
+            singleFields = held.Where(n => n.StartsWith("X_") && !Bookkeeping.Contains(n)).OrderBy(n => n, StringComparer.Ordinal)
                 .Concat(names.OrderBy(n => n, Comparer<string>.Create(CompareFields))).ToList();
             return singleFields;
         }
@@ -211,14 +214,14 @@ namespace Hand.Fendevio.Lambda.Print
             return x.Length.CompareTo(y.Length);
         }
 
-        /// <summary>The value of a single field: a number (decimal) where it holds one (an amount typed as text counts; the company's items
-        /// and texts with leading zeros or over 12 digits, such as codes, stay text), else its text.</summary>
+        /// <summary>The value of a single field: a number (decimal) where it holds one (an amount typed as text counts, and among the company's
+        /// items a date part; texts with leading zeros or more digits, such as codes, phone numbers and postal codes, stay text), else its text.</summary>
         private object SingleValue(string field)
         {
             object value = DataManager[field].Value;
             string text = value as string;
             decimal number;
-            if (text != null && !field.StartsWith("X_") && Regex.IsMatch(text, @"^-?(0|[1-9][0-9]{0,11})(\.[0-9]+)?$") && decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out number)) return number;
+            if (text != null && Regex.IsMatch(text, field.StartsWith("X_") ? @"^(0|[1-9][0-9]{0,3})$" : @"^-?(0|[1-9][0-9]{0,11})(\.[0-9]+)?$") && decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out number)) return number;
             return value ?? string.Empty;
         }
     }
