@@ -21,6 +21,7 @@ namespace Hojin37.Tests
         readonly string _configBack = ConfigManager.ConfigPath;
         readonly string _workBack = ConfigManager.GetInstance().Setting.WorkDirectory;
         readonly bool _debugBack = ConfigManager.GetInstance().Setting.IsDebugMode;
+        readonly Action<string, int> _openerBack = ShowHelp.Opener;
         /// <summary>The messages shown ("ID text"), and the answers to give (else the first button).</summary>
         readonly List<string> _shown = new List<string>();
         readonly Dictionary<string, string> _answers = new Dictionary<string, string> { { "M01", "LambdaNo" }, { "M02", "LambdaNo" } };
@@ -42,7 +43,7 @@ namespace Hojin37.Tests
         {
             _windows.ForEach(w => w.Dispose());
             MessageManager.Responder = null;
-            ShowHelp.Opener = null;
+            ShowHelp.Opener = _openerBack;
             ConfigManager.ConfigPath = _configBack;
             ConfigManager.GetInstance().Setting.WorkDirectory = _workBack;
             ConfigManager.GetInstance().Setting.IsDebugMode = _debugBack;
