@@ -135,9 +135,12 @@ namespace Hojin37.Tests
         public void AnEstimatedReturnTakesTheNextPeriodAndTheEstimatedMenu()
         {
             FinalReturnNeedingAnEstimatedReturn();
+            DataRow city = City("札幌市", "北海道", "011002");
+            city["C57"] = "本店";
 
             ConvertMain.Yotei(D);
 
+            Assert.Equal("本店", city["C226"]);
             Assert.Equal(27, D["X_SHINKOKUKBNkubunCD"].I);
             Assert.Equal("3", D["K01000_T_1_1_2"].S);
             Assert.Equal("5.7.4.1-5.8.3.31", Period());

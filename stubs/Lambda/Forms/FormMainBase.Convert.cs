@@ -10,7 +10,7 @@ namespace Hand.Fendevio.Lambda
     {
         /// <summary>
         /// Carry-forward, amended and estimated returns: dlg_ (a FormKurikoshi) picks a saved return, which is opened as
-        /// opening does, converted by proc_ and recalculated, named in pse_ and saved beside it as a new return that stays
+        /// opening does, converted by proc_, named in pse_ and saved beside it as a new return that stays
         /// open. False when the user stops or the conversion fails (the return is then closed; its file is unchanged).
         /// </summary>
         public bool FormKurikoshiShowProc(Form dlg_, DataManager.ConvertProc proc_, string caption_, string helpNo_, DialogPropertyEdit pse_)
@@ -23,7 +23,6 @@ namespace Hand.Fendevio.Lambda
             try
             {
                 proc_(_dataManager);
-                Recalculate();
                 pse_.Text = caption_;
                 pse_.Number = _dataManager["X_Number"].S;
                 pse_.DataName = _dataManager[LambdaMainProperty.NameField].S;
