@@ -653,7 +653,7 @@ namespace Hand.Fendevio.Hojin37
                         // Each line is "name,value". The text is put on the clipboard with line
                         // breaks replaced by "&br;" and shown in the message with its real line
                         // breaks.
-                        var sb = "Hojin36.exe," + FormVersionInfo.ProgramVersion + Environment.NewLine;
+                        var sb = "Hojin37.exe," + FormVersionInfo.ProgramVersion + Environment.NewLine;
                         sb += "Lambda2.dll," + FormVersionInfo.LambdaDLLVersion + Environment.NewLine;
                         sb += "Print.dll," + FormVersionInfo.PrintDLLVersion + Environment.NewLine;
                         sb += "DenshiMaster2.dll," + FormVersionInfo.DenshiMasterDLLVersion + Environment.NewLine;

@@ -317,6 +317,17 @@ namespace Hojin37.Tests
         }
 
         [Fact]
+        public void SystemInfoReportsTheProgramAndTheProcessor()
+        {
+            FormMain main = Start();
+            Click(main, "SystemInfo");
+            string report = _shown.Last();
+            Assert.Contains("Hojin37.exe,", report);
+            Assert.Contains("Processor Name,", report);
+            Assert.Contains("Resolution,", report);
+        }
+
+        [Fact]
         public void HelpOpensThePdfWhenItIsThereAndOtherwiseSaysSo()
         {
             string opened = null;
