@@ -56,7 +56,7 @@ namespace Hand.Fendevio.Hojin37
             xbrlManager.RetryButtonEnabledState = (enabled_, isNoErr_) => buttonRetry.Enabled = enabled_;
             Text = "財務諸表－インポート";
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new System.Drawing.Size(800, 560);
+            ClientSize = new System.Drawing.Size(1000, 600);
 
             // ステップ１：インポートファイルの指定
             comboEncoding.Items.AddRange(new object[] { "Shift_JIS", "UTF-8" });

@@ -285,6 +285,38 @@ namespace Hojin37.Tests
         }
 
         [Fact]
+        public void StatementImportTakesInAnAccountTheUserMapsOnRetry()
+        {
+            FormMain main = Start();
+            DataManager d = Data(main);
+            int left = -1;
+            WhenShown<FormXBRLImport>(form =>
+            {
+                Infragistics.Win.UltraWinGrid.UltraGrid errors = ImportStatement(form, "損益計算書,雑収入,10000");
+                WhenShown<FormXBRLSearch>(search =>
+                {
+                    ListBox labels = All(search).OfType<ListBox>().Single();
+                    labels.SelectedIndex = labels.FindStringExact("受取利息");
+                    All(search).OfType<Button>().First(b => b.Text == "決定").PerformClick();
+                });
+                // Enter on the row opens the account search, as its 設定 button does.
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(errors, new object[] { new KeyEventArgs(Keys.Return) });
+                All(form).OfType<Button>().First(b => b.Text == "再取込(&R)").PerformClick();
+                left = errors.Rows.Count;
+                Click(form, "buttonEnd");
+            });
+
+            Command(main, "テキストファイルの出力");
+
+            Assert.Equal(0, left);
+            Assert.Equal("10,000", d.T.Tables["XBRLPL"].Select("LabelValue = '受取利息'")[0]["Value"]);
+            Assert.Equal("10,000", d.T.Tables["XBRLPL"].Select("LabelValue = '営業外収益合計'")[0]["Value"]);
+            Assert.Equal("InterestIncomeNOI", d.T.Tables["XBRLMATCHING"].Select("Kamoku = '雑収入'")[0]["ConvertLabelName"]);
+            Assert.Contains("HOJIN053 HOJIN054 ", shown);
+        }
+
+        [Fact]
         public void StatementImportFillsTheFinancialStatementsAndOpensThem()
         {
             FormMain main = Start();

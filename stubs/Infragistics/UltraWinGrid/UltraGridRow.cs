@@ -19,16 +19,15 @@ namespace Infragistics.Win.UltraWinGrid
         public CellsCollection Cells { get; }
         public int Index { get { return row.Index; } }
 
+        /// <summary>Hides the row; the data row the grid's position rests on cannot be hidden and stays shown.</summary>
         public bool Hidden
         {
             get { return !row.Visible; }
             set
             {
                 if (grid.CurrentRow == row) grid.CurrentCell = null;
-                CurrencyManager manager = grid.DataSource == null ? null : (CurrencyManager)grid.BindingContext[grid.DataSource, grid.DataMember];
-                manager?.SuspendBinding();
-                row.Visible = !value;
-                manager?.ResumeBinding();
+                try { row.Visible = !value; }
+                catch (System.InvalidOperationException) { }
             }
         }
 
