@@ -114,12 +114,17 @@ namespace Hojin37.Tests
             Assert.Equal(0m, d["H08020_T_1_1_1"].C);
             Assert.Equal(0, d["X_SHINKOKUKBNkubunCD"].I);
 
+            DataRow office = Row(d, "CJIGYO1");
+
             d.InvokeEvent = true;
             d.T.Tables["H080201"].Rows[0]["C13"] = 10000m;
             d["K01000_T_1_1_2"].SS = "0";
+            office["C3"] = "27";
 
             Assert.Equal(9500m, d["H08020_T_1_1_1"].C);
             Assert.Equal(1, d["X_SHINKOKUKBNkubunCD"].I);
+            // CJIGYO names the office's prefecture from the list of its prefecture column.
+            Assert.Equal("大阪府", office["C4"]);
             Assert.True(d.Modified);
         }
 

@@ -91,6 +91,7 @@ namespace Hand.Fendevio.Lambda
             _items = new Dictionary<string, DataItem>(StringComparer.Ordinal);
             SetTables(Schema.CreateDataSet());
             foreach (string key in Schema.Fields) _items[key] = new DataItem(this, key);
+            foreach (KeyValuePair<string, string> list in Schema.Lists) this[list.Key].LItems = list.Value;
             OldT = new DataSet();
             FilePath = "";
             FileEdition = Edition.ToString();

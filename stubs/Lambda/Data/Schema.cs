@@ -17,7 +17,18 @@ namespace Hand.Fendevio.Lambda
         private static Dictionary<string, string[]> _order;
         private static List<Type> _calculatorTypes;
         private static List<string> _fields;
+        private static Dictionary<string, string> _lists;
         private static readonly object _lock = new object();
+
+        /// <summary>Choice lists of list fields and columns ("CJIGYO_D_1_C21" → "1:北海道,…").</summary>
+        public static Dictionary<string, string> Lists
+        {
+            get
+            {
+                Load();
+                return _lists;
+            }
+        }
 
         private static void Load()
         {
@@ -125,6 +136,7 @@ namespace Hand.Fendevio.Lambda
             DataSet set = new DataSet("HojinData");
             _order = new Dictionary<string, string[]>();
             _fields = new List<string>();
+            _lists = new Dictionary<string, string>();
             using (Stream stream = Find())
             {
                 if (stream == null) return set;
@@ -136,6 +148,8 @@ namespace Hand.Fendevio.Lambda
                         _order[element.GetAttribute("Form")] = element.GetAttribute("Order").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     else if (element.Name == "Table")
                         set.Tables.Add(ReadTable(element));
+                    else if (element.Name == "List")
+                        _lists[element.GetAttribute("Field")] = element.InnerText.Trim();
                     else if (element.Name == "Fields")
                         ReadFields(element.GetAttribute("Form"), element.InnerText);
                 }
