@@ -139,6 +139,7 @@ namespace Hojin37.Tests
             d.Save(saved);
             string backupFolder = NewFolder();
             FormMain main = Start();
+            string[] logHeaders = null;
 
             foreach (string command in new[] { "バックアップ", "リストア" })
             {
@@ -147,6 +148,12 @@ namespace Hojin37.Tests
                     f.BackupFolder = backupFolder;
                     Tick(f.GetDataListControl(), "test.h37");
                     f.Execute();
+                    WhenShown<FormBackupLog>(l =>
+                    {
+                        logHeaders = l.LogGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray();
+                        l.Close();
+                    });
+                    All(f).OfType<Button>().First(b => b.Text == "操作ログ").PerformClick();
                     f.Close();
                 });
                 Command(main, command);
@@ -159,6 +166,7 @@ namespace Hojin37.Tests
             BackupDB.LOGLSTRow[] log = FormBackupBase.ReadLog().LOGLST.Rows.Cast<BackupDB.LOGLSTRow>().ToArray();
             Assert.Equal(new[] { "バックアップ", "リストア" }, log.Select(r => r.KUBUN));
             Assert.All(log, r => Assert.Equal("公益", r.EXT1));
+            Assert.Equal(new[] { "日時", "操作", "法人区分", "ファイル名", "法人名", "コピー先" }, logHeaders);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
@@ -65,9 +66,27 @@ namespace Infragistics.Win.UltraWinGrid
         {
             Bands.Clear();
             Bands.Add(band_);
+            ShowColumns(band_.Columns.Select((c, i) => new { c, i }).OrderBy(x => x.c.Header.VisiblePosition >= 0 ? x.c.Header.VisiblePosition : x.i).Select(x => x.c).ToList());
+        }
+
+        /// <summary>Moves column_ to position_ among the shown columns; those from there on move one place on.</summary>
+        internal void MoveColumn(UltraGridColumn column_, int position_)
+        {
+            List<UltraGridColumn> order = Bands[0].Columns.OrderBy(c => c.GridColumn.Index).ToList();
+            order.Remove(column_);
+            order.Insert(Math.Min(position_, order.Count), column_);
+            ShowColumns(order);
+        }
+
+        /// <summary>Shows the columns in this order (made anew, as the grid orders columns by when they were added).</summary>
+        private void ShowColumns(List<UltraGridColumn> order_)
+        {
             Columns.Clear();
-            foreach (UltraGridColumn column in band_.Columns) Columns.Add(column.CreateGridColumn());
-            foreach (UltraGridColumn column in band_.Columns) column.Apply();
+            foreach (UltraGridColumn column in order_)
+            {
+                Columns.Add(column.CreateGridColumn());
+                column.Apply();
+            }
         }
 
         internal UltraGridColumn BandColumn(DataGridViewColumn column_)

@@ -36,13 +36,13 @@ namespace Infragistics.Win.UltraWinGrid
         public int Width
         {
             get { return width; }
-            set { width = value; Apply(); }
+            set { width = value; if (GridColumn != null) GridColumn.Width = MaxWidth > 0 && width > MaxWidth ? MaxWidth : width; }
         }
 
         public bool Hidden
         {
             get { return hidden; }
-            set { hidden = value; Apply(); }
+            set { hidden = value; if (GridColumn != null) GridColumn.Visible = !hidden; }
         }
 
         /// <summary>Creates the grid column that shows this column.</summary>
@@ -56,14 +56,18 @@ namespace Infragistics.Win.UltraWinGrid
             return GridColumn;
         }
 
+        /// <summary>Shows the settings made before the grid column existed.</summary>
         internal void Apply()
         {
-            if (GridColumn == null) return;
             GridColumn.HeaderText = Header.Caption;
-            GridColumn.Visible = !hidden;
-            GridColumn.Width = MaxWidth > 0 && width > MaxWidth ? MaxWidth : width;
-            if (GridColumn.DataGridView != null && Header.VisiblePosition < GridColumn.DataGridView.Columns.Count)
-                GridColumn.DisplayIndex = Header.VisiblePosition;
+            Hidden = hidden;
+            Width = width;
+        }
+
+        /// <summary>Puts the column at its position; the columns from there on move one place on.</summary>
+        internal void ApplyPosition()
+        {
+            (GridColumn?.DataGridView as UltraGrid)?.MoveColumn(this, Header.VisiblePosition);
         }
     }
 }
