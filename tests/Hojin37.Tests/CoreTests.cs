@@ -20,8 +20,8 @@ namespace Hojin37.Tests
         /// <summary>
         /// A final return (確定) for a first period of six months, 令和6年10月1日 to 令和7年3月31日,
         /// of an ordinary corporation with a capital of 10,000,000 yen and a profit of 12,345,678 yen,
-        /// with two transferred assets (H08020) and the detail rows of C06532, recalculated as the
-        /// menu's 再計算 does.
+        /// with two transferred assets (H08020) and the detail rows of C06532, recalculated as FormMain
+        /// does after the form menu changes (全体再計算, events off).
         /// </summary>
         [Fact]
         public void RecalculatingAReturnGivesEachSchedulesFiguresByItsRules()
