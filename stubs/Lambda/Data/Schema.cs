@@ -107,7 +107,7 @@ namespace Hand.Fendevio.Lambda
             {
                 try
                 {
-                    Stream stream = Open(Assembly.LoadFrom(file));
+                    Stream stream = Open(Assembly.Load(AssemblyName.GetAssemblyName(file)));
                     if (stream != null) return stream;
                 }
                 catch (Exception)
