@@ -182,7 +182,7 @@ namespace Hand.Fendevio.Lambda.Print
         /// <summary>The program's own bookkeeping items among the company's items (data status, edition, codes): no form prints them.</summary>
         private static readonly string[] Bookkeeping = { "X_STATUS", "X_Nendo", "X_Ban", "X_Version", "X_ZEIRISHIKBN", "X_SHINKOKUKBNkubunCD" };
 
-        /// <summary>The single fields of the layout, in reading order: the company's items (X_...) as the header, then the fields of
+        /// <summary>The single fields of the layout that hold a value, in reading order: the company's items (X_...) as the header, then the fields of
         /// the form that the layout id names, else those of the forms that share its first five letters (H06032 prints H06030's fields).</summary>
         private List<string> SingleFields()
         {
@@ -190,7 +190,7 @@ namespace Hand.Fendevio.Lambda.Print
             singleFields = new List<string>();
             if (DataManager == null) return singleFields;
             var held = new List<string>();
-            DataManager.EnumDataItemProc((key, item) => held.Add(key));
+            DataManager.EnumDataItemProc((key, item) => { if (item.Value != null) held.Add(key); });
             string tag = ID.Length >= 6 ? ID.Substring(0, 6) : ID;
             List<string> names = held.Where(n => n.StartsWith(tag + "_T_")).ToList();
             if (names.Count == 0 && tag.Length == 6)
