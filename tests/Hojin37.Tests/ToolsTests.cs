@@ -139,6 +139,7 @@ namespace Hojin37.Tests
             d.Save(saved);
             string backupFolder = NewFolder();
             FormMain main = Start();
+            string[] logHeaders = null;
 
             foreach (string command in new[] { "バックアップ", "リストア" })
             {
@@ -147,6 +148,12 @@ namespace Hojin37.Tests
                     f.BackupFolder = backupFolder;
                     Tick(f.GetDataListControl(), "test.h37");
                     f.Execute();
+                    WhenShown<FormBackupLog>(l =>
+                    {
+                        logHeaders = l.LogGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray();
+                        l.Close();
+                    });
+                    All(f).OfType<Button>().First(b => b.Text == "操作ログ").PerformClick();
                     f.Close();
                 });
                 Command(main, command);
@@ -159,6 +166,7 @@ namespace Hojin37.Tests
             BackupDB.LOGLSTRow[] log = FormBackupBase.ReadLog().LOGLST.Rows.Cast<BackupDB.LOGLSTRow>().ToArray();
             Assert.Equal(new[] { "バックアップ", "リストア" }, log.Select(r => r.KUBUN));
             Assert.All(log, r => Assert.Equal("公益", r.EXT1));
+            Assert.Equal(new[] { "日時", "操作", "法人区分", "ファイル名", "法人名", "コピー先" }, logHeaders);
         }
 
         [Fact]
@@ -282,6 +290,38 @@ namespace Hojin37.Tests
             }
             Assert.Equal("700", d.T.Tables["XBRLBS"].Select("LabelValue = '現金及び預金'")[0]["Value"]);
             Assert.Equal("700", d.T.Tables["XBRLBS"].Select("LabelValue = '流動資産合計'")[0]["Value"]);
+        }
+
+        [Fact]
+        public void StatementImportTakesInAnAccountTheUserMapsOnRetry()
+        {
+            FormMain main = Start();
+            DataManager d = Data(main);
+            int left = -1;
+            WhenShown<FormXBRLImport>(form =>
+            {
+                Infragistics.Win.UltraWinGrid.UltraGrid errors = ImportStatement(form, "損益計算書,雑収入,10000");
+                WhenShown<FormXBRLSearch>(search =>
+                {
+                    ListBox labels = All(search).OfType<ListBox>().Single();
+                    labels.SelectedIndex = labels.FindStringExact("受取利息");
+                    All(search).OfType<Button>().First(b => b.Text == "決定").PerformClick();
+                });
+                // Enter on the row opens the account search, as its 設定 button does.
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(errors, new object[] { new KeyEventArgs(Keys.Return) });
+                All(form).OfType<Button>().First(b => b.Text == "再取込(&R)").PerformClick();
+                left = errors.Rows.Count;
+                Click(form, "buttonEnd");
+            });
+
+            Command(main, "テキストファイルの出力");
+
+            Assert.Equal(0, left);
+            Assert.Equal("10,000", d.T.Tables["XBRLPL"].Select("LabelValue = '受取利息'")[0]["Value"]);
+            Assert.Equal("10,000", d.T.Tables["XBRLPL"].Select("LabelValue = '営業外収益合計'")[0]["Value"]);
+            Assert.Equal("InterestIncomeNOI", d.T.Tables["XBRLMATCHING"].Select("Kamoku = '雑収入'")[0]["ConvertLabelName"]);
+            Assert.Contains("HOJIN053 HOJIN054 ", shown);
         }
 
         [Fact]
