@@ -193,6 +193,7 @@ namespace Hand.Fendevio.Hojin37
             ultraTabbedMdiManager1.InitializeContextMenu += ultraTabbedMdiManager1_InitializeContextMenu;
             // A return just opened is brought to this edition (older files, older menus).
             OpenConvertProc = ConvertMain.Open;
+            AllCalculateProc = CalculateMain.AllExecute;
             _dataManager.Edition = Program.CHRISTIAN_ERA;
             _dataManager.Version = Program.VERSION;
         }

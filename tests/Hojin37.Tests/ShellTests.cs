@@ -365,6 +365,32 @@ namespace Hojin37.Tests
             Click(main, "RowDataMonitor");
             Assert.Equal("FieldNo", items[0][0]);
         }
+        /// <summary>再計算 runs the program's full recalculation: the offices' prefectures (C06000) before the summary by prefecture (C10000).</summary>
+        [Fact]
+        public void RecalculateGivesTheSummaryOfTheOfficesByPrefecture()
+        {
+            FormMain main = Start();
+            Click(main, "新規作成");
+            DataManager d = Screen(main, "K01000_KIHON").D;
+            DataTable offices = d.T.Tables["CJIGYO1"];
+            foreach (var (prefecture, name, city, staff) in new[] { ("1", "札幌支店", "札幌市", 3), ("27", "大阪支店", "大阪市", 5), ("27", "堺営業所", "堺市", 2), ("48", "東京本社", "千代田区", 4) })
+            {
+                DataRow office = offices.NewRow();
+                offices.Rows.Add(office);
+                office["C3"] = prefecture;
+                office["C1"] = name;
+                office["C5"] = city;
+                office["C7"] = staff;
+            }
+            Click(main, "再計算");
+            Assert.Equal(14m, d["C10000_T_2_1_1"].C);
+            DataRow[] rows = d.T.Tables["C100001"].Select("C1 <> ''", "VIEWIDX");
+            Assert.Equal(new[] { "札幌支店", "《北海道  計》", "大阪支店", "堺営業所", "《大阪府  計》", "東京本社", "《東京都  計》" }, rows.Select(r => r["C1"]));
+            Assert.Equal(7m, rows[4]["C3"]);
+            Assert.Equal("大阪支店", d.T.Tables["C200001"].Select("C1 = '大阪市'").Single()["C46"]);
+            Assert.True(d.InvokeEvent);
+        }
+
         [Fact]
         public void TheFormsMenuShowsTheVisibleFormsInTheirOrderAndOpensEachOnce()
         {

@@ -41,7 +41,7 @@ namespace Hand.Fendevio.Lambda
         Unlocked = Default, UNPROT = Default, NonProtect = Default, MUTABLE = Default, NO_CHECK = Default,
         NOCHEK = Default, EditAble = Default, Enable = Default, 入力可 = Default, NYURIYOKU = Default,
         FIELD_Input = Default, INPUT_PERMISSION = Default, Optional = Default, Always_Show = Default,
-        Display = Default, TUser = Default, Tab = Default,
+        Display = Default, TUser = Default, Tab = Default, OutCell = Default,
 
         // Protect: not enterable
         W10 = Protect, LIGHTBLUE = Protect, OUTPUT = Protect,
@@ -51,7 +51,7 @@ namespace Hand.Fendevio.Lambda
         非活性 = Protect, Inhibited = Protect, INPUT_INHIBITION = Protect, FIELD_NotInput = Protect,
         NOINPUT = Protect, KOTEI = Protect, Fixed = Protect, Locked_Writable = Protect,
         TReadOnly = Protect, CalculateOnlyProtected = Protect, 利用不可 = Protect,
-        Always_Skip = Protect, OutCell = Protect, NoInputCopy = Protect,
+        Always_Skip = Protect, NoInputCopy = Protect,
         NoInputNoCopy = Protect, SKYBLUE = Protect,
         Update = Protect, IndentEditable = Protect, ShowCell = Protect,
 

@@ -122,6 +122,8 @@ namespace Hand.Fendevio.Lambda
 
         /// <summary>Runs the product's conversion of a return just opened (older files to this edition).</summary>
         protected DataManager.ConvertProc OpenConvertProc { get; set; }
+        /// <summary>The program's full recalculation (再計算).</summary>
+        protected Action<DataManager, EventArgs> AllCalculateProc { get; set; }
 
         /// <summary>The window title without the file name.</summary>
         public string ProductTitle
@@ -390,14 +392,18 @@ namespace Hand.Fendevio.Lambda
             _dataManager.T.Tables.Add(menu.MainMenu.Copy());
         }
 
-        /// <summary>Runs every calculator of the return: the forms of the menu, then the rest.</summary>
+        /// <summary>再計算: the program's full recalculation, run with events off.</summary>
         private void Recalculate()
         {
-            var forms = new List<string>();
-            DataTable menu = _dataManager.T.Tables["MainMenu"];
-            if (menu != null) forms.AddRange(menu.Rows.Cast<DataRow>().Select(r => r["ID"].ToString()));
-            forms.AddRange(_dataManager.T.Tables.Cast<DataTable>().Where(t => t.TableName.Length >= 6).Select(t => t.TableName.Substring(0, 6)));
-            foreach (string form in forms.Distinct()) _dataManager.ForcedInvokeCalculate(form);
+            _dataManager.InvokeEvent = false;
+            try
+            {
+                AllCalculateProc?.Invoke(_dataManager, new EventArgs());
+            }
+            finally
+            {
+                _dataManager.InvokeEvent = true;
+            }
             RedrawMDIChildren();
         }
 
