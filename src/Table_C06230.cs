@@ -11,7 +11,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_C06230(DataManager dataManager_)
         {
             D = dataManager_;
-            AddRowFields(10, GetRowFieldNoC06230);
+            AddRowFields(10, GetRowFieldNoC06230, 2);
         }
 
         /// <summary>行の上下移動は、行の項目にカーソルがあるときだけ</summary>

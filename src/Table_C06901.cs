@@ -11,7 +11,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_C06901(DataManager dataManager_)
         {
             D = dataManager_;
-            AddRowFields(10, GetRowFieldNoC06901);
+            AddRowFields(10, GetRowFieldNoC06901, 2);
         }
 
         /// <summary>行の上下移動は、行の項目にカーソルがあるときだけ</summary>

@@ -11,7 +11,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H05010(DataManager dataManager_)
         {
             D = dataManager_;
-            AddRowFields(21, GetRowFieldNoH05010);
+            AddRowFields(21, GetRowFieldNoH05010, 1);
         }
 
         /// <summary>行の上下移動・挿入・削除・コピー・貼付けは、行の項目にカーソルがあるときだけ</summary>

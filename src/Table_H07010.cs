@@ -11,7 +11,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H07010(DataManager dataManager_)
         {
             D = dataManager_;
-            AddRowFields(10, GetRowFieldNoH07010);
+            AddRowFields(10, GetRowFieldNoH07010, 2);
         }
 
         /// <summary>行の上下移動は、行の項目にカーソルがあるときだけ</summary>

@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Hojin37;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
@@ -9,8 +13,70 @@ using Xunit;
 namespace Hojin37.Tests
 {
     /// <summary>The input screens: open, enter, row commands, the dialogs they reach.</summary>
-    public class ScreensTests
+    public class ScreensTests : IDisposable
     {
+        readonly string _dir = Path.Combine(Path.GetTempPath(), "Hojin37Screens", Guid.NewGuid().ToString("N"));
+        readonly string _configBack = ConfigManager.ConfigPath;
+        /// <summary>The messages shown ("ID text"); each is answered with its first button.</summary>
+        readonly List<string> _shown = new List<string>();
+        FormMain _main;
+
+        public ScreensTests()
+        {
+            Directory.CreateDirectory(_dir);
+            ConfigManager.ConfigPath = Path.Combine(_dir, "Setting.xml");
+            MessageManager.Responder = (id, title, text, buttons) => { _shown.Add(id + " " + text); return buttons[0]; };
+        }
+
+        public void Dispose()
+        {
+            _main?.Dispose();
+            MessageManager.Responder = null;
+            ConfigManager.ConfigPath = _configBack;
+        }
+
+        /// <summary>Starts the program with a new return whose menu shows the given forms ("KUBUN/ID").</summary>
+        FormMain StartWith(params string[] forms)
+        {
+            _main = new FormMain();
+            _main.Show();
+            Application.DoEvents();
+            Click("新規作成");
+            if (forms.Length == 0) return _main;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                FormMenuEdit edit = Application.OpenForms.OfType<FormMenuEdit>().FirstOrDefault(f => f.Visible);
+                if (edit == null) return;
+                timer.Dispose();
+                foreach (string f in forms) edit.SetVisible(f.Split('/')[0], f.Split('/')[1], true);
+                edit.AcceptButton.PerformClick();
+            };
+            timer.Start();
+            Click("帳票メニューの設定");
+            return _main;
+        }
+
+        /// <summary>Clicks a command of the main window's menus by its key, as a user does.</summary>
+        void Click(string key)
+        {
+            ToolStripItem item = Items(_main.MainMenuStrip.Items).FirstOrDefault(i => i.Name == key);
+            Assert.True(item != null && item.Enabled, key);
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items.Cast<ToolStripItem>().ToList())
+            {
+                yield return item;
+                if (item is ToolStripDropDownItem) foreach (ToolStripItem sub in Items(((ToolStripDropDownItem)item).DropDownItems)) yield return sub;
+            }
+        }
+
+        FormMDIBase Screen(string name) { return _main.MdiChildren.OfType<FormMDIBase>().FirstOrDefault(f => f.Name == name); }
+
         static T Open<T>(T form) where T : Form
         {
             form.Show();
@@ -62,54 +128,121 @@ namespace Hojin37.Tests
         }
 
         [Fact]
-        public void RowCommandsWorkOnTheRecordAtTheCursor()
+        public void TheToolbarsRowCommandsWorkOnTheRecordAtTheCursor()
         {
-            DataManager d = new DataManager();
-            using (Table_C06535 form = Open(new Table_C06535(d)))
-            {
-                Enter(form, "C06535_D_1_C3", 0, "10");
-                Enter(form, "C06535_D_1_C3", 1, "20");
-                DataTable t = d.T.Tables["C065351"];
-                System.Func<int, object> c3 = v => t.Select("VIEWIDX = " + v)[0]["C3"];
+            StartWith("TIHOU/C06535");
+            Click("C06535_TIHOU");
+            FormMDIBase form = Screen("C06535_TIHOU");
+            DataTable t = form.D.T.Tables["C065351"];
+            System.Func<int, object> c3 = v => t.Select("VIEWIDX = " + v)[0]["C3"];
+            Enter(form, "C06535_D_1_C3", 0, "10");
+            Enter(form, "C06535_D_1_C3", 1, "20");
 
-                form.MoveFieldNo("C06535_D_1_C3", 1);
-                Assert.True(form.EditActiveRow(DBEditType.Up));
-                Assert.Equal(20m, c3(1));
-                Assert.Equal(0, form.GetActiveRowIndex());
+            form.MoveFieldNo("C06535_D_1_C3", 1);
+            Click("行を上へ移動");
+            Assert.Equal(20m, c3(1));
+            Assert.Equal(0, form.GetActiveRowIndex());
+            Click("行のコピー");
+            form.MoveFieldNo("C06535_D_1_C3", 2);
+            Click("行の貼付け");
+            Assert.Equal(20m, c3(3));
+            Click("行を下へ移動");
+            Assert.Equal(20m, c3(4));
 
-                Assert.True(form.EditActiveRow(DBEditType.Copy));
-                form.MoveFieldNo("C06535_D_1_C3", 2);
-                Assert.True(form.EditActiveRow(DBEditType.Paste));
-                Assert.Equal(20m, c3(3));
-
-                form.MoveFieldNo("C06535_D_1_C3", 0);
-                Assert.True(form.EditActiveRow(DBEditType.Insert));
-                Assert.Equal(0m, c3(1));
-                Assert.Equal(20m, c3(2));
-                Assert.True(form.EditActiveRow(DBEditType.Delete));
-                Assert.Equal(20m, c3(1));
-                Assert.Equal(10m, c3(2));
-                Assert.False(form.EditActiveRow(DBEditType.Up));
-            }
+            form.MoveFieldNo("C06535_D_1_C3", 0);
+            Click("行の挿入");
+            Assert.Equal(0m, c3(1));
+            Assert.Equal(20m, c3(2));
+            Click("行の削除");
+            Assert.Equal(20m, c3(1));
+            Assert.Equal(10m, c3(2));
+            Assert.Equal(50m, form.D["C06535_T_1_1_1"].C);
         }
 
         [Fact]
-        public void TheProcessSelectionDialogStoresItsChoice()
+        public void TheMenuOpensFormsAndTheReturnKindGatesTheStatement()
         {
-            DataManager d = new DataManager();
-            DataTable menu = d.T.Tables["MainMenu"];
-            if (menu.Select("ID = 'H07010'").Length == 0)
+            StartWith("HOJIN/H07011", "HOJIN/HTEKIY");
+            FormMDIBase kihon = Screen("K01000_KIHON");
+            Assert.NotNull(kihon.GetCell("K01000_T_1_1_54"));
+            Click("H05010_HOJIN");
+            Assert.NotNull(Screen("H05010_HOJIN").GetCell("H05010_T_2_2_10"));
+            Click("H07011_HOJIN");
+            Assert.NotNull(Screen("H07011_HOJIN").GetCell("H07011_D_1_C9999"));
+            Click("HTEKIY_HOJIN");
+            Assert.NotNull(Screen("HTEKIY_HOJIN"));
+            Screen("HTEKIY_HOJIN").Close();
+
+            // 申告区分 中間: the statement of special measures is refused.
+            kihon.Activate();
+            kihon.Controls.Find("laRadioGroup2", true)[0].Controls.OfType<RadioButton>().First(r => r.Text == "中間").Checked = true;
+            Assert.Equal(1, kihon.D["K01000_T_1_1_2"].I);
+            Click("HTEKIY_HOJIN");
+            Assert.Null(Screen("HTEKIY_HOJIN"));
+            Assert.Contains(_shown, m => m.StartsWith("HOJIN052"));
+        }
+
+        [Fact]
+        public void TheToolbarsRowCommandsMoveTheRowsOfAFixedRowForm()
+        {
+            StartWith();
+            Click("H05010_HOJIN");
+            FormMDIBase form = Screen("H05010_HOJIN");
+            DataManager d = form.D;
+            Enter(form, "H05010_T_3_1_1", 0, "A");
+            Enter(form, "H05010_T_3_2_3", 0, "100");
+            Enter(form, "H05010_T_3_1_2", 0, "B");
+            Enter(form, "H05010_T_3_2_4", 0, "200");
+            Click("行を上へ移動");
+            Assert.Equal("B", d["H05010_T_3_1_1"].S);
+            Assert.Equal(200m, d["H05010_T_3_2_3"].C);
+            Assert.Equal("H05010_T_3_2_3", form.GetActiveFldNo());
+            Click("行の挿入");
+            Assert.Equal("", d["H05010_T_3_1_1"].S);
+            Assert.Equal("B", d["H05010_T_3_1_2"].S);
+            Assert.Equal("A", d["H05010_T_3_1_3"].S);
+            Assert.Equal(100m, d["H05010_T_3_2_6"].C);
+            Assert.Equal(300m, d["H05010_T_3_2_5"].C);
+        }
+
+        [Fact]
+        public void TheListScreensButtonsAddMoveAndDeleteRecords()
+        {
+            StartWith("HOJIN/H07011");
+            Click("H07011_HOJIN");
+            FormMDIBase form = Screen("H07011_HOJIN");
+            DataTable t = form.D.T.Tables["H070111"];
+            System.Func<string, Button> button = name => (Button)form.Controls.Find(name, true)[0];
+            Enter(form, "H07011_D_1_C9999", 0, "A社");
+            Enter(form, "H07011_D_1_C861", 0, "100");
+            Enter(form, "H07011_D_1_C862", 0, "20");
+            Assert.Equal(120m, (decimal)t.Rows[0]["C869"]);
+            button("buttonNew").PerformClick();
+            Enter(form, "H07011_D_1_C9999", 0, "B社");
+            button("buttonUp").PerformClick();
+            Assert.Equal(new object[] { "B社", "A社" }, t.Select("", "VIEWIDX").Select(r => r["C9999"]));
+            button("buttonDel").PerformClick();
+            Assert.Contains(_shown, m => m.StartsWith("HOJIN092"));
+            Assert.Equal(new object[] { "A社" }, t.Select("", "VIEWIDX").Select(r => r["C9999"]));
+        }
+
+        [Fact]
+        public void ProcessSelectionOfTheToolbarStoresTheChoice()
+        {
+            StartWith("HOJIN/H07010");
+            Click("H07010_HOJIN");
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
             {
-                DataRow r = menu.NewRow();
-                r["ID"] = "H07010"; r["KUBUN"] = "HOJIN"; r["MEI"] = "別表七（一）";
-                menu.Rows.Add(r);
-            }
-            using (Dialog_H07010Syori dialog = Open(new Dialog_H07010Syori(d, "H07010")))
-            {
+                Dialog_H07010Syori dialog = Application.OpenForms.OfType<Dialog_H07010Syori>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Dispose();
                 ((CheckBox)dialog.Controls.Find("checkBox1", true)[0]).Checked = true;
-                ((Button)dialog.AcceptButton).PerformClick();
-            }
-            Assert.Equal(1, d["H07010_T_6_1_1"].I);
+                dialog.AcceptButton.PerformClick();
+            };
+            timer.Start();
+            Click("処理選択");
+            Assert.Equal(1, Screen("H07010_HOJIN").D["H07010_T_6_1_1"].I);
         }
     }
 }

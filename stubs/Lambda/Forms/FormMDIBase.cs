@@ -19,6 +19,7 @@ namespace Hand.Fendevio.Lambda
         readonly Row _noRow = new Row();
         readonly List<RowList> _autoLists = new List<RowList>();
         readonly List<string> _rowFields = new List<string>();
+        readonly HashSet<string> _textFields = new HashSet<string>();
 
         public delegate void InvokeChangeState(bool state);
         public delegate void InvokeChangeRowsEditState(RowEditState state);
@@ -122,10 +123,15 @@ namespace Hand.Fendevio.Lambda
             return s;
         }
 
-        /// <summary>Shows the fields of rows 0..rowCount-1 of a fixed-row screen, blank ones too.</summary>
-        protected void AddRowFields(int rowCount, Func<int, string[]> fieldsOfRow)
+        /// <summary>Shows the fields of rows 0..rowCount-1 of a fixed-row screen, blank ones too; the first textCount of each row hold text.</summary>
+        protected void AddRowFields(int rowCount, Func<int, string[]> fieldsOfRow, int textCount)
         {
-            for (int r = 0; r < rowCount; r++) _rowFields.AddRange(fieldsOfRow(r));
+            for (int r = 0; r < rowCount; r++)
+            {
+                string[] fields = fieldsOfRow(r);
+                _rowFields.AddRange(fields);
+                _textFields.UnionWith(fields.Take(textCount));
+            }
         }
 
         public virtual bool FormValidating() { return true; }
@@ -332,7 +338,7 @@ namespace Hand.Fendevio.Lambda
             foreach (string f in names)
             {
                 row.FixedCells.Add(new FixedCell { Text = f, Location = new Point(4, y), Size = new Size(200, 20) });
-                row.Cells.Add(new Cell { FieldName = f, Location = new Point(206, y), Size = new Size(160, 20) });
+                row.Cells.Add(new Cell { FieldName = f, Location = new Point(206, y), Size = new Size(160, 20), ValueType = _textFields.Contains(f) ? Lambda.Controls.ValueType.String : Lambda.Controls.ValueType.Long });
                 y += 24;
             }
         }
