@@ -16,28 +16,40 @@ namespace Hand.Fendevio.Lambda
         private static DataSet _template;
         private static Dictionary<string, string[]> _order;
         private static List<Type> _calculatorTypes;
+        private static List<string> _fields;
+        private static readonly object _lock = new object();
+
+        private static void Load()
+        {
+            lock (_lock)
+            {
+                if (_template == null) _template = Read();
+            }
+        }
+
+        /// <summary>The single fields the schema lists ("H01010_T_1_1_1"...).</summary>
+        public static List<string> Fields
+        {
+            get
+            {
+                Load();
+                return _fields;
+            }
+        }
 
         public static DataSet CreateDataSet()
         {
-            if (_template == null) _template = Read();
-            return _template.Clone();
+            Load();
+            lock (_lock) return _template.Clone();
         }
 
         /// <summary>One instance of every calculator, grouped by FormName, in run order.</summary>
         public static Dictionary<string, List<ICalculate>> CreateCalculators()
         {
-            if (_template == null) _template = Read();
-            if (_calculatorTypes == null)
+            Load();
+            lock (_lock)
             {
-                _calculatorTypes = new List<Type>();
-                foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-                {
-                    Type[] types;
-                    try { types = assembly.GetTypes(); }
-                    catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(t => t != null).ToArray(); }
-                    _calculatorTypes.AddRange(types.Where(t => t.IsClass && !t.IsAbstract && typeof(ICalculate).IsAssignableFrom(t)
-                        && t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null));
-                }
+                if (_calculatorTypes == null) _calculatorTypes = FindCalculatorTypes();
             }
             var groups = new Dictionary<string, List<ICalculate>>();
             foreach (Type type in _calculatorTypes.OrderBy(t => t.FullName, StringComparer.Ordinal))
@@ -56,6 +68,20 @@ namespace Hand.Fendevio.Lambda
                 pair.Value.AddRange(sorted);
             }
             return groups;
+        }
+
+        private static List<Type> FindCalculatorTypes()
+        {
+            var found = new List<Type>();
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type[] types;
+                try { types = assembly.GetTypes(); }
+                catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(t => t != null).ToArray(); }
+                found.AddRange(types.Where(t => t.IsClass && !t.IsAbstract && typeof(ICalculate).IsAssignableFrom(t)
+                    && t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null));
+            }
+            return found;
         }
 
         private static Stream Find()
@@ -98,6 +124,7 @@ namespace Hand.Fendevio.Lambda
         {
             DataSet set = new DataSet("HojinData");
             _order = new Dictionary<string, string[]>();
+            _fields = new List<string>();
             using (Stream stream = Find())
             {
                 if (stream == null) return set;
@@ -109,6 +136,8 @@ namespace Hand.Fendevio.Lambda
                         _order[element.GetAttribute("Form")] = element.GetAttribute("Order").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     else if (element.Name == "Table")
                         set.Tables.Add(ReadTable(element));
+                    else if (element.Name == "Fields")
+                        ReadFields(element.GetAttribute("Form"), element.InnerText);
                 }
             }
             return set;
@@ -130,6 +159,21 @@ namespace Hand.Fendevio.Lambda
             for (int n = 1; n <= count; n++) AddColumn(table, "A_C" + n, "Int");
             if (element_.GetAttribute("ViewIdx") != "false") AddColumn(table, "VIEWIDX", "Int");
             return table;
+        }
+
+        /// <summary>"1_2:3-5 Flag01" gives FORM_T_1_2_3 … FORM_T_1_2_5 and FORM_T_Flag01.</summary>
+        private static void ReadFields(string form_, string list_)
+        {
+            foreach (string part in list_.Split(new[] { ' ', '\n', '\r', '\t' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int colon = part.IndexOf(':');
+                if (colon < 0)
+                {
+                    _fields.Add(form_ + "_T_" + part);
+                    continue;
+                }
+                foreach (int n in Numbers(part.Substring(colon + 1))) _fields.Add(form_ + "_T_" + part.Substring(0, colon) + "_" + n);
+            }
         }
 
         private static void AddColumn(DataTable table_, string name_, string kind_)
