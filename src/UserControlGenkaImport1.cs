@@ -29,7 +29,7 @@ namespace Hand.Fendevio.Hojin37
         {
             owner = owner_;
             userControlDataList1 = new UserControlDataList { Dock = DockStyle.Fill };
-            userControlDataList1.Click += (s, e) => ShowDetail();
+            ((DataGridView)userControlDataList1.Controls[0]).SelectionChanged += (s, e) => ShowDetail();
             Button buttonReset = new Button { Text = "初期フォルダに戻す", Dock = DockStyle.Bottom };
             buttonReset.Click += (s, e) => RootDirectoryReset?.Invoke();
             splitContainer1.Panel1.Controls.Add(userControlDataList1);

@@ -12,8 +12,35 @@ namespace Infragistics.Win.Misc
         public UIElementBorderStyle BorderStyleOuter { get; set; }
         public TextRenderingMode TextRenderingMode { get; set; }
 
+        private string painted;
+
+        /// <summary>The appearance has no change event: a change made since the last paint is drawn when the program is idle.</summary>
+        private void Application_Idle(object sender, System.EventArgs e)
+        {
+            if (painted != Look()) Invalidate();
+        }
+
+        private string Look()
+        {
+            Appearance a = Appearance;
+            return a.BackColor + "/" + a.BackColor2 + "/" + a.ForeColor + "/" + a.FontData.Bold;
+        }
+
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Application.Idle += Application_Idle;
+        }
+
+        protected override void OnHandleDestroyed(System.EventArgs e)
+        {
+            Application.Idle -= Application_Idle;
+            base.OnHandleDestroyed(e);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
+            painted = Look();
             Appearance a = Appearance;
             Color back = a.BackColor.IsEmpty ? BackColor : a.BackColor;
             if (ClientSize.Width > 0 && ClientSize.Height > 0)
