@@ -20,8 +20,8 @@ namespace Hojin37.Tests
         /// <summary>
         /// A final return (確定) for a first period of six months, 令和6年10月1日 to 令和7年3月31日,
         /// of an ordinary corporation with a capital of 10,000,000 yen and a profit of 12,345,678 yen,
-        /// with two transferred assets (H08020) and the detail rows of C06532, recalculated as the
-        /// menu's 再計算 does.
+        /// with two transferred assets (H08020) and the detail rows of C06532, recalculated as FormMain
+        /// does after the form menu changes (全体再計算, events off).
         /// </summary>
         [Fact]
         public void RecalculatingAReturnGivesEachSchedulesFiguresByItsRules()
@@ -114,12 +114,17 @@ namespace Hojin37.Tests
             Assert.Equal(0m, d["H08020_T_1_1_1"].C);
             Assert.Equal(0, d["X_SHINKOKUKBNkubunCD"].I);
 
+            DataRow office = Row(d, "CJIGYO1");
+
             d.InvokeEvent = true;
             d.T.Tables["H080201"].Rows[0]["C13"] = 10000m;
             d["K01000_T_1_1_2"].SS = "0";
+            office["C3"] = "27";
 
             Assert.Equal(9500m, d["H08020_T_1_1_1"].C);
             Assert.Equal(1, d["X_SHINKOKUKBNkubunCD"].I);
+            // CJIGYO names the office's prefecture from the list of its prefecture column.
+            Assert.Equal("大阪府", office["C4"]);
             Assert.True(d.Modified);
         }
 
