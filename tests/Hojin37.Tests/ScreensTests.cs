@@ -75,6 +75,12 @@ namespace Hojin37.Tests
             }
         }
 
+        bool Enabled(string key)
+        {
+            Application.DoEvents();
+            return Items(_main.MainMenuStrip.Items).First(i => i.Name == key).Enabled;
+        }
+
         FormMDIBase Screen(string name) { return _main.MdiChildren.OfType<FormMDIBase>().FirstOrDefault(f => f.Name == name); }
 
         static T Open<T>(T form) where T : Form
@@ -193,10 +199,16 @@ namespace Hojin37.Tests
             Enter(form, "H05010_T_3_2_3", 0, "100");
             Enter(form, "H05010_T_3_1_2", 0, "B");
             Enter(form, "H05010_T_3_2_4", 0, "200");
+            // Row commands are offered on the rows only, and up not on the first.
+            form.MoveFieldNo("H05010_T_2_2_4");
+            Assert.False(Enabled("行の挿入"));
+            form.MoveFieldNo("H05010_T_3_1_1");
+            Assert.True(Enabled("行の挿入") && Enabled("行を下へ移動") && !Enabled("行を上へ移動"));
+            form.MoveFieldNo("H05010_T_3_1_2");
             Click("行を上へ移動");
             Assert.Equal("B", d["H05010_T_3_1_1"].S);
             Assert.Equal(200m, d["H05010_T_3_2_3"].C);
-            Assert.Equal("H05010_T_3_2_3", form.GetActiveFldNo());
+            Assert.Equal("H05010_T_3_1_1", form.GetActiveFldNo());
             Click("行の挿入");
             Assert.Equal("", d["H05010_T_3_1_1"].S);
             Assert.Equal("B", d["H05010_T_3_1_2"].S);

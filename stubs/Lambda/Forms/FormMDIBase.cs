@@ -97,7 +97,9 @@ namespace Hand.Fendevio.Lambda
         }
 
         /// <summary>Row commands allowed at the cursor: none outside a list, no move past its ends.</summary>
-        protected virtual RowEditState ChangeRowEditStateEx()
+        protected virtual RowEditState ChangeRowEditStateEx() { return ListEditState(); }
+
+        RowEditState ListEditState()
         {
             RowEditState s = new RowEditState();
             if (!(Row is Rows))
@@ -112,10 +114,11 @@ namespace Hand.Fendevio.Lambda
 
         /// <summary>
         /// Row commands of a screen whose rows are fixed fields: the cursor's row (-1: not on a row) of rows 0..last;
-        /// moveOnly allows only up and down.
+        /// moveOnly allows only up and down. In a list of the screen the list's commands apply.
         /// </summary>
         protected RowEditState FieldRowsEditState(int row, int last, bool moveOnly)
         {
+            if (Row is Rows) return ListEditState();
             RowEditState s = new RowEditState();
             s.IsLength = s.IsInsert = s.IsCopy = s.IsPaste = s.IsDelete = row >= 0 && !moveOnly;
             s.IsTop = row > 0 && row <= last;
