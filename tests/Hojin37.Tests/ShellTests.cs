@@ -157,8 +157,10 @@ namespace Hojin37.Tests
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Hojin37.exe");
             var start = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = _dir, RedirectStandardError = true, RedirectStandardOutput = true };
-            // The single-instance lock lives in the temporary folder: this test's own, so other runs do not count.
+            // The single-instance lock lives in the temporary folder, and the settings in the configuration folder:
+            // this test's own, so other runs do not count and the user's settings stay untouched.
             start.EnvironmentVariables["TMPDIR"] = _dir;
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = _dir;
             Process first = Process.Start(start);
             try
             {
@@ -295,6 +297,7 @@ namespace Hojin37.Tests
         [Fact]
         public void OptionsAreSavedAndTurnTheDebugCommandsOn()
         {
+            ConfigManager.GetInstance().Setting.IsDebugMode = false;
             FormMain main = Start();
             ToolStripItem monitor = Items(main.MainMenuStrip.Items).Single(i => i.Name == "RowDataMonitor");
             Assert.False(monitor.Available);
