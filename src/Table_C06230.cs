@@ -11,6 +11,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_C06230(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_C06230;
             AddRowFields(10, GetRowFieldNoC06230, 2);
         }
 

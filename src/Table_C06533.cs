@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_C06533(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_C06533;
         }
     }
 }

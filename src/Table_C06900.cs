@@ -11,6 +11,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_C06900(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_C06900;
             AddRowFields(10, GetRowFieldNoC06900, 2);
         }
 

@@ -11,6 +11,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_C06901(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_C06901;
             AddRowFields(10, GetRowFieldNoC06901, 2);
         }
 

@@ -9,6 +9,7 @@ namespace Hand.Fendevio.Hojin37
     {
         public Table_C07001(DataManager dataManager_) : base(dataManager_)
         {
+            HelpPage = HojinHelp.HP_TABLE_C07001;
         }
     }
 }

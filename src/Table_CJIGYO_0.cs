@@ -17,6 +17,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_CJIGYO_0(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_CJIGYO;
         }
     }
 }

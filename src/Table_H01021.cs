@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H01021(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H01021;
             FieldFormId = "H01020";
         }
     }

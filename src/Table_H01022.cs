@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H01022(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H01022;
             FieldFormId = "H01020";
         }
     }

@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H02000(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H02000;
         }
     }
 }

@@ -11,6 +11,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H05010(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H05010;
             AddRowFields(21, GetRowFieldNoH05010, 1);
         }
 

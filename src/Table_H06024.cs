@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H06024(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H06024;
         }
 
         /// <summary>カーソル行の VIEWIDX（行のない画面では 1）</summary>

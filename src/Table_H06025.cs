@@ -9,6 +9,7 @@ namespace Hand.Fendevio.Hojin37
     {
         public Table_H06025(DataManager dataManager_) : base(dataManager_)
         {
+            HelpPage = HojinHelp.HP_TABLE_H06025;
         }
     }
 }

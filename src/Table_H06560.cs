@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H06560(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H06560;
         }
 
         /// <summary>行の入れ替え: 既定の行編集で行う</summary>

@@ -11,6 +11,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H07010(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H07010;
             AddRowFields(10, GetRowFieldNoH07010, 2);
         }
 

@@ -11,6 +11,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H08030(DataManager dataManager_, int viewIdx_, string fieldCode_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H08030;
             DefaultFieldNo = fieldCode_;
         }
     }

@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H10061(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H10061;
             FieldFormId = "H10060";
             Controls.Add(tabControl1);
         }

@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H12010(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H12010;
         }
 
         /// <summary>行の入れ替え</summary>

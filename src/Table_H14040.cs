@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H14040(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H14040;
             Controls.Add(splitContainer1);
         }
 

@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_H17310(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_H17310;
         }
 
         /// <summary>名称の入った行が無くなったら画面を閉じる</summary>

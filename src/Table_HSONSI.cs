@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_HSONSI(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_HSONSI;
         }
     }
 }

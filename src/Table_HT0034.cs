@@ -17,6 +17,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_HT0034(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_HT0034;
         }
     }
 }

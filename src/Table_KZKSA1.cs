@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_KZKSA1(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_KZKSA1;
             Controls.Add(tabControl1);
         }
 

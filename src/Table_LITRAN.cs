@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_LITRAN(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_LITRAN;
         }
     }
 }

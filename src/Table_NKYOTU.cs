@@ -10,6 +10,7 @@ namespace Hand.Fendevio.Hojin37
         public Table_NKYOTU(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_NKYOTU;
         }
 
         /// <summary>基本情報で変わった区分を表示し直す</summary>

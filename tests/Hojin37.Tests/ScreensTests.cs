@@ -256,5 +256,63 @@ namespace Hojin37.Tests
             Click("処理選択");
             Assert.Equal(1, Screen("H07010_HOJIN").D["H07010_T_6_1_1"].I);
         }
+
+        [Fact]
+        public void TheBasicInformationTakesTheCorporationAndItsFiscalYear()
+        {
+            StartWith();
+            FormMDIBase kihon = Screen("K01000_KIHON");
+            DataManager d = kihon.D;
+            Enter(kihon, "X_NOZEISHANM", 0, "株式会社テスト");
+            foreach (string[] f in new[] { new[] { "K01000_T_1_1_60", "令和" }, new[] { "X_JIGYONENDOFROMyy", "6" }, new[] { "X_JIGYONENDOFROMmm", "4" },
+                new[] { "X_JIGYONENDOFROMdd", "1" }, new[] { "K01000_T_1_1_61", "令和" }, new[] { "X_JIGYONENDOTOyy", "7" },
+                new[] { "X_JIGYONENDOTOmm", "3" }, new[] { "X_JIGYONENDOTOdd", "31" } })
+                Enter(kihon, f[0], 0, f[1]);
+            Assert.Equal("株式会社テスト", d["X_NOZEISHANM"].S);
+            Assert.Equal(5, d["X_JIGYONENDOFROMera"].I);
+            Assert.Equal(new[] { 6, 4, 1, 7, 3, 31 }, new[] { "FROMyy", "FROMmm", "FROMdd", "TOyy", "TOmm", "TOdd" }.Select(n => d["X_JIGYONENDO" + n].I));
+            // An X_ field belongs to no form: the screen's form is calculated (a negative year is zero).
+            Enter(kihon, "X_JIGYONENDOFROMyy", 0, "-6");
+            Assert.Equal(0, d["X_JIGYONENDOFROMyy"].I);
+        }
+
+        [Fact]
+        public void AValueTypedOverACalculationIsKeptUntilCleared()
+        {
+            DataManager d = new DataManager();
+            using (Table_H07011 form = Open(new Table_H07011(d)))
+            {
+                DataRow row = d.T.Tables["H070111"].Rows[0];
+                Enter(form, "H07011_D_1_C881", 0, "500");
+                Assert.Equal(500m, (decimal)row["C921"]);
+                Enter(form, "H07011_D_1_C921", 0, "300");
+                Enter(form, "H07011_D_1_C881", 0, "800");
+                Assert.Equal(300m, (decimal)row["C921"]);
+                Enter(form, "H07011_D_1_C921", 0, "");
+                Assert.Equal(800m, (decimal)row["C921"]);
+            }
+        }
+
+        [Fact]
+        public void F1OnAScreenOpensItsPageOfTheHelp()
+        {
+            int page = -1;
+            ShowHelp.Opener = (path, p) => page = p;
+            StartWith();
+            string pdf = ShowHelp.HelpFilePath;
+            File.WriteAllText(pdf, "%PDF-1.4");
+            try
+            {
+                Click("H05010_HOJIN");
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(Screen("H05010_HOJIN"), new object[] { new KeyEventArgs(Keys.F1) });
+                Assert.Equal(234, page);
+            }
+            finally
+            {
+                File.Delete(pdf);
+                ShowHelp.Opener = null;
+            }
+        }
     }
 }

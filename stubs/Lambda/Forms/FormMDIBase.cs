@@ -77,6 +77,19 @@ namespace Hand.Fendevio.Lambda
         /// (別表一（一） H01011 shows H01010's); by default its own.</summary>
         protected string FieldFormId { get; set; }
 
+        /// <summary>Page of the help file that F1 opens, for a screen that does not handle F1 itself.</summary>
+        protected int HelpPage { get; set; }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F1 && !e.Handled)
+            {
+                ShowHelp.ShowPDFHelp(HelpPage);
+                e.Handled = true;
+            }
+            base.OnKeyDown(e);
+        }
+
         #region hooks for the screens
         /// <summary>Puts the records in the lists; the screens with their own lists override it.</summary>
         public virtual void DBReDraw()
@@ -252,14 +265,25 @@ namespace Hand.Fendevio.Lambda
             CalcEventArgs e = new CalcEventArgs(editor.Cell.FieldName, value);
             FormMDIBase_BeforeCalculate(e);
             if (e.Handled) { ReDraw(); return; }
-            if (record == null) D[e.FNo].SC = value;
+            if (record == null)
+            {
+                DataItem item = D[e.FNo];
+                item.A = Entered(item.A, value);
+                item.SC = value;
+                // X_ fields belong to no form: the screen's form is calculated.
+                if (e.FNo.StartsWith("X_")) D.ForcedInvokeCalculate(FormId);
+            }
             else
             {
                 DataColumn c = record.Table.Columns[editor.Cell.ColumnName];
                 try
                 {
-                    record[c] = c.DataType == typeof(string) ? (object)value
+                    object v = c.DataType == typeof(string) ? (object)value
                         : Convert.ChangeType(value.Length == 0 ? 0m : decimal.Parse(value), c.DataType);
+                    string a = "A_" + c.ColumnName;
+                    if (record.Table.Columns.Contains(a))
+                        record[a] = (int)Entered(record[a] is DBNull ? FieldAttribute.Default : (FieldAttribute)Convert.ToInt32(record[a]), value);
+                    record[c] = v;
                 }
                 catch (FormatException) { ReDraw(); return; }
                 catch (OverflowException) { ReDraw(); return; }
@@ -268,6 +292,15 @@ namespace Hand.Fendevio.Lambda
             FormMDIBase_CalculatedCell(e.FNo);
             AfterCalcurate?.Invoke(FormId, e.FNo, record);
             StateChange();
+        }
+        /// <summary>
+        /// The attribute of a field or cell the user typed into: Edited, so that calculations keep the value
+        /// (Utility.DataFieldInputCheck); cleared, it is the calculations' again. Other states stay.
+        /// </summary>
+        static FieldAttribute Entered(FieldAttribute a, string value)
+        {
+            if (value.Length == 0) return a == FieldAttribute.Edited ? FieldAttribute.Default : a;
+            return a == FieldAttribute.Default || a == FieldAttribute.Calculated ? FieldAttribute.Edited : a;
         }
         #endregion
 
