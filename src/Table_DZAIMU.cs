@@ -1,15 +1,55 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hojin37
 {
-    /// <summary>データ集計(法人)</summary>
+    /// <summary>財務諸表: 各表（XBRLBS・XBRLPL・XBRLSC・XBRLSE）の科目・当期・前期と、個別注記表の項目をタブごとに表示する</summary>
     public class Table_DZAIMU : FormMDIBase
     {
+        /// <summary>表ごとのタブ</summary>
+        public TabControl tabControl1 = new TabControl { Name = "tabControl1", Dock = DockStyle.Fill };
+
         public Table_DZAIMU(DataManager dataManager_)
         {
             D = dataManager_;
+            HelpPage = HojinHelp.HP_TABLE_DBSHYO;
+            string[,] tables = { { "貸借対照表", "XBRLBS" }, { "損益計算書", "XBRLPL" }, { "製造原価報告書", "XBRLSC" }, { "株主資本等変動計算書", "XBRLSE" } };
+            for (int i = 0; i < tables.GetLength(0); i++)
+            {
+                RowList list = new RowList { Dock = DockStyle.Fill, Tag = tables[i, 1] };
+                string[,] columns = { { "LabelValue", "科目", "300" }, { "Value", "当期", "140" }, { "PrevValue", "前期", "140" } };
+                for (int c = 0, x = 0; c < columns.GetLength(0); x += int.Parse(columns[c, 2]) + 2, c++)
+                {
+                    Size size = new Size(int.Parse(columns[c, 2]), 20);
+                    list.HeaderFixedCells.Add(new FixedCell { Text = columns[c, 1], Location = new Point(x, 0), Size = size });
+                    list.MeisaiCells.Add(new Cell { FieldName = tables[i, 1] + "_D_1_" + columns[c, 0], Location = new Point(x, 0), Size = size,
+                        ValueType = c == 0 ? Lambda.Controls.ValueType.String : Lambda.Controls.ValueType.Long });
+                }
+                AddPage(tables[i, 0], list);
+            }
+            // 個別注記表: 財務諸表の項目（DZAIMU_T_…）
+            AddPage("個別注記表", new Row { Dock = DockStyle.Fill });
+            Controls.Add(tabControl1);
+        }
+
+        void AddPage(string text_, Control control_)
+        {
+            TabPage page = new TabPage(text_);
+            page.Controls.Add(control_);
+            tabControl1.TabPages.Add(page);
+        }
+
+        /// <summary>各表の行を表示順に表示する</summary>
+        public override void DBReDraw()
+        {
+            foreach (TabPage page in tabControl1.TabPages)
+            {
+                RowList list = page.Controls[0] as RowList;
+                if (list != null) list.DataRows = D.T.Tables[(string)list.Tag].Select("", "VIEWIDX");
+            }
         }
 
         /// <summary>カーソル行の VIEWIDX（行のない画面では 1）</summary>

@@ -314,5 +314,27 @@ namespace Hojin37.Tests
                 ShowHelp.Opener = null;
             }
         }
+
+        [Fact]
+        public void TheFinancialStatementsScreenListsEachStatementsRows()
+        {
+            StartWith();
+            DataManager d = Screen("K01000_KIHON").D;
+            DataTable bs = d.T.Tables["XBRLBS"];
+            foreach (string label in new[] { "現金及び預金", "売掛金" })
+            {
+                DataRow r = bs.NewRow();
+                r["LabelValue"] = label;
+                r["VIEWIDX"] = bs.Rows.Count + 1;
+                bs.Rows.Add(r);
+            }
+            Click("DZAIMU_DENSHI");
+            FormMDIBase form = Screen("DZAIMU_DENSHI");
+            Assert.Equal(new[] { "貸借対照表", "損益計算書", "製造原価報告書", "株主資本等変動計算書", "個別注記表" },
+                ((TabControl)form.Controls.Find("tabControl1", true)[0]).TabPages.Cast<TabPage>().Select(p => p.Text));
+            Enter(form, "XBRLBS_D_1_Value", 1, "1,200");
+            Assert.Equal("1200", bs.Select("LabelValue = '売掛金'")[0]["Value"]);
+            Assert.Equal(2, ((Table_DZAIMU)form).ViewIdx);
+        }
     }
 }
