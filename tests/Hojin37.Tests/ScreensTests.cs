@@ -336,5 +336,38 @@ namespace Hojin37.Tests
             Assert.Equal("1200", bs.Select("LabelValue = '売掛金'")[0]["Value"]);
             Assert.Equal(2, ((Table_DZAIMU)form).ViewIdx);
         }
+
+        [Fact]
+        public void TheArticleSearchFillsTheStatementRow()
+        {
+            StartWith("HOJIN/HTEKIY");
+            Click("HTEKIY_HOJIN");
+            FormMDIBase form = Screen("HTEKIY_HOJIN");
+            Button search = (Button)form.Controls.Find("laButton1", true)[0];
+            form.MoveFieldNo("HTEKIY_D_1_C1", 0);
+            Application.DoEvents();
+            Assert.False(search.Enabled);
+            form.MoveFieldNo("HTEKIY_D_1_C1", 35);
+            Application.DoEvents();
+            Assert.True(search.Enabled);
+            bool okWasOff = false;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                Dialog_TekiyoGakuMeisai dialog = Application.OpenForms.OfType<Dialog_TekiyoGakuMeisai>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Dispose();
+                Button ok = (Button)dialog.AcceptButton;
+                okWasOff = !ok.Enabled;
+                dialog.Controls.Find("comboBox_Tokubetusoti", true)[0].Text = "中小企業者等の法人税率の特例";
+                ((ComboBox)dialog.Controls.Find("comboBox_Jyoukou", true)[0]).SelectedIndex = 1;
+                ok.PerformClick();
+            };
+            timer.Start();
+            search.PerformClick();
+            Assert.True(okWasOff);
+            DataRow row = form.D.T.Tables["HTEKIY1"].Select("VIEWIDX = 36")[0];
+            Assert.Equal(new object[] { "42", "3の2", "1" }, new[] { row["C1"], row["C2"], row["C3"] });
+        }
     }
 }
