@@ -256,5 +256,118 @@ namespace Hojin37.Tests
             Click("処理選択");
             Assert.Equal(1, Screen("H07010_HOJIN").D["H07010_T_6_1_1"].I);
         }
+
+        [Fact]
+        public void TheBasicInformationTakesTheCorporationAndItsFiscalYear()
+        {
+            StartWith();
+            FormMDIBase kihon = Screen("K01000_KIHON");
+            DataManager d = kihon.D;
+            Enter(kihon, "X_NOZEISHANM", 0, "株式会社テスト");
+            foreach (string[] f in new[] { new[] { "K01000_T_1_1_60", "令和" }, new[] { "X_JIGYONENDOFROMyy", "6" }, new[] { "X_JIGYONENDOFROMmm", "4" },
+                new[] { "X_JIGYONENDOFROMdd", "1" }, new[] { "K01000_T_1_1_61", "令和" }, new[] { "X_JIGYONENDOTOyy", "7" },
+                new[] { "X_JIGYONENDOTOmm", "3" }, new[] { "X_JIGYONENDOTOdd", "31" } })
+                Enter(kihon, f[0], 0, f[1]);
+            Assert.Equal("株式会社テスト", d["X_NOZEISHANM"].S);
+            Assert.Equal(5, d["X_JIGYONENDOFROMera"].I);
+            Assert.Equal(new[] { 6, 4, 1, 7, 3, 31 }, new[] { "FROMyy", "FROMmm", "FROMdd", "TOyy", "TOmm", "TOdd" }.Select(n => d["X_JIGYONENDO" + n].I));
+            // An X_ field belongs to no form: the screen's form is calculated (a negative year is zero).
+            Enter(kihon, "X_JIGYONENDOFROMyy", 0, "-6");
+            Assert.Equal(0, d["X_JIGYONENDOFROMyy"].I);
+        }
+
+        [Fact]
+        public void AValueTypedOverACalculationIsKeptUntilCleared()
+        {
+            DataManager d = new DataManager();
+            using (Table_H07011 form = Open(new Table_H07011(d)))
+            {
+                DataRow row = d.T.Tables["H070111"].Rows[0];
+                Enter(form, "H07011_D_1_C881", 0, "500");
+                Assert.Equal(500m, (decimal)row["C921"]);
+                Enter(form, "H07011_D_1_C921", 0, "300");
+                Enter(form, "H07011_D_1_C881", 0, "800");
+                Assert.Equal(300m, (decimal)row["C921"]);
+                Enter(form, "H07011_D_1_C921", 0, "");
+                Assert.Equal(800m, (decimal)row["C921"]);
+            }
+        }
+
+        [Fact]
+        public void F1OnAScreenOpensItsPageOfTheHelp()
+        {
+            int page = -1;
+            ShowHelp.Opener = (path, p) => page = p;
+            StartWith();
+            string pdf = ShowHelp.HelpFilePath;
+            File.WriteAllText(pdf, "%PDF-1.4");
+            try
+            {
+                Click("H05010_HOJIN");
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(Screen("H05010_HOJIN"), new object[] { new KeyEventArgs(Keys.F1) });
+                Assert.Equal(234, page);
+            }
+            finally
+            {
+                File.Delete(pdf);
+                ShowHelp.Opener = null;
+            }
+        }
+
+        [Fact]
+        public void TheFinancialStatementsScreenListsEachStatementsRows()
+        {
+            StartWith();
+            DataManager d = Screen("K01000_KIHON").D;
+            DataTable bs = d.T.Tables["XBRLBS"];
+            foreach (string label in new[] { "現金及び預金", "売掛金" })
+            {
+                DataRow r = bs.NewRow();
+                r["LabelValue"] = label;
+                r["VIEWIDX"] = bs.Rows.Count + 1;
+                bs.Rows.Add(r);
+            }
+            Click("DZAIMU_DENSHI");
+            FormMDIBase form = Screen("DZAIMU_DENSHI");
+            Assert.Equal(new[] { "貸借対照表", "損益計算書", "製造原価報告書", "株主資本等変動計算書", "個別注記表" },
+                ((TabControl)form.Controls.Find("tabControl1", true)[0]).TabPages.Cast<TabPage>().Select(p => p.Text));
+            Enter(form, "XBRLBS_D_1_Value", 1, "1,200");
+            Assert.Equal("1200", bs.Select("LabelValue = '売掛金'")[0]["Value"]);
+            Assert.Equal(2, ((Table_DZAIMU)form).ViewIdx);
+        }
+
+        [Fact]
+        public void TheArticleSearchFillsTheStatementRow()
+        {
+            StartWith("HOJIN/HTEKIY");
+            Click("HTEKIY_HOJIN");
+            FormMDIBase form = Screen("HTEKIY_HOJIN");
+            Button search = (Button)form.Controls.Find("laButton1", true)[0];
+            form.MoveFieldNo("HTEKIY_D_1_C1", 0);
+            Application.DoEvents();
+            Assert.False(search.Enabled);
+            form.MoveFieldNo("HTEKIY_D_1_C1", 35);
+            Application.DoEvents();
+            Assert.True(search.Enabled);
+            bool okWasOff = false;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                Dialog_TekiyoGakuMeisai dialog = Application.OpenForms.OfType<Dialog_TekiyoGakuMeisai>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Dispose();
+                Button ok = (Button)dialog.AcceptButton;
+                okWasOff = !ok.Enabled;
+                dialog.Controls.Find("comboBox_Tokubetusoti", true)[0].Text = "中小企業者等の法人税率の特例";
+                ((ComboBox)dialog.Controls.Find("comboBox_Jyoukou", true)[0]).SelectedIndex = 1;
+                ok.PerformClick();
+            };
+            timer.Start();
+            search.PerformClick();
+            Assert.True(okWasOff);
+            DataRow row = form.D.T.Tables["HTEKIY1"].Select("VIEWIDX = 36")[0];
+            Assert.Equal(new object[] { "42", "3の2", "1" }, new[] { row["C1"], row["C2"], row["C3"] });
+        }
     }
 }
