@@ -81,7 +81,7 @@ namespace Hand.Fendevio.FendevioCommon2
                 layout.Controls.Add(text);
                 var detailLabel = new Label { Text = detail, AutoSize = true, MaximumSize = new Size(560, 0), Visible = IsDetailMessageDisp && detail.Length > 0 };
                 layout.Controls.Add(detailLabel);
-                var row = new FlowLayoutPanel { AutoSize = true, Anchor = AnchorStyles.Right };
+                var row = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Anchor = AnchorStyles.Right };
                 string answer = cancel;
                 foreach (string id in buttons)
                 {

@@ -189,14 +189,18 @@ namespace Hojin37.Tests
             Assert.Equal(new[] { "基本情報", "法人税", "非連動帳票", "地方税", "納付書", "一覧", "電子申告" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
         }
 
-        /// <summary>The processes of this machine (id, command line).</summary>
-        static Dictionary<int, string> Processes()
+        /// <summary>The processes this test started, which have its temporary folder (id, command line).</summary>
+        Dictionary<int, string> Processes()
         {
             var result = new Dictionary<int, string>();
             foreach (string dir in Directory.GetDirectories("/proc"))
             {
                 if (!int.TryParse(Path.GetFileName(dir), out int id)) continue;
-                try { result[id] = File.ReadAllText(Path.Combine(dir, "cmdline")).Replace('\0', ' '); }
+                try
+                {
+                    if (File.ReadAllText(Path.Combine(dir, "environ")).Split('\0').Contains("TMPDIR=" + _dir))
+                        result[id] = File.ReadAllText(Path.Combine(dir, "cmdline")).Replace('\0', ' ');
+                }
                 catch (IOException) { }
                 catch (UnauthorizedAccessException) { }
             }
