@@ -9,12 +9,13 @@ namespace Hand.Fendevio.Lambda.Controls
 {
     public class RowList : Panel
     {
-        readonly Row header = new Row { AutoScroll = false };
-        readonly Row footer = new Row { AutoScroll = false };
+        // The list's own colour (often a line colour in the designer) stays behind its parts.
+        readonly Row header = new Row { AutoScroll = false, BackColor = SystemColors.Control };
+        readonly Row footer = new Row { AutoScroll = false, BackColor = SystemColors.Control };
 
         public RowList()
         {
-            meisai = new Rows { AutoScroll = false, List = this };
+            meisai = new Rows { AutoScroll = false, List = this, BackColor = SystemColors.Control };
             AutoScroll = true;
             Controls.Add(header);
             Controls.Add(meisai);
