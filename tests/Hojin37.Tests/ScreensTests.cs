@@ -369,5 +369,21 @@ namespace Hojin37.Tests
             DataRow row = form.D.T.Tables["HTEKIY1"].Select("VIEWIDX = 36")[0];
             Assert.Equal(new object[] { "42", "3の2", "1" }, new[] { row["C1"], row["C2"], row["C3"] });
         }
+
+        [Fact]
+        public void TheTaxAgentFormsTaxCellTakesItsEntryWithTheEnterKey()
+        {
+            DataManager d = new DataManager();
+            using (Table_KZDAIA form = Open(new Table_KZDAIA(d)))
+            {
+                form.MoveFieldNo("KZDAIR_T_5_9_11");
+                ComboBox box = (ComboBox)form.Row.Editor;
+                box.Text = "相続税";
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+                Assert.Equal("相続税", d["KZDAIR_T_5_9_11"].S);
+                Assert.NotEqual("KZDAIR_T_5_9_11", form.GetActiveFldNo());
+            }
+        }
     }
 }

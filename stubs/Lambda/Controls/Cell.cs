@@ -20,7 +20,7 @@ namespace Hand.Fendevio.Lambda.Controls
 
     /// <summary>
     /// An input cell: the field it shows and where. In a .resx its text is
-    /// "field;x,y,w,h[;editor name][;S]" (S: a string value).
+    /// "field;x,y,w,h[;editor name][;S][;C]" (S: a string value, C: edited in a combo box).
     /// </summary>
     [Serializable, TypeConverter(typeof(CellConverter))]
     public class Cell
@@ -83,6 +83,7 @@ namespace Hand.Fendevio.Lambda.Controls
             foreach (string opt in p.Length > 2 ? p[2].Split(';') : new string[0])
             {
                 if (opt == "S") c.ValueType = ValueType.String;
+                else if (opt == "C") c.ControlType = CellControl.ComboBox;
                 else if (opt.Length > 0) c.EditorName = opt;
             }
             return c;

@@ -102,10 +102,19 @@ namespace Hand.Fendevio.Lambda.Controls
             {
                 Rectangle r = new Rectangle(c.Location, c.Size);
                 r.Offset(offset);
-                laTextBox t = new laTextBox { Bounds = r };
-                if (c.ValueType != ValueType.String) t.TextAlign = HorizontalAlignment.Right;
-                Controls.Add(t);
-                e = t;
+                if (c.ControlType == CellControl.ComboBox)
+                {
+                    laComboBox b = new laComboBox { Bounds = r };
+                    Controls.Add(b);
+                    e = b;
+                }
+                else
+                {
+                    laTextBox t = new laTextBox { Bounds = r };
+                    if (c.ValueType != ValueType.String) t.TextAlign = HorizontalAlignment.Right;
+                    Controls.Add(t);
+                    e = t;
+                }
             }
             e.Cell = c;
             e.CurrentRecordNum = record;
