@@ -54,12 +54,17 @@ namespace Hand.Fendevio.Lambda.Controls
             base.Refresh();
         }
 
-        /// <summary>Without cells from the .resx, each column of the table becomes a cell with its name above it.</summary>
+        /// <summary>
+        /// Without cells from the .resx, each column of the table becomes a cell with its name beside or above it. A
+        /// wide table wraps: a record goes on over several lines (across), or over several columns (down), so that no
+        /// part outgrows what a window can draw.
+        /// </summary>
         internal void AutoCells(DataRow[] rows)
         {
             if (MeisaiCells.Count > 0 || rows.Length == 0) return;
             DataTable t = rows[0].Table;
             string prefix = t.TableName.Substring(0, Math.Min(6, t.TableName.Length)) + "_D_" + (t.TableName.Length > 6 ? t.TableName.Substring(6) : "1") + "_";
+            const int line = 24, maxWidth = 1200, maxHeight = line * 300;
             int x = 0, y = 0;
             bool vertical = GridType == MeisaiType.縦;
             foreach (DataColumn c in t.Columns)
@@ -68,16 +73,18 @@ namespace Hand.Fendevio.Lambda.Controls
                 Cell cell = new Cell { FieldName = prefix + c.ColumnName, ValueType = c.DataType == typeof(string) ? ValueType.String : ValueType.Long };
                 if (vertical)
                 {
-                    MeisaiFixedCells.Add(new FixedCell { Text = c.Caption, Location = new Point(0, y), Size = new Size(150, 20) });
-                    cell.Location = new Point(150, y);
+                    if (y + line > maxHeight) { x += 470; y = 0; }
+                    MeisaiFixedCells.Add(new FixedCell { Text = c.Caption, Location = new Point(x, y), Size = new Size(150, 20) });
+                    cell.Location = new Point(x + 150, y);
                     cell.Size = new Size(cell.ValueType == ValueType.String ? 300 : 150, 20);
-                    y += 22;
+                    y += line;
                 }
                 else
                 {
                     int w = c.DataType == typeof(string) ? 160 : 100;
-                    HeaderFixedCells.Add(new FixedCell { Text = c.Caption, Location = new Point(x, 0), Size = new Size(w, 20) });
-                    cell.Location = new Point(x, 0);
+                    if (x + w > maxWidth && x > 0) { x = 0; y += line; }
+                    HeaderFixedCells.Add(new FixedCell { Text = c.Caption, Location = new Point(x, y), Size = new Size(w, 20) });
+                    cell.Location = new Point(x, y);
                     cell.Size = new Size(w, 20);
                     x += w + 2;
                 }

@@ -371,10 +371,13 @@ namespace Hand.Fendevio.Lambda
             }
             names = names.Union(_rowFields).ToList();
             names.Sort(CompareFieldNames);
+            int x = 4;
             foreach (string f in names)
             {
-                row.FixedCells.Add(new FixedCell { Text = f, Location = new Point(4, y), Size = new Size(200, 20) });
-                row.Cells.Add(new Cell { FieldName = f, Location = new Point(206, y), Size = new Size(160, 20), ValueType = _textFields.Contains(f) ? Lambda.Controls.ValueType.String : Lambda.Controls.ValueType.Long });
+                // A long form goes on in a further column, so that the row stays within what a window can draw.
+                if (y >= 24 * 300) { x += 380; y = 0; }
+                row.FixedCells.Add(new FixedCell { Text = f, Location = new Point(x, y), Size = new Size(200, 20) });
+                row.Cells.Add(new Cell { FieldName = f, Location = new Point(x + 202, y), Size = new Size(160, 20), ValueType = _textFields.Contains(f) ? Lambda.Controls.ValueType.String : Lambda.Controls.ValueType.Long });
                 y += 24;
             }
         }
