@@ -228,6 +228,16 @@ namespace Hand.Fendevio.Hojin37
         /// </summary>
         private bool ProcessSelect(string formId_, string key_)
         {
+            if (key_ == "印字設定")
+            {
+                // 印字設定: the form's fields, among them those that only its print reads (K01000_T_4_1_1…)
+                using (FormMDIBase dialog = new FormMDIBase { D = _dataManager, StartPosition = FormStartPosition.CenterParent, Size = new System.Drawing.Size(420, 600) })
+                {
+                    SettingMdiDialog(dialog, formId_, "PRINT", "印字設定");
+                    dialog.ShowDialog(this);
+                    return true;
+                }
+            }
             if (key_ != "処理選択") return false;
             switch (formId_)
             {

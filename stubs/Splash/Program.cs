@@ -1,4 +1,4 @@
-// Stand-in for the product's splash program: a plain window with the product's name while the main window starts.
+// Stand-in for the product's splash program: a plain window saying that the program is starting, shown while the main window loads.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -26,7 +26,7 @@ namespace Splash
                 ForeColor = Color.White,
                 Font = new Font(FontFamily.GenericSansSerif, 16F),
                 TextAlign = ContentAlignment.MiddleCenter,
-                Text = "魔法陣 法人税・地方税\r\n起動しています…",
+                Text = "法人税・地方税\r\n起動しています…",
             };
             form.Controls.Add(label);
             // The splash closes itself once the main window has had time to appear, or on a click.

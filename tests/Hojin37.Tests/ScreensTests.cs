@@ -258,6 +258,24 @@ namespace Hojin37.Tests
         }
 
         [Fact]
+        public void PrintSettingsOfTheToolbarSetAFieldOnlyThePrintReads()
+        {
+            StartWith();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                FormMDIBase dialog = Application.OpenForms.OfType<FormMDIBase>().FirstOrDefault(f => f.Visible && f.Name == "K01000_PRINT");
+                if (dialog == null) return;
+                timer.Dispose();
+                Enter(dialog, "K01000_T_4_1_1", 0, "1");
+                dialog.Close();
+            };
+            timer.Start();
+            Click("印字設定");
+            Assert.Equal(1, Screen("K01000_KIHON").D["K01000_T_4_1_1"].I);
+        }
+
+        [Fact]
         public void TheBasicInformationTakesTheCorporationAndItsFiscalYear()
         {
             StartWith();
