@@ -122,6 +122,7 @@ namespace Hand.Fendevio.SchemaCheck
         public void GridSettingSave()
         {
             if (tabControl.TabPages.Count == 0) return;
+            Directory.CreateDirectory(Path.GetDirectoryName(SettingFileName));
             File.WriteAllLines(SettingFileName, Grid(tabControl.TabPages[0]).Columns.Cast<DataGridViewColumn>().Select(c => c.Width.ToString()));
         }
 

@@ -187,6 +187,12 @@ namespace Hojin37.Tests
             Assert.Contains(All(main).OfType<ToolStrip>(), s => !(s is MenuStrip) && s.Items.ContainsKey("新規作成"));
             TreeView tree = All(main).OfType<TreeView>().Single();
             Assert.Equal(new[] { "基本情報", "法人税", "非連動帳票", "地方税", "納付書", "一覧", "電子申告" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            // Quitting keeps the error list's column widths in the local application-data folder, made when missing.
+            string dataHome = Path.Combine(_dir, "share");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+            try { main.Close(); }
+            finally { Environment.SetEnvironmentVariable("XDG_DATA_HOME", null); }
+            Assert.True(File.Exists(Path.Combine(dataHome, "UCSchemaError.setting")));
         }
 
         /// <summary>The processes this test started, which have its temporary folder (id, command line).</summary>
@@ -288,9 +294,17 @@ namespace Hojin37.Tests
             DataManager d = Screen(main, "K01000_KIHON").D;
             Click(main, "H05020_HOJIN");
             d["H05020_T_1_1_1"].SS = "1000";
-            WhenShown<FormMenuEdit>(w => { w.SetVisible("HOJIN", "H05020", false); Press(w, "OK"); });
+            // A cancel to the question keeps the window and the menu as they were; OK then asks again.
+            _answers["HOJIN021"] = "HOJIN021Cancel";
+            WhenShown<FormMenuEdit>(w =>
+            {
+                w.SetVisible("HOJIN", "H05020", false);
+                Press(w, "OK");
+                _answers["HOJIN021"] = "HOJIN021OK";
+                Press(w, "OK");
+            });
             Click(main, "帳票メニューの設定");
-            Assert.Contains(_shown, m => m.StartsWith("HOJIN021"));
+            Assert.Equal(2, _shown.Count(m => m.StartsWith("HOJIN021")));
             Assert.NotEqual("1000", d["H05020_T_1_1_1"].S);
             Assert.False(true.Equals(d.T.Tables["MainMenu"].Select("ID = 'H05020' AND KUBUN = 'HOJIN'")[0]["VISIBLE"]));
             Assert.Null(Screen(main, "H05020_HOJIN"));
@@ -304,6 +318,21 @@ namespace Hojin37.Tests
             ConfigManager.GetInstance().Setting.IsDebugMode = false;
             FormMain main = Start();
             ToolStripItem monitor = Items(main.MainMenuStrip.Items).Single(i => i.Name == "RowDataMonitor");
+            Assert.False(monitor.Available);
+            // An empty data folder is refused: the window stays open with a message.
+            bool refused = false;
+            WhenShown<FormOptionSetting>(w =>
+            {
+                w.IsDebugMode = true;
+                All(w).OfType<TextBox>().Single().Text = "";
+                Press(w, "OK");
+                refused = w.Visible;
+                Press(w, "キャンセル");
+            });
+            Click(main, "設定");
+            Assert.True(refused);
+            Assert.Contains(_shown, m => m.StartsWith("M118"));
+            Assert.Equal(_dir, ConfigManager.GetInstance().Setting.WorkDirectory);
             Assert.False(monitor.Available);
             WhenShown<FormOptionSetting>(w => { w.IsDebugMode = true; Press(w, "OK"); });
             Click(main, "設定");
@@ -337,24 +366,49 @@ namespace Hojin37.Tests
         [Fact]
         public void HelpOpensThePdfWhenItIsThereAndOtherwiseSaysSo()
         {
-            string opened = null;
-            ShowHelp.Opener = (path, page) => opened = path;
             FormMain main = Start();
+            Click(main, "新規作成");
+            FormMDIBase kihon = Screen(main, "K01000_KIHON");
             string pdf = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Program.HELP_FILENAME);
             File.Delete(pdf);
             Click(main, "目次");
-            Assert.Null(opened);
-            Assert.Contains(_shown, m => m.Contains("ヘルプファイルが見つかりません"));
+            Assert.Single(_shown, m => m.Contains("ヘルプファイルが見つかりません"));
+            // F1 on a screen that opens its own page says it once.
+            F1(kihon);
+            Assert.Equal(2, _shown.Count(m => m.Contains("ヘルプファイルが見つかりません")));
             File.WriteAllText(pdf, "%PDF-1.4");
+            string path = Environment.GetEnvironmentVariable("PATH");
             try
             {
+                // The file is handed to the system's opener, xdg-open ...
+                string opened = Path.Combine(_dir, "opened");
+                File.WriteAllText(Path.Combine(_dir, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+                Process.Start("chmod", "+x " + Path.Combine(_dir, "xdg-open")).WaitForExit();
+                Environment.SetEnvironmentVariable("PATH", _dir + ":" + path);
                 Click(main, "目次");
-                Assert.Equal(pdf, opened);
+                for (int i = 0; i < 100 && !File.Exists(opened); i++) Thread.Sleep(100);
+                Assert.Equal(pdf, File.ReadAllText(opened).Trim());
+                // ... and without one the user is told.
+                Environment.SetEnvironmentVariable("PATH", Path.Combine(_dir, "none"));
+                Click(main, "目次");
+                Assert.Contains(_shown, m => m.Contains("ヘルプファイルを開けません"));
+                var pages = new List<int>();
+                ShowHelp.Opener = (file, page) => pages.Add(page);
+                F1(kihon);
+                Assert.Equal(new[] { 180 }, pages);
             }
             finally
             {
+                Environment.SetEnvironmentVariable("PATH", path);
                 File.Delete(pdf);
             }
+        }
+
+        /// <summary>Presses F1 on a screen (the key reaches the screen first, as its KeyPreview gives it).</summary>
+        static void F1(Form screen)
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(screen, new object[] { new KeyEventArgs(Keys.F1) });
         }
 
         [Fact]

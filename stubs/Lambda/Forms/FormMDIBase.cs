@@ -80,14 +80,16 @@ namespace Hand.Fendevio.Lambda
         /// <summary>Page of the help file that F1 opens, for a screen that does not handle F1 itself.</summary>
         protected int HelpPage { get; set; }
 
+        /// <summary>F1 opens the help at HelpPage, unless the screen's own KeyDown opened it at its page.</summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.F1 && !e.Handled)
+            int opened = ShowHelp.Calls;
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.F1 && !e.Handled && ShowHelp.Calls == opened)
             {
                 ShowHelp.ShowPDFHelp(HelpPage);
                 e.Handled = true;
             }
-            base.OnKeyDown(e);
         }
 
         #region hooks for the screens

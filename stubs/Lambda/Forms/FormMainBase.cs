@@ -533,6 +533,7 @@ namespace Hand.Fendevio.Lambda
         protected void OptionFormShowProc(FormOptionSetting frm)
         {
             frm.SetSetting(configManager.Setting);
+            frm.MessageMan = messageManagerLambda;
             if (frm.ShowDialog(this) != DialogResult.OK) return;
             frm.GetSetting(configManager.Setting);
             configManager.Save();

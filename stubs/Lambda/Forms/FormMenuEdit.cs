@@ -89,11 +89,13 @@ namespace Hand.Fendevio.Lambda
             list.SelectedIndex = j;
         }
 
-        /// <summary>Writes the lists into the edited menu; asks before forms (and their data) go. False keeps the window open.</summary>
+        /// <summary>Writes the lists into the edited menu; asks first when forms (and their data) go. False keeps the window open
+        /// and the edited menu as it was.</summary>
         public bool Apply()
         {
             if (IsReadOnly) return true;
-            bool removing = false;
+            bool removing = _lists.Values.Any(list => Enumerable.Range(0, list.Items.Count).Any(i => !list.GetItemChecked(i) && Shown(((Item)list.Items[i]).Row)));
+            if (removing && MessageMan != null && MessageMan.MessageShow("HOJIN021") != "HOJIN021OK") return false;
             foreach (KeyValuePair<string, CheckedListBox> pair in _lists)
             {
                 bool changed = false;
@@ -102,7 +104,6 @@ namespace Hand.Fendevio.Lambda
                     DataRow row = ((Item)pair.Value.Items[i]).Row;
                     bool visible = pair.Value.GetItemChecked(i);
                     if (true.Equals(row["VISIBLE"]) != visible || Convert.ToInt32(row["SORT"]) != i + 1) changed = true;
-                    if (true.Equals(row["VISIBLE"]) && !visible && Shown(row)) removing = true;
                     row["VISIBLE"] = visible;
                     row["SORT"] = i + 1;
                 }
@@ -115,7 +116,7 @@ namespace Hand.Fendevio.Lambda
                     case "ITIRAN": IsITIRANChange = changed; break;
                 }
             }
-            return !removing || MessageMan == null || MessageMan.MessageShow("HOJIN021") == "HOJIN021OK";
+            return true;
         }
 
         private bool Shown(DataRow edited)

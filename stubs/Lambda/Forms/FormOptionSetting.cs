@@ -3,6 +3,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda.Controls;
+using Hand.Fendevio.FendevioCommon2;
 
 namespace Hand.Fendevio.Lambda
 {
@@ -36,13 +37,21 @@ namespace Hand.Fendevio.Lambda
             layout.Controls.AddRange(new Control[] { folder, _realTime, _toolTip, color, _debug, _reset });
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
             var cancel = new Button { Text = "キャンセル", DialogResult = DialogResult.Cancel, AutoSize = true };
-            var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, AutoSize = true };
+            var ok = new Button { Text = "OK", AutoSize = true };
+            // An empty data folder is refused (returns could not be saved), as the framework's folder choices are.
+            ok.Click += (s, e) =>
+            {
+                if (string.IsNullOrWhiteSpace(_folder.Text)) MessageMan?.MessageShow("M118");
+                else DialogResult = DialogResult.OK;
+            };
             buttons.Controls.AddRange(new Control[] { cancel, ok });
             Controls.Add(layout);
             Controls.Add(buttons);
             AcceptButton = ok;
             CancelButton = cancel;
         }
+
+        public MessageManager MessageMan { get; set; }
 
         /// <summary>Puts the settings in the window.</summary>
         public void SetSetting(LambdaSetting setting)
