@@ -6,7 +6,7 @@ using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Hojin37
 {
-    /// <summary>財務諸表: 各表（XBRLBS・XBRLPL・XBRLSC・XBRLSE）の科目・当期・前期と、個別注記表の項目をタブごとに表示する</summary>
+    /// <summary>財務諸表: 各表（XBRLBS・XBRLPL・XBRLSC・XBRLSE）の科目・当期・前期と、個別注記表（XBRLNT）の注記・内容をタブごとに表示する</summary>
     public class Table_DZAIMU : FormMDIBase
     {
         /// <summary>表ごとのタブ</summary>
@@ -16,22 +16,23 @@ namespace Hand.Fendevio.Hojin37
         {
             D = dataManager_;
             HelpPage = HojinHelp.HP_TABLE_DBSHYO;
-            string[,] tables = { { "貸借対照表", "XBRLBS" }, { "損益計算書", "XBRLPL" }, { "製造原価報告書", "XBRLSC" }, { "株主資本等変動計算書", "XBRLSE" } };
+            string[,] tables = { { "貸借対照表", "XBRLBS" }, { "損益計算書", "XBRLPL" }, { "製造原価報告書", "XBRLSC" }, { "株主資本等変動計算書", "XBRLSE" }, { "個別注記表", "XBRLNT" } };
             for (int i = 0; i < tables.GetLength(0); i++)
             {
                 RowList list = new RowList { Dock = DockStyle.Fill, Tag = tables[i, 1] };
-                string[,] columns = { { "LabelValue", "科目", "300" }, { "Value", "当期", "140" }, { "PrevValue", "前期", "140" } };
+                // 注記の内容は文章
+                bool note = tables[i, 1] == "XBRLNT";
+                string[,] columns = note ? new[,] { { "LabelValue", "注記", "300" }, { "Value", "内容", "600" } }
+                    : new[,] { { "LabelValue", "科目", "300" }, { "Value", "当期", "140" }, { "PrevValue", "前期", "140" } };
                 for (int c = 0, x = 0; c < columns.GetLength(0); x += int.Parse(columns[c, 2]) + 2, c++)
                 {
                     Size size = new Size(int.Parse(columns[c, 2]), 20);
                     list.HeaderFixedCells.Add(new FixedCell { Text = columns[c, 1], Location = new Point(x, 0), Size = size });
                     list.MeisaiCells.Add(new Cell { FieldName = tables[i, 1] + "_D_1_" + columns[c, 0], Location = new Point(x, 0), Size = size,
-                        ValueType = c == 0 ? Lambda.Controls.ValueType.String : Lambda.Controls.ValueType.Long });
+                        ValueType = c == 0 || note ? Lambda.Controls.ValueType.String : Lambda.Controls.ValueType.Long });
                 }
                 AddPage(tables[i, 0], list);
             }
-            // 個別注記表: 財務諸表の項目（DZAIMU_T_…）
-            AddPage("個別注記表", new Row { Dock = DockStyle.Fill });
             Controls.Add(tabControl1);
         }
 
@@ -64,6 +65,14 @@ namespace Hand.Fendevio.Hojin37
             foreach (TabControl t in Controls.Find("tabControl1", true))
                 foreach (TabPage p in t.TabPages)
                     if (p.Text == tabName_) t.SelectedTab = p;
+        }
+
+        /// <summary>チェックのエラー行から: 表にしたタブの表で、VIEWIDX が viewIdx_ の行の列 column_（Value など）へ移る</summary>
+        public override void MoveFieldNoForSchemaCheck(string column_, int viewIdx_)
+        {
+            RowList list = (RowList)tabControl1.SelectedTab.Controls[0];
+            int index = Array.FindIndex(list.DataRows, r => Convert.ToInt32(r["VIEWIDX"]) == viewIdx_);
+            if (index >= 0) MoveFieldNo(list.Tag + "_D_1_" + column_, index);
         }
     }
 }

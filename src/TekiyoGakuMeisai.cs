@@ -25,19 +25,20 @@ namespace Hand.Fendevio.Hojin37
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new SOTIHOURow(builder); }
         }
 
+        /// <summary>一行。明細書へ写す値は文字列で、値のない要素は空文字になる</summary>
         public class SOTIHOURow : DataRow
         {
             internal SOTIHOURow(DataRowBuilder builder) : base(builder) { }
-            public string LIST { get { return (string)this["LIST"]; } }
-            public string JYOUKOU { get { return (string)this["JYOUKOU"]; } }
-            public string KUBUN { get { return (string)this["KUBUN"]; } }
-            public string GAITOU1 { get { return (string)this["GAITOU1"]; } }
-            public string GAITOU2 { get { return (string)this["GAITOU2"]; } }
-            public string GAITOUKOU { get { return (string)this["GAITOUKOU"]; } }
-            public string GAITOUGOU { get { return (string)this["GAITOUGOU"]; } }
-            public string SAIBUN { get { return (string)this["SAIBUN"]; } }
-            public string SANKOU { get { return (string)this["SANKOU"]; } }
-            public string KYUJYOUKOU { get { return (string)this["KYUJYOUKOU"]; } }
+            public string LIST { get { return Convert.ToString(this["LIST"]); } }
+            public string JYOUKOU { get { return Convert.ToString(this["JYOUKOU"]); } }
+            public string KUBUN { get { return Convert.ToString(this["KUBUN"]); } }
+            public string GAITOU1 { get { return Convert.ToString(this["GAITOU1"]); } }
+            public string GAITOU2 { get { return Convert.ToString(this["GAITOU2"]); } }
+            public string GAITOUKOU { get { return Convert.ToString(this["GAITOUKOU"]); } }
+            public string GAITOUGOU { get { return Convert.ToString(this["GAITOUGOU"]); } }
+            public string SAIBUN { get { return Convert.ToString(this["SAIBUN"]); } }
+            public string SANKOU { get { return Convert.ToString(this["SANKOU"]); } }
+            public string KYUJYOUKOU { get { return Convert.ToString(this["KYUJYOUKOU"]); } }
         }
     }
 }

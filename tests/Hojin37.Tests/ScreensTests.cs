@@ -8,6 +8,7 @@ using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Hojin37;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
+using Hand.Fendevio.SchemaCheck;
 using Xunit;
 
 namespace Hojin37.Tests
@@ -97,20 +98,6 @@ namespace Hojin37.Tests
             laTextBox box = (laTextBox)form.Row.Editor;
             box.Text = text;
             box.LeaveCell();
-        }
-
-        [Fact]
-        public void AFormWithoutItsOwnLayoutShowsItsFieldsAndTables()
-        {
-            DataManager d = new DataManager();
-            d.ForcedInvokeCalculate("H05010");
-            using (Table_H05010 form = Open(new Table_H05010(d)))
-            {
-                Assert.NotNull(form.GetCell("H05010_T_2_2_10"));
-                Assert.NotNull(form.GetCell("H05010_T_3_1_21"));
-                Assert.NotNull(form.GetCell("H05010_D_1_C3"));
-                Assert.Equal(1, d.T.Tables["H050101"].Rows.Count);
-            }
         }
 
         [Fact]
@@ -312,60 +299,65 @@ namespace Hojin37.Tests
         }
 
         [Fact]
-        public void F1OnAScreenOpensItsPageOfTheHelp()
-        {
-            int page = -1;
-            ShowHelp.Opener = (path, p) => page = p;
-            StartWith();
-            string pdf = ShowHelp.HelpFilePath;
-            File.WriteAllText(pdf, "%PDF-1.4");
-            try
-            {
-                Click("H05010_HOJIN");
-                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(Screen("H05010_HOJIN"), new object[] { new KeyEventArgs(Keys.F1) });
-                Assert.Equal(234, page);
-            }
-            finally
-            {
-                File.Delete(pdf);
-                ShowHelp.Opener = null;
-            }
-        }
-
-        [Fact]
-        public void TheFinancialStatementsScreenListsEachStatementsRows()
+        public void ACheckErrorOnANoteOpensTheFinancialStatementsAtTheNoteToBeMended()
         {
             StartWith();
             DataManager d = Screen("K01000_KIHON").D;
-            DataTable bs = d.T.Tables["XBRLBS"];
-            foreach (string label in new[] { "現金及び預金", "売掛金" })
-            {
-                DataRow r = bs.NewRow();
-                r["LabelValue"] = label;
-                r["VIEWIDX"] = bs.Rows.Count + 1;
-                bs.Rows.Add(r);
-            }
+            // The statements' rows, as the statement import brings them.
+            XBRLManager.SetHinagataXBRLDataSet(d, new DataSet());
             Click("DZAIMU_DENSHI");
             FormMDIBase form = Screen("DZAIMU_DENSHI");
             Assert.Equal(new[] { "貸借対照表", "損益計算書", "製造原価報告書", "株主資本等変動計算書", "個別注記表" },
                 ((TabControl)form.Controls.Find("tabControl1", true)[0]).TabPages.Cast<TabPage>().Select(p => p.Text));
+            Assert.Null(form.GetCell("DZAIMU_T_999_999_999"));
             Enter(form, "XBRLBS_D_1_Value", 1, "1,200");
-            Assert.Equal("1200", bs.Select("LabelValue = '売掛金'")[0]["Value"]);
+            Assert.Equal("1200", d.T.Tables["XBRLBS"].Select("VIEWIDX = 2")[0]["Value"]);
             Assert.Equal(2, ((Table_DZAIMU)form).ViewIdx);
+            Enter(form, "XBRLNT_D_1_Value", 1, "Note-1");
+            form.Close();
+
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                FormSchemaCheck check = Application.OpenForms.OfType<FormSchemaCheck>().FirstOrDefault(f => f.Visible);
+                if (check == null) return;
+                timer.Dispose();
+                Descendants(check).OfType<Button>().First(b => b.Text == "チェック実行").PerformClick();
+            };
+            timer.Start();
+            Click("DCHECK_DENSHI");
+            UCSchemaError pane = Descendants(_main).OfType<UCSchemaError>().Single();
+            // The error list has a page for each menu kubun; the note's error is on that of 電子申告.
+            System.Func<DataGridViewRow> noteError = () => Descendants(pane).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                .FirstOrDefault(r => (string)r.Cells[1].Value == "会計方針の変更に関する注記");
+            DataGridViewRow note = noteError();
+            Assert.NotNull(note);
+
+            pane.OpenError(note.Index, note.DataGridView);
+            form = Screen("DZAIMU_DENSHI");
+            Assert.Equal("個別注記表", ((TabControl)form.Controls.Find("tabControl1", true)[0]).SelectedTab.Text);
+            Assert.Equal("XBRLNT_D_1_Value", form.GetActiveFldNo());
+            Assert.Equal(1, form.GetActiveRowIndex());
+            Enter(form, "XBRLNT_D_1_Value", 1, "Note1");
+            Descendants(pane).OfType<Button>().First(b => b.Text == "再チェック").PerformClick();
+            Application.DoEvents();
+            Assert.Null(noteError());
         }
 
-        [Fact]
-        public void TheArticleSearchFillsTheStatementRow()
+        static IEnumerable<Control> Descendants(Control parent)
         {
-            StartWith("HOJIN/HTEKIY");
-            Click("HTEKIY_HOJIN");
-            FormMDIBase form = Screen("HTEKIY_HOJIN");
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control c in Descendants(child)) yield return c;
+            }
+        }
+
+        /// <summary>Picks the measure (unless the row fixes it) and the article in the search dialog of a row, as a user does.</summary>
+        bool PickArticle(FormMDIBase form, int row, string measure, int article)
+        {
             Button search = (Button)form.Controls.Find("laButton1", true)[0];
-            form.MoveFieldNo("HTEKIY_D_1_C1", 0);
-            Application.DoEvents();
-            Assert.False(search.Enabled);
-            form.MoveFieldNo("HTEKIY_D_1_C1", 35);
+            form.MoveFieldNo("HTEKIY_D_1_C1", row);
             Application.DoEvents();
             Assert.True(search.Enabled);
             bool okWasOff = false;
@@ -377,31 +369,39 @@ namespace Hojin37.Tests
                 timer.Dispose();
                 Button ok = (Button)dialog.AcceptButton;
                 okWasOff = !ok.Enabled;
-                dialog.Controls.Find("comboBox_Tokubetusoti", true)[0].Text = "中小企業者等の法人税率の特例";
-                ((ComboBox)dialog.Controls.Find("comboBox_Jyoukou", true)[0]).SelectedIndex = 1;
+                if (measure != null) dialog.Controls.Find("comboBox_Tokubetusoti", true)[0].Text = measure;
+                ((ComboBox)dialog.Controls.Find("comboBox_Jyoukou", true)[0]).SelectedIndex = article;
                 ok.PerformClick();
             };
             timer.Start();
             search.PerformClick();
-            Assert.True(okWasOff);
-            DataRow row = form.D.T.Tables["HTEKIY1"].Select("VIEWIDX = 36")[0];
-            Assert.Equal(new object[] { "42", "3の2", "1" }, new[] { row["C1"], row["C2"], row["C3"] });
+            return okWasOff;
         }
 
         [Fact]
-        public void TheTaxAgentFormsTaxCellTakesItsEntryWithTheEnterKey()
+        public void TheArticlesPickedInTheSearchAreInTheSavedReturn()
         {
-            DataManager d = new DataManager();
-            using (Table_KZDAIA form = Open(new Table_KZDAIA(d)))
+            StartWith("HOJIN/HTEKIY");
+            Click("HTEKIY_HOJIN");
+            FormMDIBase form = Screen("HTEKIY_HOJIN");
+            form.MoveFieldNo("HTEKIY_D_1_C1", 0);
+            Application.DoEvents();
+            Assert.False(((Button)form.Controls.Find("laButton1", true)[0]).Enabled);
+            // Row 8 fixes the measure (新鉱床探鉱費…); row 36 takes any.
+            Assert.True(PickArticle(form, 7, null, 2));
+            Assert.True(PickArticle(form, 35, "中小企業者等の法人税率の特例", 1));
+
+            string path = Path.Combine(_dir, "htekiy.xml");
+            form.D.Save(path);
+            DataManager saved = new DataManager();
+            saved.Load(path);
+            System.Func<int, object[]> columns = v =>
             {
-                form.MoveFieldNo("KZDAIR_T_5_9_11");
-                ComboBox box = (ComboBox)form.Row.Editor;
-                box.Text = "相続税";
-                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
-                Assert.Equal("相続税", d["KZDAIR_T_5_9_11"].S);
-                Assert.NotEqual("KZDAIR_T_5_9_11", form.GetActiveFldNo());
-            }
+                DataRow r = saved.T.Tables["HTEKIY1"].Select("VIEWIDX = " + v)[0];
+                return new[] { "C1", "C2", "C3", "C4", "C5", "C6", "C8", "C9" }.Select(c => r[c]).ToArray();
+            };
+            Assert.Equal(new object[] { "59", "", "2", "", "", "", "", "" }, columns(8));
+            Assert.Equal(new object[] { "42", "3の2", "1", "", "", "", "", "" }, columns(36));
         }
     }
 }

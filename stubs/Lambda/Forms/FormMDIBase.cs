@@ -207,7 +207,7 @@ namespace Hand.Fendevio.Lambda
         {
             MoveTo(list.Parts, fno, isTop ? 0 : Math.Max(0, list.DataRows.Length - 1));
         }
-        public void MoveFieldNoForSchemaCheck(string fno, int rowIndex) { MoveFieldNo(fno, rowIndex); }
+        public virtual void MoveFieldNoForSchemaCheck(string fno, int rowIndex) { MoveFieldNo(fno, rowIndex); }
 
         /// <summary>Runs a row command (insert, delete, copy, paste, up, down) on the record at the cursor.</summary>
         public bool EditActiveRow(DBEditType type)
