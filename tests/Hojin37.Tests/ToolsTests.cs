@@ -206,20 +206,37 @@ namespace Hojin37.Tests
         }
 
         [Fact]
-        public void DepreciationImportFillsScheduleSixteenFromTheDataFile()
+        public void DepreciationImportFillsScheduleSixteenFromTheDataFileButRefusesANewerOne()
         {
             string folder = NewFolder();
-            WriteDepreciationData(folder);
+            WriteDepreciationData(folder, "2.0");
             setting.HojinSetting.GenkaDataDirectory = folder;
             setting.HojinSetting.H16Setting["H16010"].IsNotPrintJyokyaku = true;
             FormMain main = Start();
             DataManager d = Data(main);
             d.T.Tables["MainMenu"].Select("ID = 'H16010' AND KUBUN = 'HOJIN'")[0]["VISIBLE"] = true;
-            WhenShown<FormGenkaImport>(form =>
+            Action<FormGenkaImport> pickFile = form =>
             {
                 DataGridView list = (DataGridView)All(form).OfType<UserControlDataList>().First().Controls[0];
                 list.CurrentCell = list.Rows[0].Cells[1];
                 Click(form, "buttonNext");
+            };
+            bool refusedClosed = false;
+            WhenShown<FormGenkaImport>(form =>
+            {
+                shown = "";
+                Click(form, "buttonNext");   // nothing selected yet
+                pickFile(form);
+                refusedClosed = !form.Visible;
+            });
+            Command(main, "減価償却データ連動");
+            Assert.Equal("HOJIN050 HOJIN065 ", shown);
+            Assert.True(refusedClosed);
+
+            WriteDepreciationData(folder);
+            WhenShown<FormGenkaImport>(form =>
+            {
+                pickFile(form);
                 All(form).OfType<CheckBox>().First(c => "H16010".Equals(c.Tag)).Checked = true;
                 Click(form, "buttonNext");
                 Click(form, "buttonNext");
@@ -236,24 +253,6 @@ namespace Hojin37.Tests
             Assert.Equal(10, d.T.Tables["H160101"].Rows.Count);   // padded with blank rows up to ten
         }
 
-        [Fact]
-        public void DepreciationDataOfANewerVersionIsRefused()
-        {
-            string folder = NewFolder();
-            WriteDepreciationData(folder, "2.0");
-            setting.HojinSetting.GenkaDataDirectory = folder;
-            using (FormGenkaImport form = new FormGenkaImport(new DataManager(), new Hand.Fendevio.FendevioCommon2.MessageManager(), new Hand.Fendevio.FendevioCommon2.MessageManager()))
-            {
-                form.Show();
-                Click(form, "buttonNext");   // nothing selected yet
-                DataGridView list = (DataGridView)All(form).OfType<UserControlDataList>().First().Controls[0];
-                list.CurrentCell = list.Rows[0].Cells[1];
-                Click(form, "buttonNext");
-                Assert.False(form.Visible);
-            }
-            Assert.Equal("HOJIN050 HOJIN065 ", shown);
-        }
-
         /// <summary>Runs the statement import of lines_ up to its result page; returns the result grid.</summary>
         private static Infragistics.Win.UltraWinGrid.UltraGrid ImportStatement(FormXBRLImport form_, params string[] lines_)
         {
@@ -267,40 +266,29 @@ namespace Hojin37.Tests
         }
 
         [Fact]
-        public void StatementImportAppliesTheMatchingListAndReportsRowsItCannotPlace()
+        public void StatementImportFillsTheFinancialStatementsTakesInWhatTheUserMapsAndOpensThem()
         {
-            DataManager d = new DataManager();
+            FormMain main = Start();
+            DataManager d = Data(main);
             d.T.Tables["XBRLMATCHING"].Rows.Add("貸借対照表", "普通預金", "現金及び預金", "CashAndDeposits");
             d.T.Tables["XBRLMATCHING"].Rows.Add("貸借対照表", "仮払金", "インポート対象外", "");
-            using (FormXBRLImport form = new FormXBRLImport(d, new Hand.Fendevio.MahoujinCommon2.MessageManager(), new Hand.Fendevio.MahoujinCommon2.MessageManager()))
+            string[] listed = null;
+            int left = -1;
+            WhenShown<FormXBRLImport>(form =>
             {
                 Infragistics.Win.UltraWinGrid.UltraGrid errors = ImportStatement(form,
-                    "貸借対照表,普通預金,700",
+                    "帳票,科目,金額",
+                    "貸借対照表,普通預金,\"1,200,000\"",
                     "貸借対照表,仮払金,5",
                     "貸借対照表,売掛金,100",
                     "貸借対照表,売掛金,200",
                     "貸借対照表,商品,12.5",
-                    "貸借対照表,流動資産合計,300");
-                Assert.Equal(new[] {
-                        "売掛金 インポートファイル内に同じ科目名が複数あります",
-                        "売掛金 インポートファイル内に同じ科目名が複数あります",
-                        "商品 金額が不正です",
-                        "流動資産合計 金額の入力ができない項目です" },
-                    errors.Rows.Select(r => r.Cells["KAMOKU"].Text + " " + r.Cells["BIKO"].Text));
-            }
-            Assert.Equal("700", d.T.Tables["XBRLBS"].Select("LabelValue = '現金及び預金'")[0]["Value"]);
-            Assert.Equal("700", d.T.Tables["XBRLBS"].Select("LabelValue = '流動資産合計'")[0]["Value"]);
-        }
-
-        [Fact]
-        public void StatementImportTakesInAnAccountTheUserMapsOnRetry()
-        {
-            FormMain main = Start();
-            DataManager d = Data(main);
-            int left = -1;
-            WhenShown<FormXBRLImport>(form =>
-            {
-                Infragistics.Win.UltraWinGrid.UltraGrid errors = ImportStatement(form, "損益計算書,雑収入,10000");
+                    "貸借対照表,流動資産合計,300",
+                    "損益計算書,売上高,5000000",
+                    "損益計算書,売上原価,3000000",
+                    "損益計算書,雑収入,10000",
+                    "損益計算書,雑損失,500");
+                listed = errors.Rows.Select(r => r.Cells["KAMOKU"].Text + " " + r.Cells["BIKO"].Text).ToArray();
                 WhenShown<FormXBRLSearch>(search =>
                 {
                     ListBox labels = All(search).OfType<ListBox>().Single();
@@ -308,6 +296,7 @@ namespace Hojin37.Tests
                     All(search).OfType<Button>().First(b => b.Text == "決定").PerformClick();
                 });
                 // Enter on the row opens the account search, as its 設定 button does.
+                errors.Rows.First(r => r.Cells["KAMOKU"].Text == "雑収入").Activate();
                 typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(errors, new object[] { new KeyEventArgs(Keys.Return) });
                 All(form).OfType<Button>().First(b => b.Text == "再取込(&R)").PerformClick();
@@ -317,38 +306,25 @@ namespace Hojin37.Tests
 
             Command(main, "テキストファイルの出力");
 
-            Assert.Equal(0, left);
-            Assert.Equal("10,000", d.T.Tables["XBRLPL"].Select("LabelValue = '受取利息'")[0]["Value"]);
-            Assert.Equal("10,000", d.T.Tables["XBRLPL"].Select("LabelValue = '営業外収益合計'")[0]["Value"]);
-            Assert.Equal("InterestIncomeNOI", d.T.Tables["XBRLMATCHING"].Select("Kamoku = '雑収入'")[0]["ConvertLabelName"]);
-            Assert.Contains("HOJIN053 HOJIN054 ", shown);
-        }
-
-        [Fact]
-        public void StatementImportFillsTheFinancialStatementsAndOpensThem()
-        {
-            FormMain main = Start();
-            DataManager d = Data(main);
-            WhenShown<FormXBRLImport>(form =>
-            {
-                ImportStatement(form,
-                    "帳票,科目,金額",
-                    "貸借対照表,現金及び預金,\"1,200,000\"",
-                    "貸借対照表,売掛金,300000",
-                    "損益計算書,売上高,5000000",
-                    "損益計算書,売上原価,3000000",
-                    "損益計算書,雑収入,10000");
-                Click(form, "buttonEnd");
-            });
-
-            Command(main, "テキストファイルの出力");
-
+            Assert.Equal(new[] {
+                    "売掛金 インポートファイル内に同じ科目名が複数あります",
+                    "売掛金 インポートファイル内に同じ科目名が複数あります",
+                    "商品 金額が不正です",
+                    "流動資産合計 金額の入力ができない項目です",
+                    "雑収入 電子申告勘定科目一覧に存在しない科目名です",
+                    "雑損失 電子申告勘定科目一覧に存在しない科目名です" },
+                listed);
+            Assert.Equal(5, left);
             Func<string, string, string> value = (table, label) => d.T.Tables[table].Select("LabelValue = '" + label + "'")[0]["Value"].ToString();
             Assert.Equal("1,200,000", value("XBRLBS", "現金及び預金"));
-            Assert.Equal("1,500,000", value("XBRLBS", "流動資産合計"));
+            Assert.Equal("1,200,000", value("XBRLBS", "流動資産合計"));
             Assert.Equal("2,000,000", value("XBRLPL", "売上総利益"));
-            // 雑収入 has no e-filing account: it is left for the user to map, then registered as unmapped.
-            Assert.Equal("未設定", d.T.Tables["XBRLMATCHING"].Select("Kamoku = '雑収入'")[0]["ConvertKamoku"]);
+            Assert.Equal("10,000", value("XBRLPL", "受取利息"));
+            Assert.Equal("10,000", value("XBRLPL", "営業外収益合計"));
+            Assert.Equal("InterestIncomeNOI", d.T.Tables["XBRLMATCHING"].Select("Kamoku = '雑収入'")[0]["ConvertLabelName"]);
+            // 雑損失, left unmapped, is registered as such.
+            Assert.Equal("未設定", d.T.Tables["XBRLMATCHING"].Select("Kamoku = '雑損失'")[0]["ConvertKamoku"]);
+            Assert.Contains("HOJIN053 HOJIN054 ", shown);
             Assert.Contains("HOJIN060", shown);
             Assert.Contains(main.MdiChildren, f => f.Name == "DZAIMU_DENSHI");
         }
