@@ -33,6 +33,11 @@ namespace Hand.Fendevio.Hojin37
                 }
                 AddPage(tables[i, 0], list);
             }
+            // 印刷の設定（PrintDZAIMU が読む）
+            Row setting = new Row { Dock = DockStyle.Fill };
+            setting.FixedCells.Add(new FixedCell { Text = "損益計算書の拡張科目は値のある行のみ印刷（1）", Location = new Point(4, 0), Size = new Size(300, 20) });
+            setting.Cells.Add(new Cell { FieldName = "DZAIMU_T_3_1_1", Location = new Point(306, 0), Size = new Size(60, 20), ValueType = Lambda.Controls.ValueType.Long });
+            AddPage("印刷設定", setting);
             Controls.Add(tabControl1);
         }
 

@@ -307,7 +307,7 @@ namespace Hojin37.Tests
             XBRLManager.SetHinagataXBRLDataSet(d, new DataSet());
             Click("DZAIMU_DENSHI");
             FormMDIBase form = Screen("DZAIMU_DENSHI");
-            Assert.Equal(new[] { "貸借対照表", "損益計算書", "製造原価報告書", "株主資本等変動計算書", "個別注記表" },
+            Assert.Equal(new[] { "貸借対照表", "損益計算書", "製造原価報告書", "株主資本等変動計算書", "個別注記表", "印刷設定" },
                 ((TabControl)form.Controls.Find("tabControl1", true)[0]).TabPages.Cast<TabPage>().Select(p => p.Text));
             Assert.Null(form.GetCell("DZAIMU_T_999_999_999"));
             Enter(form, "XBRLBS_D_1_Value", 1, "1,200");
