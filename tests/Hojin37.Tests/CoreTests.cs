@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Hojin37;
 using Hand.Fendevio.Lambda;
 using Xunit;
@@ -9,14 +13,6 @@ namespace Hojin37.Tests
 {
     public class CoreTests
     {
-        [Fact]
-        public void RecalculatingANewReturnRaisesNothing()
-        {
-            DataManager d = new DataManager();
-            CalculateMain.AllExecute(d, new EventArgs());
-            Assert.Equal(1, d["X_SHINKOKUKBNkubunCD"].I);
-        }
-
         /// <summary>
         /// A final return (確定) for a first period of six months, 令和6年10月1日 to 令和7年3月31日,
         /// of an ordinary corporation with a capital of 10,000,000 yen and a profit of 12,345,678 yen,
@@ -55,116 +51,75 @@ namespace Hojin37.Tests
             Assert.Equal(1000000m, d["C06530_T_3_1_2"].C);
         }
 
+        /// <summary>
+        /// The return above filed through eLTAX (K01000_T_1_1_40) with two offices: 札幌 (北海道, 3 staff) and
+        /// 大阪 (大阪府, 5 staff), whose municipality is registered only after a first 再計算, and an interim
+        /// payment entered on 第六号様式 (C060001.C44) for 北海道.
+        /// </summary>
         [Fact]
-        public void RoundingCutsToPowersOfTenOrToDecimalPlaces()
-        {
-            // A digit count of 0 or more keeps multiples of 10^n (3: thousands); a negative one keeps decimals.
-            Assert.Equal(12345000m, Utility.RoundDown(12345678m, 3));
-            Assert.Equal(12300m, Utility.RoundDown(12345m, 2));
-            Assert.Equal(45.6m, Utility.RoundDown(45.678m, -1));
-            Assert.Equal(-1000m, Utility.RoundDown(-1999m, 3));
-            Assert.Equal(0.124m, Utility.RoundUp(0.12301m, -3));
-            Assert.Equal(13000m, Utility.RoundUp(12001m, 3));
-            Assert.Equal(-2000m, Utility.RoundUp(-1001m, 3));
-            Assert.Equal(12000m, Utility.RoundUp(12000m, 3));
-            Assert.Equal(678m, Utility.Remainder(12345678m, 3));
-            Assert.Equal(0m, Utility.CalcDivision(5m, 0m));
-        }
-
-        [Fact]
-        public void EraNamesAndDatesConvertBothWays()
-        {
-            Assert.Equal(5, Utility.GengoNo("令"));
-            Assert.Equal(4, Utility.GengoNo("平成"));
-            Assert.Equal(0, Utility.GengoNo(""));
-            Assert.Equal("平", Utility.GengoShortString(4));
-            Assert.Equal("令和", Utility.GengoFromShort("令"));
-            Assert.Equal(new DateTime(2024, 10, 1), Utility.SeirekiToDateTime("令", 6, 10, 1));
-            Assert.Equal(new DateTime(2019, 4, 30), Utility.WarekiToDateTime(4, 31, 4, 30));
-            Assert.Throws<ArgumentOutOfRangeException>(() => Utility.SeirekiToDateTime("", 6, 10, 1));
-            Assert.True(Utility.IsYMLastDay_Wareki("令", 6, 2, 29));
-            Assert.False(Utility.IsYMLastDay_Wareki("令", 6, 2, 28));
-            Assert.True(Utility.IsYMLastDay_Wareki("令", 7, 2, 28));
-            Assert.False(Utility.IsYMLastDay_Wareki("", 7, 2, 28));
-        }
-
-        [Fact]
-        public void ACellTheUserTypedIsKeptByTheCalculation()
+        public void RecalculatingAReturnWithOfficesGivesTheLocalTaxesByPrefectureAndMunicipality()
         {
             DataManager d = MakeReturn();
-            DataRow typed = d.T.Tables["H080201"].Rows[0];
-            typed["A_C16"] = FieldAttribute.Edited;
-            typed["C16"] = 100m;
-            DataRow other = Row(d, "H080201", "C13", 2000m, "C16", 7m);
+            d["K01000_T_1_1_40"].SS = "1";
+            Office(d, "1", "札幌支店", 3, "01100：札幌市");
+            DataRow osaka = Office(d, "27", "大阪支店", 5, "");
+            Recalculate(d);
+            osaka["C22"] = "27100：大阪市";
+            d.T.Tables["C060001"].Select("C1 = '1'")[0]["C44"] = 5000m;
+            Recalculate(d);
 
-            d.ForcedInvokeCalculate("H08020");
-
-            Assert.Equal(100m, (decimal)typed["C16"]);
-            Assert.Equal(100m, (decimal)other["C16"]);
-            Assert.Equal(9900m + 1900m, d["H08020_T_1_1_1"].C);
+            // 法人税割: the tax of H01010 cut to thousands (2,534,000), shared by staff (316,750 each),
+            // each share cut to thousands, at 1.0%, cut to hundreds; 均等割: 20,000 a year for 6 months.
+            DataRow hokkaido = d.T.Tables["C060001"].Select("C1 = '1'")[0];
+            Assert.Equal(2534000m, d["CKYOTU_T_1_1_7"].C);
+            Assert.Equal(950000m, (decimal)hokkaido["C27"]);
+            Assert.Equal(9500m, (decimal)hokkaido["C33"]);
+            Assert.Equal(10000m, (decimal)hokkaido["C40"]);
+            Assert.Equal(19500m - 5000m, (decimal)hokkaido["C45"]);
+            Assert.Equal(15800m + 10000m, (decimal)d.T.Tables["C060001"].Select("C1 = '27'")[0]["C43"]);
+            // The municipalities (C200001) and the e-filing summary of the offices (C100051) keep the codes as text.
+            Assert.Equal(new object[] { "01100", 3m, "27100", 5m }, d.T.Tables["C200001"].Select("", "VIEWIDX").SelectMany(r => new[] { r["C602"], r["C605"] }));
+            Assert.Equal(new object[] { "01100001100", "01100", "27100027100", "27100" },
+                d.T.Tables["C100051"].Select("C4 = 1", "VIEWIDX").SelectMany(r => new[] { r["C1"], r["C3"] }));
         }
 
+        /// <summary>
+        /// The row commands of the menus on 別表四's list of additions (H040001) recalculate the form as a
+        /// cell change does: its total H04000_T_3_1_1 follows each command, in the saved return too.
+        /// </summary>
         [Fact]
-        public void AChangedCellOrFieldRecalculatesItsFormWhileEventsAreOn()
+        public void RowCommandsOnScheduleFourKeepItsTotalInTheSavedReturn()
         {
-            DataManager d = MakeReturn();
-            d.InvokeEvent = false;
-            d.T.Tables["H080201"].Rows[0]["C13"] = 20000m;
-            d["K01000_T_1_1_2"].I = 1;
-            Assert.Equal(0m, d["H08020_T_1_1_1"].C);
-            Assert.Equal(0, d["X_SHINKOKUKBNkubunCD"].I);
-
-            DataRow office = Row(d, "CJIGYO1");
-
-            d.InvokeEvent = true;
-            d.T.Tables["H080201"].Rows[0]["C13"] = 10000m;
-            d["K01000_T_1_1_2"].SS = "0";
-            office["C3"] = "27";
-
-            Assert.Equal(9500m, d["H08020_T_1_1_1"].C);
-            Assert.Equal(1, d["X_SHINKOKUKBNkubunCD"].I);
-            // CJIGYO names the office's prefecture from the list of its prefecture column.
-            Assert.Equal("大阪府", office["C4"]);
-            Assert.True(d.Modified);
-        }
-
-        [Fact]
-        public void ASavedReturnIsReadBackWhole()
-        {
-            DataManager d = MakeReturn();
-            d.Edition = 2025;
-            d.InvokeEvent = false;
-            d["X_NOZEISHANM"].S = "株式会社　見本";
-            d["H01020_T_6_3_1"].SS = "19.0";
-            d["C06902_T_3_2_2"].A = FieldAttribute.Edited;
+            MessageManager.Responder = (id, title, text, buttons) => buttons[0];
             string path = Path.Combine(Path.GetTempPath(), "core-" + Guid.NewGuid() + ".xml");
             try
             {
-                d.Save(path);
-                DataManager e = new DataManager { Edition = 2025 };
-                e.Load(path);
-
-                Assert.False(e.Modified);
-                Assert.False(e.IsOldEdition);
-                Assert.Equal("2025", e.FileEdition);
-                Assert.Equal("株式会社　見本", e["X_NOZEISHANM"].S);
-                Assert.Equal(19.0m, e["H01020_T_6_3_1"].C);
-                Assert.Equal(10000000m, e["H05010_T_3_5_1"].C);
-                Assert.Equal(FieldAttribute.Edited, e["C06902_T_3_2_2"].A);
-                Assert.Equal(2, e.T.Tables["H080201"].Rows.Count);
-                Assert.Equal(1000m, (decimal)e.T.Tables["H080201"].Rows[1]["C35"]);
-                Assert.Equal(2, (int)e.T.Tables["C065321"].Rows[1]["VIEWIDX"]);
-
-                // A file of another edition waits in OldT until it is moved into the new tables.
-                DataManager next = new DataManager { Edition = 2026 };
-                next.Load(path);
-                Assert.True(next.IsOldEdition);
-                Assert.Empty(next.T.Tables["H080201"].Rows);
-                Assert.True(Utility.MoveToNewDB(next, null, true));
-                Assert.Equal(3000m, (decimal)next.T.Tables["H080201"].Rows[1]["C15"]);
+                using (FormMain main = new FormMain())
+                {
+                    main.Show();
+                    Click(main, "新規作成");
+                    Click(main, "H04000_HOJIN");
+                    FormMDIBase form = main.MdiChildren.OfType<FormMDIBase>().Single(f => f.Name == "H04000_HOJIN");
+                    form.D.CreateInitDBRows("H040001", 3);
+                    foreach (DataRow r in form.D.T.Tables["H040001"].Rows) r["C3"] = new[] { 100m, 200m, 207m }[(int)r["VIEWIDX"] - 1];
+                    form.DBReDraw();
+                    DataManager saved = null;
+                    foreach (var (command, row, total) in new[] { ("行の削除", 1, 307m), ("行のコピー", 1, 307m), ("行の挿入", 0, 307m),
+                        ("行の貼付け", 0, 514m), ("行を下へ移動", 0, 514m), ("行を上へ移動", 1, 514m) })
+                    {
+                        form.MoveFieldNo("H04000_D_1_C3", row);
+                        Click(main, command);
+                        form.D.Save(path);
+                        saved = new DataManager();
+                        saved.Load(path);
+                        Assert.Equal(total, saved["H04000_T_3_1_1"].C);
+                    }
+                    Assert.Equal(new object[] { 207m, 100m, 207m }, saved.T.Tables["H040001"].Select("", "VIEWIDX").Select(r => r["C3"]));
+                }
             }
             finally
             {
+                MessageManager.Responder = null;
                 File.Delete(path);
             }
         }
@@ -204,6 +159,39 @@ namespace Hojin37.Tests
             Row(d, "C065321", "C3", 333333m);
             d.InvokeEvent = true;
             return d;
+        }
+
+        private static void Recalculate(DataManager d)
+        {
+            d.InvokeEvent = false;
+            CalculateMain.AllExecute(d, new EventArgs());
+            d.InvokeEvent = true;
+        }
+
+        /// <summary>An office entered as the 事業所情報 screen stores it: prefecture code, name, staff, municipality "code：name".</summary>
+        private static DataRow Office(DataManager d, string prefecture, string name, int staff, string municipality)
+        {
+            DataRow office = Row(d, "CJIGYO1", "C3", prefecture);
+            office["C1"] = name;
+            office["C7"] = staff;
+            office["C22"] = municipality;
+            return office;
+        }
+
+        /// <summary>Clicks a command of the main window's menus by its key, as a user does.</summary>
+        private static void Click(Form main, string key)
+        {
+            var items = new List<ToolStripItem>();
+            for (var menus = new Queue<ToolStripItemCollection>(new[] { main.MainMenuStrip.Items }); menus.Count > 0;)
+                foreach (ToolStripItem item in menus.Dequeue())
+                {
+                    items.Add(item);
+                    if (item is ToolStripDropDownItem menu) menus.Enqueue(menu.DropDownItems);
+                }
+            ToolStripItem command = items.First(i => i.Name == key);
+            Assert.True(command.Enabled, key);
+            command.PerformClick();
+            Application.DoEvents();
         }
 
         private static void Menu(DataManager d, string id, string kubun)

@@ -20,7 +20,8 @@
 // - Real-time calculation: setting a field (C, I, S, SS, SC, B) or a detail cell runs the group of
 //   the field's or table's form (first six characters) when InvokeEvent is true, the setting
 //   ConfigManager...IsRealTimeCalc is on and no calculation is running already. Cell changes pass
-//   the DataColumnChangeEventArgs to the calculators.
+//   the DataColumnChangeEventArgs to the calculators. A row command (DBRowEdit: delete, insert,
+//   move, paste) runs the table's form group once after the edit, under the same conditions.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -164,8 +165,29 @@ namespace Hand.Fendevio.Lambda
             }
         }
 
-        /// <summary>Edits a detail row in its table's VIEWIDX order (delete, insert before, move, copy, paste).</summary>
+        /// <summary>
+        /// Edits a detail row in its table's VIEWIDX order (delete, insert before, move, copy, paste),
+        /// then runs the table's form calculators once, as a cell change does.
+        /// </summary>
         public void DBRowEdit(DataRow row_, DBEditType type_)
+        {
+            DataTable table = row_.Table;
+            bool calculate = type_ != DBEditType.Copy && table.TableName.Length >= 6 && IsRealTimeCalc();
+            bool was = _calculating;
+            _calculating = true;
+            try
+            {
+                EditRow(row_, type_);
+            }
+            finally
+            {
+                _calculating = was;
+            }
+            Modified = true;
+            if (calculate) RunCalculators(table.TableName.Substring(0, 6), EventArgs.Empty);
+        }
+
+        private void EditRow(DataRow row_, DBEditType type_)
         {
             DataTable table = row_.Table;
             bool hasIndex = table.Columns.Contains("VIEWIDX");
@@ -204,7 +226,6 @@ namespace Hand.Fendevio.Lambda
                     }
                     break;
             }
-            Modified = true;
         }
 
         private static int MaxViewIndex(DataTable table_)
