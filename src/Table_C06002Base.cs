@@ -4,10 +4,10 @@ using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Hojin37
 {
-    /// <summary>都道府県別の画面の基底</summary>
+    /// <summary>都道府県別の画面の基底（第六号様式の都道府県の行: C060001）</summary>
     public class Table_C06002Base : TableWithKeyGrid
     {
-        public Table_C06002Base(DataManager dataManager_) : base(dataManager_)
+        public Table_C06002Base(DataManager dataManager_) : base(dataManager_, "C06000")
         {
         }
     }
