@@ -51,7 +51,7 @@ namespace Hand.Fendevio.Hojin37
 				//÷ÝA·WN(K01000@T1 1@40)ðæ¾
 				bool ShingiBangouIsTokuyou = (D["K01000_T_1_1_40"].I == 1);
 				//HeaderÌVs¬ôNú(CJIGYO1@C5)
-				FieldAttribute shinkoufieldAttribute = (ShingiBangouIsTokuyou ? FieldAttribute.Required : FieldAttribute.ReadOnly);
+				FieldAttribute shinkoufieldAttribute = (ShingiBangouIsTokuyou ? FieldAttribute.Required : FieldAttribute.Input);
 				bool eventIsJigyo1 = false;
 				string keyColumnValue = "";
 				string keyColumnName = "";

@@ -21,10 +21,10 @@ namespace Hand.Fendevio.Hojin37
             UpdateImportTaxRateButtonEnabled();
         }
 
-        /// <summary>税率の取込みは K01000_T_1_1_40 が 0 のときだけ（1 のとき均等割は入力不可）</summary>
+        /// <summary>税率の取込みは eLTAX を利用するとき（K01000_T_1_1_40 が 1）だけ: 税率は市町村の地方公共団体コード（C401）で選ぶ</summary>
         public void UpdateImportTaxRateButtonEnabled()
         {
-            _importTaxRateButton.Enabled = D["K01000_T_1_1_40"].I == 0;
+            _importTaxRateButton.Enabled = D["K01000_T_1_1_40"].I == 1;
         }
     }
 }

@@ -5,12 +5,10 @@ using Hand.Fendevio.Lambda;
 namespace Hand.Fendevio.Hojin37
 {
     /// <summary>連結納税事業情報（通常申告書①）</summary>
-    public class Table_CJIGYO_9 : FormMDIBase
+    public class Table_CJIGYO_9 : Table_CJIGYO_3
     {
-        public Table_CJIGYO_9(DataManager dataManager_)
+        public Table_CJIGYO_9(DataManager dataManager_) : base(dataManager_)
         {
-            D = dataManager_;
-            HelpPage = HojinHelp.HP_TABLE_CJIGYO;
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the maker's e-filing master library (MasterFileLibrary): looks codes up in the small Master.xml shipped here.
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 
 namespace Hand.Fendevio.Athena.DenshiMaster2
@@ -37,6 +38,12 @@ namespace Hand.Fendevio.Athena.DenshiMaster2
         {
             DataRow[] rows = Master.TM_ADDR_N.Select("ADDR_CD = '" + (cityCode_ ?? "").Replace("'", "''") + "'");
             return rows.Length == 0 ? null : (MasterDB.TM_ADDR_NRow)rows[0];
+        }
+
+        /// <summary>団体コードが codePrefix_ で始まる市区町村行（コード順）</summary>
+        public MasterDB.TM_ADDR_NRow[] GetTM_ADDR_NRows(string codePrefix_)
+        {
+            return Master.TM_ADDR_N.Select("ADDR_CD LIKE '" + (codePrefix_ ?? "").Replace("'", "''") + "%'", "ADDR_CD").Cast<MasterDB.TM_ADDR_NRow>().ToArray();
         }
 
         public bool IsExistCityCode(string cityCode_)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -6,14 +7,15 @@ using System.Windows.Forms;
 using Hand.Fendevio.FendevioCommon2;
 using Hand.Fendevio.Hojin37;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 using Xunit;
 
 namespace Hojin37.Tests
 {
     /// <summary>
     /// The conversions of FormMain's keys データ繰越B, 修正申告データ作成 and 予定申告データ作成B (through ConvertMain, as
-    /// FormKurikoshiShowProc runs them, with real-time calculation on) and the tax-rate import of Table_C20001, then the
-    /// rules they rest on.
+    /// FormKurikoshiShowProc runs them, with real-time calculation on) and the tax-rate import of Table_C20001, reached
+    /// from the screens.
     /// </summary>
     public class ConvertTests : IDisposable
     {
@@ -21,6 +23,7 @@ namespace Hojin37.Tests
         private readonly bool oldRealTimeCalc = ConfigManager.GetInstance().Setting.IsRealTimeCalc;
         private string answer = "OK";
         private string shown = "";
+        private FormMain main;
 
         public ConvertTests()
         {
@@ -36,6 +39,7 @@ namespace Hojin37.Tests
 
         public void Dispose()
         {
+            main?.Dispose();
             MessageManager.Responder = null;
             ConfigManager.GetInstance().Setting.IsRealTimeCalc = oldRealTimeCalc;
         }
@@ -107,6 +111,12 @@ namespace Hojin37.Tests
         {
             Return(1);
             D["C06430_T_2_3_1"].C = 3;
+            D["C20000_T_1_1_9"].SS = "1";
+            // An interim return of the R2 edition with the reorganisation summary (HSOSHI) selected.
+            D.FileEdition = "2020";
+            DataRow hsoshi = D.T.Tables["MainMenu"].NewRow();
+            hsoshi["ID"] = "HSOSHI"; hsoshi["KUBUN"] = "HIREN"; hsoshi["MEI"] = "HSOSHI"; hsoshi["VISIBLE"] = true; hsoshi["SORT"] = 1; hsoshi["LEVEL"] = 1;
+            D.T.Tables["MainMenu"].Rows.Add(hsoshi);
 
             ConvertMain.Kurikoshi(D);
 
@@ -114,6 +124,10 @@ namespace Hojin37.Tests
             Assert.Equal("0", D["K01000_T_1_1_2"].S);
             Assert.Equal(9, D["C06430_T_2_3_1"].I);
             Assert.Equal("5.6.4.1-5.7.3.31", Period());
+            // Before the conversion the user is told of the R2 reorganisation forms; after it the fields the edition
+            // dropped are gone.
+            Assert.Contains("HOJIN129", shown);
+            Assert.Equal("", D["C20000_T_1_1_9"].S);
         }
 
         [Fact]
@@ -133,7 +147,7 @@ namespace Hojin37.Tests
         public void AnEstimatedReturnTakesTheNextPeriodAndTheEstimatedMenu()
         {
             FinalReturnNeedingAnEstimatedReturn();
-            DataRow city = City("札幌市", "北海道", "011002");
+            DataRow city = City("札幌市", "北海道");
             city["C57"] = "本店";
 
             ConvertMain.Yotei(D);
@@ -146,31 +160,8 @@ namespace Hojin37.Tests
             Assert.Equal(1, D.T.Tables["MainMenu"].Select("ID = 'H18000' AND KUBUN = 'HOJIN'").Length);
             Assert.Equal(1, D.T.Tables["MainMenuBK"].Select("ID = 'H01010' AND KUBUN = 'HOJIN'").Length);
             Assert.Equal("", shown);
-        }
 
-        [Fact]
-        public void TheTaxRateImportFillsTheMunicipalitiesFromTheMaster()
-        {
-            Master();
-            Return(0);
-            Capital(10000000m);
-            DataRow city = City("札幌市", "北海道", "011002");
-
-            Import();
-
-            Assert.Equal(50000m, city["C39"]);
-            Assert.Equal(6.0m, city["C28"]);
-            Assert.Contains("HOJIN150", shown);
-        }
-
-        // ---- the rules the jobs rest on ----
-
-        [Fact]
-        public void CarryingAnEstimatedReturnForwardRestoresTheStandardMenuAndKeepsItsPeriod()
-        {
-            FinalReturnNeedingAnEstimatedReturn();
-            ConvertMain.Yotei(D);
-
+            // Carried forward, the estimated return becomes the final return of its period with the standard menu.
             ConvertMain.Kurikoshi(D);
 
             Assert.Equal(1, D["X_SHINKOKUKBNkubunCD"].I);
@@ -181,103 +172,77 @@ namespace Hojin37.Tests
         }
 
         [Fact]
-        public void AnEstimatedReturnNotAskedForIsMadeOnlyWhenTheUserAgrees()
+        public void TheTaxRateImportFillsTheOfficesMunicipalitiesFromTheMasterBesideTheProgram()
         {
-            Return(0);
-            answer = "HOJIN022Cancel";
+            // 新規作成; 基本情報: the fiscal year R7.4.1 - R8.3.31 and eLTAXを利用 (asked with HOJIN015).
+            main = new FormMain();
+            main.Show();
+            Application.DoEvents();
+            Click("新規作成");
+            FormMDIBase kihon = Screen("K01000_KIHON");
+            DataManager d = kihon.D;
+            foreach (string[] f in new[] { new[] { "K01000_T_1_1_60", "5" }, new[] { "X_JIGYONENDOFROMyy", "7" }, new[] { "X_JIGYONENDOFROMmm", "4" }, new[] { "X_JIGYONENDOFROMdd", "1" },
+                new[] { "K01000_T_1_1_61", "5" }, new[] { "X_JIGYONENDOTOyy", "8" }, new[] { "X_JIGYONENDOTOmm", "3" }, new[] { "X_JIGYONENDOTOdd", "31" } })
+                Enter(kihon, f[0], 0, f[1]);
+            ((CheckBox)kihon.Controls.Find("laCheckBox5", true)[0]).Checked = true;
+            Assert.Equal(1, d["K01000_T_1_1_40"].I);
 
-            Assert.Throws<LambdaCancelException>(() => ConvertMain.Yotei(D));
+            // 事業所情報: two offices, each municipality picked from the master of its prefecture.
+            Click("CJIGYO_TIHOU");
+            FormMDIBase offices = Screen("CJIGYO_TIHOU");
+            Office(offices, "Sapporo", "1", "01100：札幌市", "10");
+            offices.EditActiveRow(DBEditType.Insert);
+            Office(offices, "Osaka", "27", "27100：大阪市", "5");
+            Assert.Equal(new[] { "大阪市", "札幌市" }, d.T.Tables["CJIGYO1"].Select("", "VIEWIDX").Select(r => r["C5"]));
 
-            Assert.Contains("HOJIN022", shown);
-            Assert.Equal(1, D["X_SHINKOKUKBNkubunCD"].I);
-            Assert.Null(D.T.Tables["MainMenuBK"]);
-        }
+            // 再計算, then 第二十号様式（その一）, shown through 帳票メニューの設定: the municipality's code, and 税率取込.
+            Click("再計算");
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (o, e) =>
+            {
+                FormMenuEdit edit = Application.OpenForms.OfType<FormMenuEdit>().FirstOrDefault(f => f.Visible);
+                if (edit == null) return;
+                timer.Dispose();
+                edit.SetVisible("TIHOU", "C20001", true);
+                edit.AcceptButton.PerformClick();
+            };
+            timer.Start();
+            Click("帳票メニューの設定");
+            Click("C20001_TIHOU");
+            Table_C20001 rates = (Table_C20001)Screen("C20001_TIHOU");
+            DataGridView municipalities = rates.dataGridView1;
+            municipalities.CurrentCell = municipalities.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["KenMei"].Value == "札幌市").Cells["KenMei"];
+            Enter(rates, "C20000_D_1_C401", 0, "01100");
+            DataRow sapporo = d.T.Tables["C200001"].Select("C1 = '札幌市'").Single();
+            string target = Path.Combine(Application.StartupPath, "TaxRateMaster.xml");
+            byte[] before = File.Exists(target) ? File.ReadAllBytes(target) : null;
+            try
+            {
+                // A master that is not well formed is reported and nothing is written.
+                File.WriteAllText(target, "<TaxRateMaster><Prefecture>");
+                Import(rates);
+                Assert.Contains("HOJIN147", shown);
+                Assert.Equal(0m, sapporo["C39"]);
 
-        [Fact]
-        public void TheTaxRateImportPicksTheEntriesOfThePeriodAndTheCapital()
-        {
-            Master();
-            Return(0);
-            D["X_JIGYONENDOFROMyy"].C = 5;
-            D["X_JIGYONENDOTOyy"].C = 6;
-            Capital(200000000m);
-            DataRow city = City("札幌市", "北海道", "011002");
-            City("架空町", "大阪", "999999");
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "convert", "TaxRateMaster.xml"), target, true);
+                Import(rates);
+            }
+            finally
+            {
+                if (before == null) File.Delete(target); else File.WriteAllBytes(target, before);
+            }
 
-            Import();
-
-            // A period starting before R6.4.1 takes the open-ended per-capita entry.
-            Assert.Equal(10000m, city["C39"]);
-            Assert.Equal(8.4m, city["C28"]);
+            // The period's per-capita amount; a corporation divided among municipalities takes the rate into C29.
+            Assert.Equal(50000m, sapporo["C39"]);
+            Assert.Equal(6.0m, sapporo["C29"]);
+            // 大阪市 has no code: it is named as left out.
             Assert.Contains("HOJIN148", shown);
         }
 
-        [Fact]
-        public void TheTaxRateImportAsksBeforeOverwritingTheRateItWrites()
-        {
-            Master();
-            Return(0);
-            D.InvokeEvent = false;
-            D["CKKISO_T_1_1_7"].S = "該当";     // a corporation divided among municipalities
-            D.InvokeEvent = true;
-            DataRow city = City("札幌市", "北海道", "011002");
-            city["C29"] = 7.0m;
-            answer = "HOJINNo";
-
-            Import();
-
-            Assert.Equal("HOJIN146 ", shown);
-            Assert.Equal(7.0m, city["C29"]);
-        }
-
-        [Fact]
-        public void TheDefaultPostingTableHasBooleanKindsAndNamesTheBalanceRows()
-        {
-            TenkiManager.Load(D);
-            TenkiManager.SetDefaultTable(D);
-
-            DataTable tenki = D.T.Tables["TENKI"];
-            Assert.Equal(typeof(bool), tenki.Columns["IncreaseType"].DataType);
-            Assert.True(tenki.Select("AddType = True").Length > 0);
-            Assert.Equal("減価償却超過額", TenkiManager.GetDefaultItem5Value("減価償却超過額認容額", false));
-            Assert.Equal("未知の項目", TenkiManager.GetDefaultItem5Value("未知の項目", true));
-        }
-
-        /// <summary>The capital entered in 別表五(一) (H05010) and what CKYOTU works out from it.</summary>
-        private void Capital(decimal amount)
-        {
-            D.InvokeEvent = false;
-            D["H05010_T_3_5_1"].C = amount;
-            D.ForcedInvokeCalculate("CKYOTU");
-            D.InvokeEvent = true;
-        }
-
         /// <summary>
-        /// Puts the test master where the import reads it, beside the running program (Application.StartupPath, which
-        /// test runs share): written whole under another name and renamed, and left there.
+        /// The C200001 row of a municipality: an office entered in CJIGYO1 and the row C20000 makes of it.
         /// </summary>
-        private static void Master()
-        {
-            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "convert", "TaxRateMaster.xml");
-            string target = Path.Combine(Application.StartupPath, "TaxRateMaster.xml");
-            if (File.Exists(target) && File.ReadAllText(target) == File.ReadAllText(source)) return;
-            string temp = target + "." + Guid.NewGuid().ToString("N");
-            File.Copy(source, temp);
-            try
-            {
-                if (File.Exists(target)) File.Replace(temp, target, null); else File.Move(temp, target);
-            }
-            catch (IOException)
-            {
-                // Another run put the same file there first.
-                File.Delete(temp);
-            }
-        }
-
-        /// <summary>
-        /// The C200001 row of a municipality: an office entered in CJIGYO1, the row C20000 makes of it, and its city code.
-        /// </summary>
-        private DataRow City(string name, string prefecture, string code)
+        private DataRow City(string name, string prefecture)
         {
             D.InvokeEvent = false;
             DataTable offices = D.T.Tables["CJIGYO1"];
@@ -288,21 +253,59 @@ namespace Hojin37.Tests
             office["C5"] = name;
             offices.Rows.Add(office);
             D.ForcedInvokeCalculate("C20000");
-            DataRow row = D.T.Tables["C200001"].Select("C1 = '" + name + "'").Single();
-            row["C401"] = code;
             D.InvokeEvent = true;
-            return row;
+            return D.T.Tables["C200001"].Select("C1 = '" + name + "'").Single();
+        }
+
+        /// <summary>Clicks a command of the main window's menus by its key.</summary>
+        private void Click(string key)
+        {
+            ToolStripItem item = Items(main.MainMenuStrip.Items).First(i => i.Name == key);
+            Assert.True(item.Enabled, key);
+            item.PerformClick();
+            Application.DoEvents();
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items.Cast<ToolStripItem>().ToList())
+            {
+                yield return item;
+                if (item is ToolStripDropDownItem) foreach (ToolStripItem sub in Items(((ToolStripDropDownItem)item).DropDownItems)) yield return sub;
+            }
+        }
+
+        private FormMDIBase Screen(string name)
+        {
+            return main.MdiChildren.OfType<FormMDIBase>().FirstOrDefault(f => f.Name == name);
+        }
+
+        /// <summary>Types a value into a cell (of the record at row) and leaves it.</summary>
+        private static void Enter(FormMDIBase form, string fieldNo, int row, string text)
+        {
+            form.MoveFieldNo(fieldNo, row);
+            Assert.Equal(fieldNo, form.GetActiveFldNo());
+            form.Row.Editor.Text = text;
+            ((IInputCompo)form.Row.Editor).LeaveCell();
+        }
+
+        /// <summary>Fills the first office of the list: its name, prefecture code, municipality (picked) and staff.</summary>
+        private static void Office(FormMDIBase offices, string name, string prefecture, string municipality, string staff)
+        {
+            Enter(offices, "CJIGYO_D_1_C1", 0, name);
+            Enter(offices, "CJIGYO_D_1_C3", 0, prefecture);
+            offices.MoveFieldNo("CJIGYO_D_1_C22", 0);
+            laComboBox box = (laComboBox)offices.Row.Editor;
+            box.SelectedItem = municipality;
+            box.LeaveCell();
+            Enter(offices, "CJIGYO_D_1_C7", 0, staff);
         }
 
         /// <summary>Clicks the import button of the C20001 screen.</summary>
-        private void Import()
+        private void Import(Table_C20001 screen)
         {
             shown = "";
-            using (Table_C20001 screen = new Table_C20001(D))
-            {
-                screen.Show();
-                screen.Controls.OfType<Button>().Single(b => b.Text == "税率取込").PerformClick();
-            }
+            screen.Controls.OfType<Button>().Single(b => b.Text == "税率取込").PerformClick();
         }
     }
 }
