@@ -124,8 +124,8 @@ namespace Hojin37.Tests
             Assert.Equal("0", D["K01000_T_1_1_2"].S);
             Assert.Equal(9, D["C06430_T_2_3_1"].I);
             Assert.Equal("5.6.4.1-5.7.3.31", Period());
-            // Before the conversion the user is told of the R2 reorganisation forms; after it the fields the edition
-            // dropped are gone.
+            // Before the conversion the user is warned that the reorganisation statement's old layout goes (HOJIN129);
+            // after it the fields the edition dropped are gone.
             Assert.Contains("HOJIN129", shown);
             Assert.Equal("", D["C20000_T_1_1_9"].S);
         }
