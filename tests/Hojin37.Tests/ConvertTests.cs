@@ -187,8 +187,7 @@ namespace Hojin37.Tests
             ((CheckBox)kihon.Controls.Find("laCheckBox5", true)[0]).Checked = true;
             Assert.Equal(1, d["K01000_T_1_1_40"].I);
 
-            // 事業所情報: two offices, each municipality picked from the master of its prefecture.
-            Click("CJIGYO_TIHOU");
+            // 事業所情報 (opened by the answer to HOJIN015): two offices, each municipality picked from the master of its prefecture.
             FormMDIBase offices = Screen("CJIGYO_TIHOU");
             Office(offices, "Sapporo", "1", "01100：札幌市", "10");
             offices.EditActiveRow(DBEditType.Insert);

@@ -598,10 +598,9 @@ namespace Hand.Fendevio.Lambda
             MdiChildren.FirstOrDefault(f => f.Name == name)?.Close();
         }
 
-        /// <summary>Closes an open screen and opens another ("ID_KUBUN"), e.g. to reopen a screen in its other layout.</summary>
+        /// <summary>Closes a screen (when open) and opens another ("ID_KUBUN"), e.g. to reopen a screen in its other layout.</summary>
         public void ChildFormChange(string closeName, string openName)
         {
-            if (!IsMdiChildExistence(closeName)) return;
             ChildFormClose(closeName);
             MainMenuDataSet.MainMenuRow row = FindMenuRow(openName);
             if (row != null) MakeMdiChild(row.ID, row.KUBUN, row.MEI);
