@@ -446,7 +446,7 @@ namespace Hojin37.Tests
             Click(main, "再計算");
             Assert.Equal(14m, d["C10000_T_2_1_1"].C);
             DataRow[] rows = d.T.Tables["C100001"].Select("C1 <> ''", "VIEWIDX");
-            Assert.Equal(new[] { "札幌支店", "《北海道  計》", "大阪支店", "堺営業所", "《大阪府  計》", "東京本社", "《東京都  計》" }, rows.Select(r => r["C1"]));
+            Assert.Equal(new[] { "札幌支店", "《北海道  計》", "大阪支店", "堺営業所", "《大阪  計》", "東京本社", "《東京都  計》" }, rows.Select(r => r["C1"]));
             Assert.Equal(7m, rows[4]["C3"]);
             Assert.Equal("大阪支店", d.T.Tables["C200001"].Select("C1 = '大阪市'").Single()["C46"]);
             Assert.True(d.InvokeEvent);
