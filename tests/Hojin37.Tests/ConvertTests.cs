@@ -194,7 +194,7 @@ namespace Hojin37.Tests
             Office(offices, "Osaka", "27", "27100：大阪市", "5");
             Assert.Equal(new[] { "大阪市", "札幌市" }, d.T.Tables["CJIGYO1"].Select("", "VIEWIDX").Select(r => r["C5"]));
 
-            // 再計算, then 第二十号様式（その一）, shown through 帳票メニューの設定: the municipality's code, and 税率取込.
+            // 再計算, then 提出先地方公共団体 and 第二十号様式（その一）, shown through 帳票メニューの設定: the codes, and 税率取込.
             Click("再計算");
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (o, e) =>
@@ -203,16 +203,22 @@ namespace Hojin37.Tests
                 if (edit == null) return;
                 timer.Dispose();
                 edit.SetVisible("TIHOU", "C20001", true);
+                edit.SetVisible("DENSHI", "DORGNZ", true);
                 edit.AcceptButton.PerformClick();
             };
             timer.Start();
             Click("帳票メニューの設定");
+            Click("DORGNZ_DENSHI");
+            // The typed codes name the municipality and the prefecture's office from the master.
+            FormMDIBase destinations = Screen("DORGNZ_DENSHI");
+            List<DataRow> municipalities = d.T.Tables["C200001"].Select("", "VIEWIDX").ToList(), prefectures = d.T.Tables["C060001"].Select("", "VIEWIDX").ToList();
+            DataRow sapporo = municipalities.Single(r => (string)r["C1"] == "札幌市"), osaka = prefectures.Single(r => (string)r["C1"] == "27");
+            Enter(destinations, "C20000_D_1_C401", municipalities.IndexOf(sapporo), "01100");
+            Enter(destinations, "C06000_D_1_C401", prefectures.IndexOf(osaka), "27001");
+            Assert.Equal("札幌市", sapporo["C403"]);
+            Assert.Equal("なにわ北府税事務所", osaka["C402"]);
             Click("C20001_TIHOU");
             Table_C20001 rates = (Table_C20001)Screen("C20001_TIHOU");
-            DataGridView municipalities = rates.dataGridView1;
-            municipalities.CurrentCell = municipalities.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["KenMei"].Value == "札幌市").Cells["KenMei"];
-            Enter(rates, "C20000_D_1_C401", 0, "01100");
-            DataRow sapporo = d.T.Tables["C200001"].Select("C1 = '札幌市'").Single();
             string target = Path.Combine(Application.StartupPath, "TaxRateMaster.xml");
             byte[] before = File.Exists(target) ? File.ReadAllBytes(target) : null;
             try

@@ -11,7 +11,7 @@ namespace Hand.Fendevio.Lambda
 {
     public class FormMenuEdit : FormBase
     {
-        private static readonly string[][] Groups = { new[] { "HOJIN", "法人税" }, new[] { "HIREN", "非連動帳票" }, new[] { "TIHOU", "地方税" }, new[] { "NOFU", "納付書" }, new[] { "ITIRAN", "一覧" } };
+        private static readonly string[][] Groups = { new[] { "HOJIN", "法人税" }, new[] { "HIREN", "非連動帳票" }, new[] { "TIHOU", "地方税" }, new[] { "NOFU", "納付書" }, new[] { "ITIRAN", "一覧" }, new[] { "DENSHI", "電子申告" } };
         private readonly DataTable _original;
         private readonly Dictionary<string, CheckedListBox> _lists = new Dictionary<string, CheckedListBox>();
 
