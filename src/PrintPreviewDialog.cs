@@ -27,6 +27,7 @@ namespace Hand.Fendevio.Hojin37
         private readonly ToolStripButton option2 = new ToolStripButton("印字設定") { Visible = false };
         private List<Bitmap> pages = new List<Bitmap>();
         private int pageIndex;
+        private PrintDocument document;
 
         public PrintPreviewDialog()
         {
@@ -56,8 +57,20 @@ namespace Hand.Fendevio.Hojin37
         public string ID { get; set; }
         public DataManager DataManager { get; set; }
         public MessageManager MessageMan { get; set; }
-        /// <summary>表示する文書（HandDocument）</summary>
-        public PrintDocument Document { get; set; }
+        /// <summary>表示する文書（HandDocument）：渡されたときにページを作り、先頭ページを表示します（作れないときは渡した側に例外が返ります）。</summary>
+        public PrintDocument Document
+        {
+            get { return document; }
+            set
+            {
+                List<Bitmap> made = ((HandDocument)value).RenderPages();
+                page.Image = null;
+                pages.ForEach(p => p.Dispose());
+                pages = made;
+                document = value;
+                ShowPage(0);
+            }
+        }
 
         public bool Option1
         {
@@ -71,24 +84,10 @@ namespace Hand.Fendevio.Hojin37
             set { option2.Visible = value; }
         }
 
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            Render();
-        }
-
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             pages.ForEach(p => p.Dispose());
             base.OnFormClosed(e);
-        }
-
-        /// <summary>文書のページを作り、先頭ページを表示します。</summary>
-        private void Render()
-        {
-            pages.ForEach(p => p.Dispose());
-            pages = ((HandDocument)Document).RenderPages();
-            ShowPage(0);
         }
 
         private void ShowPage(int index)
@@ -104,13 +103,19 @@ namespace Hand.Fendevio.Hojin37
         /// </summary>
         private void OptionClick(EventHandlerButtonClick handler)
         {
-            handler?.Invoke(this, EventArgs.Empty);
-            PrintClass printClass = PrintHojin.Load(ID, DataManager, true);
-            printClass.SetSelectedItems(RowIndex);
-            HandDocument document = new HandDocument { PrintMode = PrintMode.ScreenPreview, DocumentName = printClass.DocumentName };
-            document.DrawClassList.AddRange(printClass.DrawClasses);
-            Document = document;
-            Render();
+            try
+            {
+                handler?.Invoke(this, EventArgs.Empty);
+                PrintClass printClass = PrintHojin.Load(ID, DataManager, true);
+                printClass.SetSelectedItems(RowIndex);
+                HandDocument handDocument = new HandDocument { PrintMode = PrintMode.ScreenPreview, DocumentName = printClass.DocumentName };
+                handDocument.DrawClassList.AddRange(printClass.DrawClasses);
+                Document = handDocument;
+            }
+            catch (Exception ex)
+            {
+                MessageMan.MessageShow("M64", new string[] { new LambdaException("", ex).GetExceptionDetailString() });
+            }
         }
     }
 }

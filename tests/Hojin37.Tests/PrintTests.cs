@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -75,6 +76,19 @@ namespace Hojin37.Tests
                 : string.Empty;
         }
 
+        /// <summary>A return as the user makes it: 法人名 and fiscal year on 基本情報, two offices, then 再計算 (which sets the other company items).</summary>
+        private void MakeReturn()
+        {
+            dm["X_NOZEISHANM"].S = "株式会社テスト";
+            dm["K01000_T_1_1_60"].S = "令和";
+            dm["X_JIGYONENDOFROMyy"].I = 7; dm["X_JIGYONENDOFROMmm"].I = 4; dm["X_JIGYONENDOFROMdd"].I = 1;
+            dm["K01000_T_1_1_61"].S = "令和";
+            dm["X_JIGYONENDOTOyy"].I = 8; dm["X_JIGYONENDOTOmm"].I = 3; dm["X_JIGYONENDOTOdd"].I = 31;
+            AddRow("CJIGYO1", 1, "C3", "1", "C1", "札幌支店", "C5", "札幌市");
+            AddRow("CJIGYO1", 2, "C3", "1", "C1", "小樽支店", "C5", "小樽市");
+            CalculateMain.AllExecute(dm, EventArgs.Empty);
+        }
+
         private DataRow AddRow(string table, int viewIdx, params object[] columnValues)
         {
             DataRow row = dm.T.Tables[table].NewRow();
@@ -84,24 +98,55 @@ namespace Hojin37.Tests
             return row;
         }
 
+        /// <summary>
+        /// 印刷プレビュー on a return that holds the company items: the form's values as its print class formats them, the form again after
+        /// the 処理選択 button has run the main window's handler, and of a grid form a page per row, or only the selected row.
+        /// </summary>
         [Fact]
         public void PreviewShowsTheFormsValuesAsItsPrintClassFormatsThem()
         {
+            MakeReturn();
             dm["H06030_T_1_1_9"].S = "12.0";
             dm["H06030_T_1_2_1"].C = 1234567m;
+            AddRow("H090201", 1, "C17", 111m);
+            AddRow("H090201", 2, "C17", 222m);
+            AddRow("H090201", 3);   // an empty last row adds no page
+            var print = new PrintHojin(dm) { ProcessSelectButtonEnabled = true };
+            print.Option1_Click += (sender, e) => dm["H06030_T_1_1_9"].S = "8.0";
+            string pages = null, again = null;
+            OnDialog<Hand.Fendevio.Hojin37.PrintPreviewDialog>(d =>
+            {
+                pages = string.Join("\n", ((HandDocument)d.Document).PageTexts);
+                d.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "処理選択").PerformClick();
+                again = string.Join("\n", ((HandDocument)d.Document).PageTexts);
+                d.Close();
+            });
 
-            string pages = Preview("H06030", -1);
+            print.Preview("H06030", -1);
+            string all = Preview("H09020", -1);
+            string selected = Preview("H09020", 2);
 
+            Assert.Contains("X_NOZEISHANM  株式会社テスト", pages);
             Assert.Contains("H06030_T_1_1_9  12％", pages);
             Assert.Contains("H06030_T_1_2_1  1,234,567", pages);
+            Assert.Contains("H06030_T_1_1_9  8％", again);
+            Assert.Contains("H09020_D_1_C17  111", all);
+            Assert.Contains("1/2", all.Split('\n')[0]);
+            Assert.DoesNotContain("111", selected);
+            Assert.Contains("H09020_D_1_C17  222", selected);
         }
 
+        /// <summary>白紙印刷 prints the forms chosen from those the menu shows, a per-office form once per office.</summary>
         [Fact]
         public void BlankFormPrintPrintsTheFormsChosenFromTheMenu()
         {
             dm.T.Tables["MainMenu"].Rows.Add("H06030", "HOJIN", "別表六(三)", true);
             dm.T.Tables["MainMenu"].Rows.Add("H06290", "HOJIN", "別表六(二十九)", false);
             dm.T.Tables["MainMenu"].Rows.Add("H06060", "HOJIN", "別表六(六)", true);
+            dm.T.Tables["MainMenu"].Rows.Add("C20000", "TIHOU", "第二十号様式", true);
+            AddRow("CJIGYO1", 1, "C3", "1", "C5", "札幌市");
+            AddRow("C200001", 1, "C1", "札幌市");
+            AddRow("C200001", 2, "C1", "小樽市");
             dm["H06030_T_1_1_9"].S = "12.0";
             dm["H06290_T_1_1_1"].C = 777m;
             string[] listed = null;
@@ -109,12 +154,16 @@ namespace Hojin37.Tests
             OnDialog<PrintHakushiDialog>(d =>
             {
                 listed = d.Controls.OfType<CheckedListBox>().Single().Items.Cast<object>().Select(i => i.ToString()).ToArray();
-                PrintFrom(d, "別表六(三)");
+                PrintFrom(d, "別表六(三)", "第二十号様式");
             });
             new PrintHojin(dm).Hakushi();
 
-            Assert.Equal(new[] { "別表六(三)" }, listed);   // hidden forms and forms with nothing to print are not offered
-            Assert.Contains("H06030_T_1_1_9  12％", Printed());
+            Assert.Equal(new[] { "別表六(三)", "第二十号様式" }, listed);   // hidden forms and forms with nothing to print are not offered
+            string[] pages = Directory.GetFiles(printFolder, "*.txt").OrderBy(f => f, StringComparer.Ordinal).Select(File.ReadAllText).ToArray();
+            Assert.Equal(3, pages.Length);
+            Assert.Contains("H06030_T_1_1_9  12％", pages[0]);
+            Assert.Contains("札幌市", pages[1]);
+            Assert.Contains("小樽市", pages[2]);
             Assert.DoesNotContain("777", Printed());
         }
 
@@ -155,37 +204,23 @@ namespace Hojin37.Tests
             Assert.DoesNotContain("東京都", Printed());
         }
 
+        /// <summary>A preview that fails, for a form without a print class or while its pages are built, is reported as M64.</summary>
         [Fact]
-        public void PreviewOfAFormWithoutAPrintClassIsReportedAsMessageM64()
+        public void PreviewFailuresAreReportedAsMessageM64()
         {
             dm.MessageMan = new MessageManager();
-            string shown = null;
-            MessageManager.Responder = (id, title, text, buttons) => { shown = id + " " + text; return "OK"; };
+            var shown = new List<string>();
+            MessageManager.Responder = (id, title, text, buttons) => { shown.Add(id + " " + text); return "OK"; };
+            AddRow("C061211", 1, "C2", "本店", "C661", DBNull.Value);   // C06121 prints C701 by C661, which a blank cell fails
 
             new PrintHojin(dm).Preview("ZZ0000");
+            new PrintHojin(dm).Preview("C06121", -1);
 
-            Assert.StartsWith("M64", shown);
-            Assert.Contains("（帳票ID：ZZ0000）該当する帳票はありません！", shown);
-        }
-
-        [Fact]
-        public void PreviewButtonsRunTheMainWindowsHandlerAndShowTheFormAgain()
-        {
-            dm["H06030_T_1_1_9"].S = "12.0";
-            var print = new PrintHojin(dm) { ProcessSelectButtonEnabled = true };
-            print.Option1_Click += (sender, e) => dm["H06030_T_1_1_9"].S = "8.0";
-            string pages = null;
-            OnDialog<Hand.Fendevio.Hojin37.PrintPreviewDialog>(d =>
-            {
-                ToolStripItem option1 = d.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "処理選択");
-                option1.PerformClick();
-                pages = string.Join("\n", ((HandDocument)d.Document).PageTexts);
-                d.Close();
-            });
-
-            print.Preview("H06030", -1);
-
-            Assert.Contains("H06030_T_1_1_9  8％", pages);
+            Assert.Equal(2, shown.Count);
+            Assert.StartsWith("M64", shown[0]);
+            Assert.Contains("（帳票ID：ZZ0000）該当する帳票はありません！", shown[0]);
+            Assert.StartsWith("M64", shown[1]);
+            Assert.Contains("InvalidCastException", shown[1]);
         }
 
         [Fact]
@@ -203,40 +238,6 @@ namespace Hojin37.Tests
             Assert.Equal(new[] { 0, 0, 0, 0, -2, 0, 0, 0, -1, 0, 0, 0, -1, 0, 0, -1, -2 }, codes);
             decimal[] totals = pages.Rows.Cast<DataRow>().Where(r => (int)r["VIEWIDX"] < 0).Select(r => (decimal)r["C1"]).ToArray();
             Assert.Equal(new[] { 680m, 180m, 270m, 230m, 680m }, totals);
-        }
-
-        [Fact]
-        public void GridFormsPrintAPagePerRowAndThePreviewOnlyTheSelectedRow()
-        {
-            AddRow("H090201", 1, "C17", 111m);
-            AddRow("H090201", 2, "C17", 222m);
-            AddRow("H090201", 3);   // an empty last row adds no page
-
-            string all = Preview("H09020", -1);
-            string selected = Preview("H09020", 2);
-
-            Assert.Contains("H09020_D_1_C17  111", all);
-            Assert.Contains("H09020_D_1_C17  222", all);
-            Assert.Contains("1/2", all.Split('\n')[0]);
-            Assert.DoesNotContain("111", selected);
-            Assert.Contains("H09020_D_1_C17  222", selected);
-        }
-
-        [Fact]
-        public void BlankFormPrintPrintsThePerOfficeFormOncePerOffice()
-        {
-            dm.T.Tables["MainMenu"].Rows.Add("C20000", "TIHOU", "第二十号様式", true);
-            AddRow("CJIGYO1", 1, "C3", "1", "C5", "札幌市");
-            AddRow("C200001", 1, "C1", "札幌市");
-            AddRow("C200001", 2, "C1", "小樽市");
-
-            OnDialog<PrintHakushiDialog>(d => PrintFrom(d, "第二十号様式"));
-            new PrintHojin(dm).Hakushi();
-
-            string[] pages = Directory.GetFiles(printFolder, "*.txt").OrderBy(f => f, StringComparer.Ordinal).Select(File.ReadAllText).ToArray();
-            Assert.Equal(2, pages.Length);
-            Assert.Contains("札幌市", pages[0]);
-            Assert.Contains("小樽市", pages[1]);
         }
     }
 }

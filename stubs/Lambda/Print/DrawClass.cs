@@ -1,6 +1,7 @@
 // Stand-in for the draw class of the maker's print renderer (Print.dll). The layout data (HojinPrn37.dll) can't be had,
 // so a layout is made from the data: the single fields of the layout's form, then the columns of the rows in DataRows,
-// in reading order. Each record goes through the print class's hooks and is drawn as text (HandDocument).
+// in reading order. Each record goes through the print class's hooks and is drawn as text (HandDocument); the company items
+// (X_...) of the header are no amounts of the form, so the zero hook is never asked about them.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -20,7 +21,7 @@ namespace Hand.Fendevio.Lambda.Print
 
         /// <summary>Print condition and text editing of each record.</summary>
         public event judgeJyoken onJudgeJyoken;
-        /// <summary>Asked for a number field whose value is 0: true prints the 0, false leaves the field out.</summary>
+        /// <summary>Asked for a number field of the form or its rows whose value is 0: true prints the 0, false leaves the field out.</summary>
         public event JyokenZero onJyokenZero;
         /// <summary>The data row of the page (1-based): each page then prints one row.</summary>
         public event DataRowNo onDataRowNo;
@@ -111,7 +112,7 @@ namespace Hand.Fendevio.Lambda.Print
 
             foreach (string field in SingleFields())
             {
-                Process(page, MakeRecord(field, DataKind.DataManager, SingleValue(field)), pageRecno);
+                Process(page, MakeRecord(field, DataKind.DataManager, SingleValue(field)), pageRecno, !field.StartsWith("X_"));
             }
             foreach (KeyValuePair<int, int> line in lines)
             {
@@ -121,7 +122,7 @@ namespace Hand.Fendevio.Lambda.Print
                     string field = Regex.IsMatch(column.ColumnName, @"^C\d+$")
                         ? string.Format("{0}_D_{1}_{2}", TableTag(row.Table), line.Key + 1, column.ColumnName)
                         : row.Table.TableName + "_" + column.ColumnName;
-                    Process(page, MakeRecord(field, DataKind.DataTable, row[column]), line.Value);
+                    Process(page, MakeRecord(field, DataKind.DataTable, row[column]), line.Value, true);
                 }
             }
 
@@ -130,13 +131,13 @@ namespace Hand.Fendevio.Lambda.Print
             return page;
         }
 
-        private void Process(List<OutRecClass> page, OutRecClass outrec, int recno)
+        private void Process(List<OutRecClass> page, OutRecClass outrec, int recno, bool formsOwn)
         {
             OnDataManager(ref outrec, recno);
             decimal number;
             if (outrec.Code == DrawCode.数値 && decimal.TryParse(outrec.Text[0], out number) && number == 0)
             {
-                outrec.IsPrint = onJyokenZero != null && onJyokenZero(outrec.FieldName, DataManager, recno);
+                outrec.IsPrint = formsOwn && onJyokenZero != null && onJyokenZero(outrec.FieldName, DataManager, recno);
             }
             onJudgeJyoken?.Invoke(ref outrec, DataManager, recno);
             onProcessData?.Invoke(ref outrec);
