@@ -114,6 +114,8 @@ namespace Hojin37.Tests
                         saved.Load(path);
                         Assert.Equal(total, saved["H04000_T_3_1_1"].C);
                     }
+                    // The cursor goes with the row moved up.
+                    Assert.Equal(0, form.GetActiveRowIndex());
                     Assert.Equal(new object[] { 207m, 100m, 207m }, saved.T.Tables["H040001"].Select("", "VIEWIDX").Select(r => r["C3"]));
                 }
             }

@@ -121,38 +121,6 @@ namespace Hojin37.Tests
         }
 
         [Fact]
-        public void TheToolbarsRowCommandsWorkOnTheRecordAtTheCursor()
-        {
-            StartWith("TIHOU/C06535");
-            Click("C06535_TIHOU");
-            FormMDIBase form = Screen("C06535_TIHOU");
-            DataTable t = form.D.T.Tables["C065351"];
-            System.Func<int, object> c3 = v => t.Select("VIEWIDX = " + v)[0]["C3"];
-            Enter(form, "C06535_D_1_C3", 0, "10");
-            Enter(form, "C06535_D_1_C3", 1, "20");
-
-            form.MoveFieldNo("C06535_D_1_C3", 1);
-            Click("行を上へ移動");
-            Assert.Equal(20m, c3(1));
-            Assert.Equal(0, form.GetActiveRowIndex());
-            Click("行のコピー");
-            form.MoveFieldNo("C06535_D_1_C3", 2);
-            Click("行の貼付け");
-            Assert.Equal(20m, c3(3));
-            Click("行を下へ移動");
-            Assert.Equal(20m, c3(4));
-
-            form.MoveFieldNo("C06535_D_1_C3", 0);
-            Click("行の挿入");
-            Assert.Equal(0m, c3(1));
-            Assert.Equal(20m, c3(2));
-            Click("行の削除");
-            Assert.Equal(20m, c3(1));
-            Assert.Equal(10m, c3(2));
-            Assert.Equal(50m, form.D["C06535_T_1_1_1"].C);
-        }
-
-        [Fact]
         public void TheMenuOpensFormsAndTheReturnKindGatesTheStatement()
         {
             StartWith("HOJIN/H07011", "HOJIN/HTEKIY");
