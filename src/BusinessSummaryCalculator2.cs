@@ -116,7 +116,7 @@ namespace Hand.Fendevio.Hojin37
                     DataRow row = null;
                     int rowIdx = -1;
                     // An existing row with the same type and summary is reused. A newly added row
-                    // is not put in the dictionary.
+                    // is put in the dictionary.
                     bool ret = dictionaries[shubetsu].TryGetValue(tekiyouCdc, out rowIdx);
                     if (ret)
                     {
@@ -131,6 +131,7 @@ namespace Hand.Fendevio.Hojin37
                     if (!ret)
                     {
                         D.T.Tables["C200001"].Rows.Add(row);
+                        dictionaries[shubetsu].Add(tekiyouCdc, D.T.Tables["C200001"].Rows.Count - 1);
                         row["C1"] = tekiyouCdc;
                         row["C3"] = shubetsuStr;
                         // C2 joins type and summary, so 12 and ABC give 12ABC.
