@@ -522,6 +522,9 @@ namespace Hand.Fendevio.Hojin37
 						if (Utility.DataFieldInputCheck(r, "C259")) {
 							r["C259"] = 0;
 						}
+						if (Utility.DataFieldInputCheck(r, "C240")) {
+							r["C240"] = 0;
+						}
 						if (Utility.DataFieldInputCheck(r, "C260")) {
 							r["C260"] = 0;
 						}
