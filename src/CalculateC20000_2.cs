@@ -687,9 +687,9 @@ namespace Hand.Fendevio.Hojin37
                         
                         // 預金種類コード
                         int Temp_YokinSyu = 9;
-                        // This code is derived from C100, after removing both half-width and
+                        // This code is derived from C99, after removing both half-width and
                         // full-width spaces. A blank value gives 0, and any unlisted text gives 9.
-                        switch (C200001Row["C100"].ToString().Replace(" ", "").Replace("　", ""))
+                        switch (C200001Row["C99"].ToString().Replace(" ", "").Replace("　", ""))
                         {
                             case "":
                                 Temp_YokinSyu = 0;
