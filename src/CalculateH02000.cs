@@ -233,9 +233,11 @@ namespace Hand.Fendevio.Hojin37
 					D["H02000_T_1_2_4"].C = Utility.RoundDown(Utility.CalcDivision(D["H02000_T_1_2_3"].C * 100, totalStock), -1);
 				}
 
-				// This is set to 0 before line 221 uses it, so line 221 always gives 0 and the
-				// vote-average ratio at line 231 is 0 as well.
-				D["H02000_T_1_2_5"].C = 0;
+				// This is set to 0 while the field is protected, so the next line then gives 0 and
+				// the vote-average ratio below is 0 as well.
+				if (D["H05010_T_3_5_1"].C <= 100000000 && D["K01000_T_1_1_21"].C == 0 && D["K01000_T_1_1_48"].I == 0) {
+					D["H02000_T_1_2_5"].C = 0;
+				}
 
 				D["H02000_T_1_2_6"].C = D["H02000_T_1_1_8"].C != 0 ? Utility.RoundDown(D["H02000_T_1_2_5"].C / D["H02000_T_1_1_8"].C * 100, -1) : 0;
 				D["H02000_T_1_2_7"].C = Math.Max(Math.Max(D["H02000_T_1_2_2"].C, D["H02000_T_1_2_4"].C), D["H02000_T_1_2_6"].C);
