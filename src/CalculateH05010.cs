@@ -51,7 +51,14 @@ namespace Hand.Fendevio.Hojin37
 					else
 					{
 						// C1 is unboxed as byte, so the cell must hold a byte. A DBNull or any
-						// other type throws InvalidCastException here.
+						// other type throws InvalidCastException here. Rows with C1 of 0 are
+						// CalculateH04TEN's, which protects C1 and C2 of the rows it fills, so only
+						// the other rows get C1 and C2 back.
+						if ((byte)R["C1"] != 0)
+						{
+							R["A_C1"] = FieldAttribute.NORMAL;
+							R["A_C2"] = FieldAttribute.NORMAL;
+						}
 						if ((byte)R["C1"] == 1)
 						{
 							R["A_C4"] = FieldAttribute.PROTECTED;
