@@ -164,8 +164,8 @@ namespace Hand.Fendevio.Hojin37
                     }
 
                     // Form totals sum C17 and C19 as stored, not the values computed here.
-                    D["H06042_T_1_1_1"].C += (decimal)row_["C17"];
-                    D["H06042_T_1_1_2"].C += (decimal)row_["C19"];
+                    D["H06042_T_1_1_1"].C += HojinUtility.ConvDeci(row_["C17"]);
+                    D["H06042_T_1_1_2"].C += HojinUtility.ConvDeci(row_["C19"]);
 
                     row_.EndEdit();
                 }
