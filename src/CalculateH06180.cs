@@ -49,7 +49,7 @@ namespace Hand.Fendevio.Hojin37
                         }
                         else
                         {
-                            R["C19"] = D[M.G06180.H06180_T_5_1_1].C != 0 ? Utility.RoundDown(8000000000 * (decimal)R["C20"] / D[M.G06180.H06180_T_5_1_1].C, 0) : 0;
+                            R["C19"] = D[M.G06180.H06180_T_5_1_1].C > 0 ? Utility.RoundDown(8000000000 * (decimal)R["C20"] / D[M.G06180.H06180_T_5_1_1].C, 0) : 0;
                         }
                     }
                     F06180_1_1_1_ += (decimal)R["C19"];
