@@ -75,9 +75,8 @@ namespace Hand.Fendevio.Hojin37
                 if (D["H06090_T_1_1_13"].C != 0)
                 {
                     // Room left for carry-over is the cap minus the current-year credit minus the
-                    // H06520 figure. This can go negative, but the Math.Min on line 195 is not
-                    // floored.
-                    D["H06090_T_1_1_12"].C = D["H06090_T_1_1_4"].C - D["H06090_T_1_1_16"].C - D["H06520_T_1_1_6"].C;
+                    // H06520 figure, floored at zero.
+                    D["H06090_T_1_1_12"].C = Utility.NegativeToZero(D["H06090_T_1_1_4"].C - D["H06090_T_1_1_16"].C - D["H06520_T_1_1_6"].C);
                 }
                 else
                 {
