@@ -491,9 +491,9 @@ namespace Hand.Fendevio.Hojin37
                     Utility.RoundDown(sumC * 0.07m, 0) +
                     Utility.RoundDown(sumD * 0.1m, 0);
 
-                // Item 2_2_3 is read here before it is recomputed further down. This test
-                // therefore sees the value held before this pass.
-                if (D["H06520_T_1_1_1"].C != 0 || D["H06520_T_2_2_3"].C != 0)
+                // Item 2_2_3 is recomputed further down, so this test adds items 2_2_1 and
+                // 2_2_2 directly to see the current values.
+                if (D["H06520_T_1_1_1"].C != 0 || D["H06520_T_2_2_1"].C + D["H06520_T_2_2_2"].C != 0)
                 {
                     D["H06520_T_1_1_4"].C = D["H01010_T_1_1_2"].C;
                 }
