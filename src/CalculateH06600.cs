@@ -35,7 +35,7 @@ namespace Hand.Fendevio.Hojin37
 				}
 
 
-				if(D["H06600_T_1_1_1"].I != (int)Utility.CheckState.Checked)
+				if(D["H06600_T_1_1_1"].I == (int)Utility.CheckState.Checked)
 				{
 					D["H06600_T_1_1_6"].A = FieldAttribute.Invisible;
 				}
