@@ -192,8 +192,8 @@ namespace Hand.Fendevio.Hojin37
                     D[string.Format("H07015_T_4_7_{0}", 1 + i)].C = 0;
                 }
                 int k = 0;
-                // The first row with a non-zero flag fills column 1. Every later such row writes
-                // column 2, so column 2 ends up holding the last one.
+                // The first row with a non-zero flag fills column 1. The second such row fills
+                // column 2, and later rows are not listed.
                 for (int j = 0; j <= 8; ++j)
                 {
                     if (D[string.Format("H07015_T_3_8_{0}", 2 + j)].I != 0)
@@ -221,7 +221,7 @@ namespace Hand.Fendevio.Hojin37
                             D["H07015_T_4_7_1"].C = D[string.Format("H07015_T_3_7_{0}", 2 + j)].C;
                             k = 1;
                         }
-                        else
+                        else if (k == 1)
                         {
                             D["H07015_T_4_1_9"].I = D[string.Format("H07015_T_3_1_{0}", 9 + 8 * j)].I;
                             D["H07015_T_4_1_203"].S = D[string.Format("H07015_T_3_1_{0}", 203 + 2 * j)].S;
@@ -239,6 +239,7 @@ namespace Hand.Fendevio.Hojin37
                             D["H07015_T_4_5_2"].C = D[string.Format("H07015_T_3_5_{0}", 2 + j)].C;
                             D["H07015_T_4_6_2"].C = D[string.Format("H07015_T_3_6_{0}", 2 + j)].C;
                             D["H07015_T_4_7_2"].C = D[string.Format("H07015_T_3_7_{0}", 2 + j)].C;
+                            k = 2;
                         }
                     }
                 }
