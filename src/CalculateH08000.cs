@@ -60,9 +60,12 @@ namespace Hand.Fendevio.Hojin37
                         D["H08000_T_8_1_5"].A = Hand.Fendevio.Lambda.FieldAttribute.Normal;
                 }
 
-                D["H08000_T_8_1_3"].C = 0;
-                D["H08000_T_8_1_4"].C = 0;
-                D["H08000_T_8_1_5"].C = 0;
+                if (D["H08000_T_8_1_2"].S == "不適用")
+                {
+                    D["H08000_T_8_1_3"].C = 0;
+                    D["H08000_T_8_1_4"].C = 0;
+                    D["H08000_T_8_1_5"].C = 0;
+                }
                 // T_8_1_6 is T_8_1_3 less T_8_1_4 plus T_8_1_5. The rows of the H080002 grid
                 // divide it out by their share.
                 D["H08000_T_8_1_6"].C = D["H08000_T_8_1_3"].C - D["H08000_T_8_1_4"].C + D["H08000_T_8_1_5"].C;
