@@ -29,7 +29,7 @@ namespace Hand.Fendevio.Hojin37
 					// 和暦
 					dr["C4"] = Utility.GengoNo(dr["C5"].ToString());
 					// 月割
-					dr["C27"] = ((decimal)dr["C14"] == 0) ? 0 : Utility.RoundDown(((decimal)dr["C12"] / (decimal)dr["C14"]), -3);
+					dr["C27"] = ((decimal)dr["C14"] == 0) ? 0 : Utility.RoundDown(((decimal)dr["C13"] / (decimal)dr["C14"]), -3);
 					// 適正割賦額
 					if (Utility.DataFieldInputCheck(dr, "C15"))
 					{
