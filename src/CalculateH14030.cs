@@ -61,14 +61,14 @@ namespace Hand.Fendevio.Hojin37
 						decimal denominator = HojinUtility.ConvDeci(r["C8"]);
 						r["C19"] = denominator == decimal.Zero ? decimal.Zero : Utility.RoundDown(HojinUtility.ConvDeci(r["C7"]) * HojinUtility.ConvDeci(r["C13"]) / denominator, 0);
 					}
-					// C15 to C19 are cast directly, so the row needs real decimals there; a blank
-					// from line 406 in a column read here would throw.
-					r["C20"] = (decimal)r["C15"] + (decimal)r["C16"] - (decimal)r["C17"] - (decimal)r["C19"];
-					a += (decimal)r["C15"];
-					b += (decimal)r["C16"];
-					c += (decimal)r["C17"];
-					d += (decimal)r["C18"];
-					e += (decimal)r["C19"];
+					// C15 to C19 are read through ConvDeci, so a blank from line 406 in a column
+					// read here counts as zero.
+					r["C20"] = HojinUtility.ConvDeci(r["C15"]) + HojinUtility.ConvDeci(r["C16"]) - HojinUtility.ConvDeci(r["C17"]) - HojinUtility.ConvDeci(r["C19"]);
+					a += HojinUtility.ConvDeci(r["C15"]);
+					b += HojinUtility.ConvDeci(r["C16"]);
+					c += HojinUtility.ConvDeci(r["C17"]);
+					d += HojinUtility.ConvDeci(r["C18"]);
+					e += HojinUtility.ConvDeci(r["C19"]);
 					f += (decimal)r["C20"];
 
 					r.EndEdit();
