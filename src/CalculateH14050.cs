@@ -60,14 +60,14 @@ namespace Hand.Fendevio.Hojin37
                     if (Utility.DataFieldInputCheck(DR, "C32")) DR["C32"] = Utility.RoundDown(HojinUtility.ConvDeci(DR["C15"]) * HojinUtility.ConvDeci(DR["C26"]), 0);
                     // C33 is unclamped and can go negative; it is computed after C30 to C32 so
                     // that it uses their current values.
-                    DR["C33"] = (decimal)DR["C28"] + (decimal)DR["C29"] - (decimal)DR["C30"] - (decimal)DR["C31"] - (decimal)DR["C32"];
+                    DR["C33"] = HojinUtility.ConvDeci(DR["C28"]) + HojinUtility.ConvDeci(DR["C29"]) - HojinUtility.ConvDeci(DR["C30"]) - HojinUtility.ConvDeci(DR["C31"]) - HojinUtility.ConvDeci(DR["C32"]);
 
-                    T1_1 += (decimal)DR["C28"];
-                    T1_2 += (decimal)DR["C29"];
-                    T1_3 += (decimal)DR["C30"];
-                    T1_4 += (decimal)DR["C31"];
-                    T1_5 += (decimal)DR["C32"];
-                    T1_6 += (decimal)DR["C33"];
+                    T1_1 += HojinUtility.ConvDeci(DR["C28"]);
+                    T1_2 += HojinUtility.ConvDeci(DR["C29"]);
+                    T1_3 += HojinUtility.ConvDeci(DR["C30"]);
+                    T1_4 += HojinUtility.ConvDeci(DR["C31"]);
+                    T1_5 += HojinUtility.ConvDeci(DR["C32"]);
+                    T1_6 += HojinUtility.ConvDeci(DR["C33"]);
 
 
                     DR.EndEdit();
