@@ -42,9 +42,9 @@ namespace Hand.Fendevio.Hojin37
                     // An unknown category gives 0.
                     r["C2"] = t;
 
-                    // C7 is not floored at zero, so a negative C7 also makes C9 negative through
-                    // the Min.
-                    r["C7"] = (decimal)r["C4"] - (decimal)r["C5"] - (decimal)r["C6"];
+                    // C7 is floored at zero, so C9 does not go negative through the Min.
+                    r["C7"] = Utility.NegativeToZero(
+                        (decimal)r["C4"] - (decimal)r["C5"] - (decimal)r["C6"]);
                     r["C9"] = Math.Min((decimal)r["C7"], (decimal)r["C8"]);
 
                     totalC9C += (decimal)r["C9"];
