@@ -73,9 +73,8 @@ namespace Hand.Fendevio.Hojin37
                     {
                         decimal wk2 = HojinUtility.ConvDeci(dataRow["C19"]);
                         // C14 and C20 over C19 gives the proportional amount, rounded down to
-                        // whole units; C14 is cast directly, so it must hold a decimal, not
-                        // DBNull.
-                        dataRow["C22"] = wk2 == 0 ? 0 : Utility.RoundDown((decimal)dataRow["C14"] * HojinUtility.ConvDeci(dataRow["C20"]) / wk2, 0);
+                        // whole units; a blank C14 reads as zero.
+                        dataRow["C22"] = wk2 == 0 ? 0 : Utility.RoundDown(HojinUtility.ConvDeci(dataRow["C14"]) * HojinUtility.ConvDeci(dataRow["C20"]) / wk2, 0);
                     }
 
                     if (Utility.DataFieldInputCheck(dataRow, "C318"))
@@ -118,7 +117,7 @@ namespace Hand.Fendevio.Hojin37
                         // keeping C109 consistent with whichever ratio applies.
                         decimal tmp = tmpc106 <= tmpc104 ? tmpc104 : tmpc105;
                         dataRow["C109"] = tmp == 0 ? 0 :
-                            Utility.RoundDown((decimal)dataRow["C14"] * tmpc106 / tmp, 0);
+                            Utility.RoundDown(HojinUtility.ConvDeci(dataRow["C14"]) * tmpc106 / tmp, 0);
                     }
 
                     if (Utility.DataFieldInputCheck(dataRow, "C201"))
@@ -145,7 +144,7 @@ namespace Hand.Fendevio.Hojin37
                     {
                         decimal tmp = tmpc206 <= tmpc204 ? tmpc204 : tmpc205;
                         dataRow["C209"] = tmp == 0 ? 0 :
-                            Utility.RoundDown((decimal)dataRow["C14"] * tmpc206 / tmp, 0);
+                            Utility.RoundDown(HojinUtility.ConvDeci(dataRow["C14"]) * tmpc206 / tmp, 0);
                     }
 
                     // Direct casts require C22, C109 and C209 to hold decimals; a blank cell here
