@@ -178,9 +178,9 @@ namespace Hand.Fendevio.Hojin37
                 D["HKANPU_T_3_1_5"].I = D["HKANPU_T_3_1_6"].I != 0 ? 5 : 0;
                 // (3) 銀行預金 -- 銀行貯蓄区分 id="HKANPU_T_3_1_9"
                 // (3) 銀行預金 -- 振込先種類 id="HKANPU_T_3_1_10"
-                D["HKANPU_T_3_1_10"].S = "";
+                if (D["HKANPU_T_3_1_9"].C == Common.NUM_0) D["HKANPU_T_3_1_10"].S = "";
                 // (3) 銀行預金 -- 金融機関名 id="HKANPU_T_3_1_11"
-                D["HKANPU_T_3_1_11"].S = "";
+                if (D["HKANPU_T_3_1_9"].C == Common.NUM_0) D["HKANPU_T_3_1_11"].S = "";
                 // The string-to-code mappings leave the previous code untouched when the text
                 // matches none of the listed cases.
                 switch (D["HKANPU_T_3_1_11"].S)
@@ -207,9 +207,9 @@ namespace Hand.Fendevio.Hojin37
                         break;
                 }
                 // (3) 銀行預金 -- 支店名 id="HKANPU_T_3_1_13"
-                D["HKANPU_T_3_1_13"].S = "";
+                if (D["HKANPU_T_3_1_9"].C == Common.NUM_0) D["HKANPU_T_3_1_13"].S = "";
                 // (3) 銀行預金 -- 支店区分 id="HKANPU_T_3_1_14"
-                D["HKANPU_T_3_1_14"].S = "";
+                if (D["HKANPU_T_3_1_9"].C == Common.NUM_0) D["HKANPU_T_3_1_14"].S = "";
                 switch (D["HKANPU_T_3_1_14"].S)
                 {
                     case "":
@@ -237,7 +237,7 @@ namespace Hand.Fendevio.Hojin37
                         break;
                 }
                 // (3) 銀行預金 -- 預金種類 id="HKANPU_T_3_1_16"
-                D["HKANPU_T_3_1_16"].S = "";
+                if (D["HKANPU_T_3_1_9"].C == Common.NUM_0) D["HKANPU_T_3_1_16"].S = "";
                 switch (D["HKANPU_T_3_1_16"].S)
                 {
                     case "":
@@ -268,13 +268,13 @@ namespace Hand.Fendevio.Hojin37
                         break;
                 }
                 // (3) 銀行預金 -- 口座番号 id="HKANPU_T_3_1_18"
-                D["HKANPU_T_3_1_18"].S = "";
+                if (D["HKANPU_T_3_1_9"].C == Common.NUM_0) D["HKANPU_T_3_1_18"].S = "";
                 // (3) 銀行預金 -- 口座名義 id="HKANPU_T_3_1_19"
-                D["HKANPU_T_3_1_19"].S = "";
+                if (D["HKANPU_T_3_1_9"].C != Common.NUM_0) D["HKANPU_T_3_1_19"].S = "";
                 // (3) 銀行預金 -- 口座名義（カナ） id="HKANPU_T_3_1_20"
-                D["HKANPU_T_3_1_20"].S = "";
+                if (D["HKANPU_T_3_1_9"].C != Common.NUM_0) D["HKANPU_T_3_1_20"].S = "";
                 // (3) 銀行預金 -- 給与振込実施有無 id="HKANPU_T_3_1_21"
-                D["HKANPU_T_3_1_21"].S = "";
+                if (D["HKANPU_T_3_1_9"].C != Common.NUM_0) D["HKANPU_T_3_1_21"].S = "";
                 #endregion
                 #endregion
 
