@@ -111,10 +111,13 @@ namespace Hand.Fendevio.Hojin37
 
 			dm[string.Format("{0}_T_3_1_5",formID)].I = dm[string.Format("{0}_T_3_1_6",formID)].I != 0 ? 5 : 0;
 
-			// The text is emptied before the switch below reads it, so the switch always sees ""
-			// and T_3_1_12 always ends up 0.
+			// The text is emptied only while the bank-account fields are locked, so the switch
+			// below reads what the user entered when they are editable.
+			if(dm[string.Format("{0}_T_3_1_9",formID)].I==0)
+			{
 			dm[string.Format("{0}_T_3_1_10",formID)].S = "";
 			dm[string.Format("{0}_T_3_1_11",formID)].S = "";
+			}
 
 			int i3_12 = 0;
 			// A name that is not in the list, including empty, maps to code 0.
@@ -134,10 +137,13 @@ namespace Hand.Fendevio.Hojin37
 
 			dm[string.Format("{0}_T_3_1_12",formID)].I = i3_12;
 
-			// The same order applies here: both fields are emptied first, so T_3_1_15 always ends
-			// up 0.
+			// The same order applies here: both fields are emptied first only while they are
+			// locked.
+			if(dm[string.Format("{0}_T_3_1_9",formID)].I==0)
+			{
 			dm[string.Format("{0}_T_3_1_13",formID)].S = "";
 			dm[string.Format("{0}_T_3_1_14",formID)].S = "";
+			}
 
 			int i3_15 = 0;
 			switch(dm[string.Format("{0}_T_3_1_14",formID)].S)
@@ -158,7 +164,8 @@ namespace Hand.Fendevio.Hojin37
 
 			dm[string.Format("{0}_T_3_1_15",formID)].I = i3_15;
 
-			// T_3_1_16 is emptied before its switch, so T_3_1_17 always ends up 0.
+			// T_3_1_16 is emptied before its switch only while it is locked.
+			if(dm[string.Format("{0}_T_3_1_9",formID)].I==0)
 			dm[string.Format("{0}_T_3_1_16",formID)].S = "";
 
 			int i3_17 = 0;
@@ -181,10 +188,15 @@ namespace Hand.Fendevio.Hojin37
 			}
 
 			dm[string.Format("{0}_T_3_1_17",formID)].I = i3_17;
+			if(dm[string.Format("{0}_T_3_1_9",formID)].I==0)
 			dm[string.Format("{0}_T_3_1_18",formID)].S = "";
+			// 19 to 21 are locked the other way round, while T_3_1_9 is not zero.
+			if(dm[string.Format("{0}_T_3_1_9",formID)].I!=0)
+			{
 			dm[string.Format("{0}_T_3_1_19",formID)].S = "";
 			dm[string.Format("{0}_T_3_1_20",formID)].S = "";
 			dm[string.Format("{0}_T_3_1_21",formID)].S = "";
+			}
 
 		}
 	}
