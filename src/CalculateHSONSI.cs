@@ -51,8 +51,11 @@ namespace Hand.Fendevio.Hojin37
 				}
 
 				D["HSONSI_T_1_1_1"].C = D["HSAIGA_T_1_2_4"].C; 
-				// Line 2 is always reset to 0 here, whatever was entered while it was editable.
-				D["HSONSI_T_1_1_2"].C = 0;
+				// Line 2 is reset to 0 here unless it is editable.
+				if (D["X_SHINKOKUKBNkubunCD"].I != 2)
+				{
+					D["HSONSI_T_1_1_2"].C = 0;
+				}
 				D["HSONSI_T_1_1_3"].C = D["HSONSI_T_1_1_1"].C;
 				D["HSONSI_T_1_1_4"].C = D["HSONSI_T_1_1_2"].C;
 
