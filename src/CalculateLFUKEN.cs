@@ -405,7 +405,7 @@ namespace Hand.Fendevio.Hojin37 {
                         r["C575"] = (decimal)r["C272"] + (decimal)r["C1204"] + (decimal)r["C1703"];
                         r["C567"] = (decimal)r["C258"];
                         r["C515"] = (decimal)r["C512"] + (decimal)r["C513"] + (decimal)r["C514"] + (decimal)r["C575"] + (decimal)r["C567"];
-                        r["C516"] = (decimal)r["C202"];
+                        r["C516"] = (decimal)r["C204"];
                         r["C517"] = (decimal)r["C207"];
                         r["C519"] = (decimal)r["C516"] + (decimal)r["C517"];
                         r["C520"] = (decimal)r["C515"] + (decimal)r["C519"];
