@@ -43,6 +43,8 @@ namespace Hand.Fendevio.Hojin37 {
         //▼６商品（製品）名
         D["C06430_T_1_2_5"].SS = "";
 
+        D["C06430_T_1_2_6"].C = 0;
+
 
         DataRow[] imgrows;
         int iIGYOs = 0;
