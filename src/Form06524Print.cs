@@ -40,12 +40,12 @@ namespace Hand.Fendevio.Hojin37{
                 this.onJyokenZero += new JyokenZero(Zero);
 
                 // Only the continuation sheet (id longer than the base id) sets the page count,
-                // from the larger table. This division rounds down, unlike the other forms, so
-                // 5+11+3=19 rows gives (19-5)/11=1.
+                // from the larger table. This division rounds up, so a partly filled last page
+                // counts and 5+11+3=19 rows gives 2.
                 if(id_.Length>6)
                     MaxPageNo=(TBLC06524[0].Rows.Count>TBLC06524[1].Rows.Count?
-                        (TBLC06524[0].Rows.Count-_Row)/_RowJiyo:
-                        (TBLC06524[1].Rows.Count-_Row)/_RowJiyo);
+                        (TBLC06524[0].Rows.Count-_Row+_RowJiyo-1)/_RowJiyo:
+                        (TBLC06524[1].Rows.Count-_Row+_RowJiyo-1)/_RowJiyo);
             }
 
             /// <summary>
