@@ -222,9 +222,9 @@ namespace Hand.Fendevio.Hojin37 {
                     // 当事業年度の控除額
                     for (int cnt = 0; cnt <= 4; cnt++)
                         D[String.Format("C20400_T_2_4_{0}", 2 + cnt)].C = D[String.Format("C20400_T_2_2_{0}", 2 + cnt)].C - D[String.Format("C20400_T_2_3_{0}", 2 + cnt)].C;
-                    // 当事業年度の控除額
+                    // 通算適用前欠損金−控除済の金額
                     for (int cnt = 0; cnt <= 4; cnt++)
-                        D[String.Format("C20400_T_2_4_{0}", 2 + cnt)].C = D[String.Format("C20400_T_2_2_{0}", 2 + cnt)].C - D[String.Format("C20400_T_2_3_{0}", 2 + cnt)].C;
+                        D[String.Format("C20400_T_2_4_{0}", 12 + cnt)].C = D[String.Format("C20400_T_2_2_{0}", 12 + cnt)].C - D[String.Format("C20400_T_2_3_{0}", 12 + cnt)].C;
                     // 当期控除額の超える額
                     D["C20400_T_2_4_7"].C = decimal.Zero;
                     // 分割控除額─課税対象法人の場合			
