@@ -278,7 +278,7 @@ namespace Hand.Fendevio.Hojin37 {
 							&& (Row.Editor is IInputCompo)) {
 							((IInputCompo)Row.Editor).LeaveCell();
 						}
-						row.Cells[columnName].Selected = true;
+						this.dgvKey.CurrentCell = row.Cells[columnName];
 						DBReDraw();
 						EnabledButtons();
 						if((Row.Editor != null)
@@ -379,7 +379,7 @@ namespace Hand.Fendevio.Hojin37 {
 		/// <param name="fno_">計算された値を持つフィールドＮｏ</param>
 		public override void FormMDIBase_CalculatedCell(string fno_) {
 			base.FormMDIBase_CalculatedCell(fno_);
-			if(_rowList.meisai.DataRows.Length > 0) {
+			if(_rowList.meisai.DataRows != null && _rowList.meisai.DataRows.Length > 0) {
 				UpdateCurrentGridRow(_rowList.meisai.DataRows[0]);
 				if(this is IMdiFormLinkage) {
 					List<Form> list = new List<Form>(((FormMain)MdiParent).MdiChildren);
