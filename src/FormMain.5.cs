@@ -395,7 +395,8 @@ namespace Hand.Fendevio.Hojin37
                     int index = mdi_.GetActiveRowIndex();
 
                     // 同期対象の子画面に対し行数をあわせる
-                    MdiChildren.ToList().FindAll(MatchLinkageForm).ForEach(form =>
+                    MdiChildren.ToList().FindAll(form => MatchLinkageForm(form) &&
+                        (mdi_ as IMdiFormLinkage).LinkageFormTypes.Contains(form.GetType())).ForEach(form =>
                         (form as IMdiFormLinkage).EditRowLinkage(index + (form is FormMDIWithDgv ? 1 : 0)));
                 }
 
@@ -414,9 +415,9 @@ namespace Hand.Fendevio.Hojin37
         /// <returns>リンケージさせるフォームであればTrue</returns>
         private bool MatchLinkageForm(Form form)
         {
-            // A form is linked only if its own type is among its LinkageFormTypes.
-            return form is IMdiFormLinkage &&
-                (form as IMdiFormLinkage).LinkageFormTypes.Contains(form.GetType());
+            // A form can be linked only if it implements IMdiFormLinkage. The edited form's
+            // LinkageFormTypes then decide which of these forms follow.
+            return form is IMdiFormLinkage;
         }
 
         /// <summary>
