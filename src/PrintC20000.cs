@@ -179,9 +179,9 @@ namespace Hand.Fendevio.Hojin37
                         break;
                     case "C20000_D_1_C28":    //中小会社以外の申告で使用(申告額 税額) C33+C32(eLTAX), C23
                     case "C20000_D_1_C29":    //中小会社の申告で使用(税額控除前法人税額) C22
-                        // Only when more than one digit follows the point: "12.340" becomes
+                        // Only when more than two digits follow the point: "12.340" becomes
                         // "12.34" and "12.300" becomes "12.3", while "12.30" stays as it is.
-                        if (outrec_.Text[0].IndexOf(".") != -1 && (outrec_.Text[0].Length - outrec_.Text[0].IndexOf(".")) > 2)
+                        if (outrec_.Text[0].IndexOf(".") != -1 && (outrec_.Text[0].Length - outrec_.Text[0].IndexOf(".")) > 3)
                         {
                             if (outrec_.Text[0][outrec_.Text[0].Length - 1].Equals('0'))
                             {
