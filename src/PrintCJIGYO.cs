@@ -79,7 +79,11 @@ namespace Hand.Fendevio.Hojin37
 
 						// Compute returns a boxed value of the column type, so it is unboxed as
 						// decimal or long to match.
-						if ( dm_.T.Tables["CJIGYO1"].Columns[outrec_.FieldName.Column].DataType.Equals( Type.GetType( "System.Decimal" ) ) )
+						if ( sum == null || sum == DBNull.Value )
+						{
+							outrec_.Text[0] = string.Empty;
+						}
+						else if ( dm_.T.Tables["CJIGYO1"].Columns[outrec_.FieldName.Column].DataType.Equals( Type.GetType( "System.Decimal" ) ) )
 						{
 							outrec_.Text[0] = ( (decimal)sum ).ToString( "#,###" );
 						}
