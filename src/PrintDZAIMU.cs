@@ -66,7 +66,7 @@ namespace Hand.Fendevio.Hojin37
 				string filter = id_.Equals("DPLSYO") ? _filter2 : _filter;
 				// For the balance sheet and P&L, the row filter is widened with the parent
 				// subtotal rows of entered items, so those rows stay on the page.
-				filter += (id_.Equals("DBSHYO") || id_.Equals("DPLSYO")) ? GetInputLevelCondition2(_TableName(id_), dm_, dm_["DZAIMU_T_3_1_1"].Equals(1)) : string.Empty;
+				filter += (id_.Equals("DBSHYO") || id_.Equals("DPLSYO")) ? GetInputLevelCondition2(_TableName(id_), dm_, dm_["DZAIMU_T_3_1_1"].I.Equals(1)) : string.Empty;
 				_RowsCount = dm_.T.Tables[_TableName(id_)].Select(filter, "VIEWIDX").Length;
 			}
 
@@ -222,7 +222,7 @@ namespace Hand.Fendevio.Hojin37
 					string filter = id_.Equals("DPLSYO") ? _filter2 : _filter;
 					// The first six characters of the id pick the table, so ids with a suffix
 					// still map to the same table.
-					filter += (id_.Equals("DBSHYO") || id_.Equals("DPLSYO")) ? GetInputLevelCondition2(_TableName(id_.Substring(0, 6)), dm_, dm_["DZAIMU_T_3_1_1"].Equals(1)) : string.Empty;
+					filter += (id_.Equals("DBSHYO") || id_.Equals("DPLSYO")) ? GetInputLevelCondition2(_TableName(id_.Substring(0, 6)), dm_, dm_["DZAIMU_T_3_1_1"].I.Equals(1)) : string.Empty;
 					DataRows[0] = dm_.T.Tables[_TableName(id_.Substring(0, 6))].Select(filter, "VIEWIDX");
 				}
 				// 30 rows per page with ceiling division: 31 rows gives 2 pages. Zero rows still
