@@ -135,6 +135,7 @@ namespace Hand.Fendevio.Hojin37
                                     // order.
                                     object ret = dm_.T.Tables[outrec_.FieldName.タグ名 + outrec_.FieldName.要素１].Compute(query, string.Format("VIEWIDX >= {0}", _row[tblno]));
                                     decimal sum = ret != DBNull.Value ? (decimal)ret : 0;
+                                    outrec_.IsMinus = sum < 0;
                                                                         //出力フォーマットに制御する
                                     outrec_.Text[0] = string.Format(outrec_.OutFormat.FormatString, Math.Abs(sum));
                                     if (sum == 0)
