@@ -168,10 +168,11 @@ namespace Hand.Fendevio.Hojin37
                                 // The sum covers rows from VIEWIDX 5 onward, so VIEWIDX must be
                                 // 0-based for this to match what the continuation sheet holds. An
                                 // empty match gives DBNull, which is shown as 0. The value is
-                                // printed as an absolute number, and no minus flag is set here.
+                                // printed as an absolute number, with the minus flag set when negative.
                                 object o_ = dm_.T.Tables[outrec_.FieldName.タグ名 + outrec_.FieldName.要素１].Compute(s_, String.Format("VIEWIDX >= {0}", PrintH06052._row[idex_]));
                                 Decimal d = o_ != DBNull.Value ? (Decimal)o_ : 0;
 
+                                outrec_.IsMinus = d < 0;
                                 outrec_.Text[0] = String.Format(outrec_.OutFormat.FormatString, Math.Abs(d));
                             }
                             else
