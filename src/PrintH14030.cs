@@ -52,10 +52,9 @@ namespace Hand.Fendevio.Hojin37
                         {
                             if (c.DataType.Equals(typeof(Int16)) || c.DataType.Equals(typeof(Int32)) || c.DataType.Equals(typeof(Int64)))
                             {
-                                // Boxed Equals compares type and value, so an Int64 column is
-                                // compared with an Int32 zero and never matches. Any Int64 column
-                                // therefore counts as a hit, and so does DBNull.
-                                isHit = dr[i - 1][c.ColumnName].Equals(0) == false;
+                                // The value is converted to Int64 so every integer width is
+                                // compared with zero by value. DBNull counts as empty.
+                                isHit = !(dr[i - 1][c.ColumnName] is DBNull) && Convert.ToInt64(dr[i - 1][c.ColumnName]) != 0;
                             }
                             else if (c.DataType.Equals(typeof(Decimal)))
                             {
