@@ -32,7 +32,7 @@ namespace Hand.Fendevio.Hojin37
             public DrawH16010(string id_, string printdll_, DataManager dm_)
                 : base(id_, printdll_, dm_)
             {
-                int count = PrintUtility.RecordCount(dm_.T.Tables[id_ + "1"], string.Empty);
+                int count = PrintUtility.RecordCount(dm_.T.Tables[id_.Substring(0, 6) + "1"], string.Empty);
                 if (dm_ != null && count > 0)
                 {
                     // 総ページ数
