@@ -46,9 +46,9 @@ namespace Hand.Fendevio.Hojin37
                 // H16070_D_y_Cx:明細
                 if (outrec_.FieldName._データ種類.Equals(DataKind.明細部))
                 {
-                    // Detail rows move forward by 10 per page, not by the 15 used in the page
-                    // count; page 2 starts at row 10.
-                    recno_ += ((int)(this.CurPageNo - 1)) * 10;
+                    // Detail rows move forward by _row1 per page, the same count used in the page
+                    // count; page 2 starts at row 15.
+                    recno_ += ((int)(this.CurPageNo - 1)) * _row1;
                 }
                 // The shifted row number must stay in step with the one used in JyokenPrint.
                 base.OnDataManager(ref outrec_, recno_);
@@ -62,9 +62,9 @@ namespace Hand.Fendevio.Hojin37
                 {
                     if (outrec_.FieldName._データ種類.Equals(DataKind.明細部))
                     {
-                        // Same 10-rows-per-page shift as OnDataManager; without it later pages
+                        // Same _row1-rows-per-page shift as OnDataManager; without it later pages
                         // would read the first page's kinds.
-                        recno_ += ((int)(this.CurPageNo - 1)) * 10;
+                        recno_ += ((int)(this.CurPageNo - 1)) * _row1;
                     }
                     H16SyuruiStringAdjust(ref outrec_, this.DataRows[0][recno_]["C1"].ToString());
                 }
