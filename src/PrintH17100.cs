@@ -37,9 +37,9 @@ namespace Hand.Fendevio.Hojin37 {
                     // ・通算法人の確認（５）の個別制度利用に
                     // チェックがない場合、（２）の欄は集計対象外のため表示しない
                     case "H17100_T_5_1_16":
-                        // Field (2) prints when the amount in 13 is nonzero or the flag in 15
+                        // Field (2) prints when the amount in 13 is nonzero and the flag in 15
                         // reads exactly "有".
-                        return (dm["H17100_T_5_1_13"].C != 0 ||
+                        return (dm["H17100_T_5_1_13"].C != 0 &&
                             dm["H17100_T_5_1_15"].S == "有");
 
                     default:
