@@ -90,8 +90,8 @@ namespace Hand.Fendevio.Hojin37
             }
             else
             {
-                // The DataManager path always passes isPreview_ = true from here, because both
-                // Preview and Kobetsu call it that way.
+                // The DataManager path passes isPreview_ through: Preview calls it with true and
+                // Kobetsu with false.
                 return Load(id_, DataManager, isPreview_);
             }
         }
@@ -192,9 +192,9 @@ namespace Hand.Fendevio.Hojin37
             try
             {
                 HandDocument handDocument = new HandDocument();
-                // Load is called with isPreview_ = true even when printing, so C06002 and C07003
-                // print with their preview layouts.
-                PrintClass printClass = Load(id_, true);
+                // Load is called with isPreview_ = false when printing, so C06002 and C07003
+                // print with their print layouts.
+                PrintClass printClass = Load(id_, false);
                 handDocument.DrawClassList.AddRange(printClass.DrawClasses);
                 // 印刷ダイアログ
                 using (PrintDialog printDialog = new PrintDialog())
