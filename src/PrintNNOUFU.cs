@@ -29,9 +29,9 @@ namespace Hand.Fendevio.Hojin37
 
             //全て選択
             string tblname = ID.Equals("NSICHO") ? "C200001" : "C060001";
-            // An item_ greater than the row count gives a per-office slip. Any other value,
+            // An item_ from 1 to the row count gives a per-office slip. Any other value,
             // including -1 for all, gives the cumulative slip.
-            if (PrintUtility.RecordCount(DataManager.T.Tables[tblname], string.Empty) < item_)
+            if (item_ > 0 && PrintUtility.RecordCount(DataManager.T.Tables[tblname], string.Empty) >= item_)
             {
                 subform.IsGokei = false;
             }
