@@ -31,7 +31,7 @@ namespace Hand.Fendevio.Hojin37
             public DrawH16070(string id_, string printdll_, DataManager dm_)
                 : base(id_, printdll_, dm_)
             {
-                int count = PrintUtility.RecordCount(dm_.T.Tables[id_ + "1"], string.Empty);
+                int count = PrintUtility.RecordCount(dm_.T.Tables[id_.Substring(0, 6) + "1"], string.Empty);
 
                 // 総ページ数
                 this.MaxPageNo = (count > 0) ? ((count) + _row1 - 1) / _row1 : 1;
