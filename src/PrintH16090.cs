@@ -16,14 +16,13 @@ namespace Hand.Fendevio.Hojin37 {
         class DrawH16090 : HojinDrawClass {
             public DrawH16090(string id_, string printdll_, DataManager dm_)
                 : base(id_, printdll_, dm_) {
-                int recCount = PrintUtility.RecordCount(dm_.T.Tables[id_ + "1"], string.Empty);
+                int recCount = PrintUtility.RecordCount(dm_.T.Tables[id_.Substring(0, 6) + "1"], string.Empty);
                 // Ceiling division by the three rows per page: 7 records give (7 + 2) / 3 = 3
                 // pages. With no records a single blank page is still printed.
                 this.MaxPageNo = (recCount > 0 ? (recCount + (PrintH16090._row1 - 1)) / PrintH16090._row1 : 1);
                 this.DataRows = new DataRow[1][];
                 // Rows are taken from the table named by the first six characters of the id plus
-                // "1", ordered by VIEWIDX. The page count above uses the full id plus "1", so both
-                // tables must agree in size.
+                // "1", ordered by VIEWIDX, the same table the page count above reads.
                 this.DataRows[0] = dm_.T.Tables[id_.Substring(0, 6) + "1"].Select(string.Empty, "VIEWIDX");
                 this.onJyokenZero += Zero;
                 this.onJudgeJyoken += JyokenPrint;
