@@ -143,6 +143,53 @@ namespace Hojin37.Tests
             Assert.Equal(3765433m, d["C06900_T_1_8_3"].C);
         }
 
+        /// <summary>
+        /// A refund account typed where the forms open it: on HKANPU and HSINS1 (T_3_1_9 = 1) the bank,
+        /// branch, deposit kind and number, on HSINS2 (T_3_1_9 = 0) the account holder. 再計算 keeps
+        /// them and codes the bank (銀行 1), the branch (支店 2) and the deposit kind (普通 1).
+        /// </summary>
+        [Fact]
+        public void RecalculatingKeepsTheRefundAccountTypedOnTheRefundForms()
+        {
+            DataManager d = MakeReturn();
+            d.InvokeEvent = false;
+            foreach (string form in new[] { "HKANPU", "HSINS1" })
+            {
+                d[form + "_T_3_1_9"].I = 1;
+                d[form + "_T_3_1_11"].S = "銀行";
+                d[form + "_T_3_1_14"].S = "支店";
+                d[form + "_T_3_1_16"].S = "普通";
+                d[form + "_T_3_1_18"].S = "1234567";
+            }
+            d["HSINS2_T_3_1_19"].S = "カブシキガイシャ";
+
+            Recalculate(d);
+
+            foreach (string form in new[] { "HKANPU", "HSINS1" })
+                Assert.Equal(new object[] { "銀行", 1, "支店", 2, "普通", 1, "1234567" }, new object[] { d[form + "_T_3_1_11"].S,
+                    d[form + "_T_3_1_12"].I, d[form + "_T_3_1_14"].S, d[form + "_T_3_1_15"].I, d[form + "_T_3_1_16"].S, d[form + "_T_3_1_17"].I, d[form + "_T_3_1_18"].S });
+            Assert.Equal("カブシキガイシャ", d["HSINS2_T_3_1_19"].S);
+        }
+
+        /// <summary>
+        /// 適用 on H08000's summary (T_8_1_2) opens its three amounts; 再計算 keeps the amounts typed
+        /// there and takes their balance, 500,000 - 100,000 + 20,000.
+        /// </summary>
+        [Fact]
+        public void RecalculatingKeepsTheAmountsTypedOnH08000sSummary()
+        {
+            DataManager d = MakeReturn();
+            d.InvokeEvent = false;
+            d["H08000_T_8_1_2"].S = "適用";
+            d["H08000_T_8_1_3"].C = 500000m;
+            d["H08000_T_8_1_4"].C = 100000m;
+            d["H08000_T_8_1_5"].C = 20000m;
+
+            Recalculate(d);
+
+            Assert.Equal(420000m, d["H08000_T_8_1_6"].C);
+        }
+
         private static DataManager MakeReturn()
         {
             DataManager d = new DataManager();
