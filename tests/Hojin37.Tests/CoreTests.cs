@@ -190,6 +190,46 @@ namespace Hojin37.Tests
             Assert.Equal(420000m, d["H08000_T_8_1_6"].C);
         }
 
+        /// <summary>
+        /// H06180: one row whose C18 (1,500,000) exceeds its C17 (1,000,000) makes the C20 total
+        /// negative; that row and the form count nothing, not 8,000,000,000.
+        /// </summary>
+        [Fact]
+        public void H06180CountsNothingWhenItsTotalIsNegative()
+        {
+            DataManager d = new DataManager();
+            d.InvokeEvent = false;
+            DataRow row = Row(d, "H061801", "C17", 1000000m, "C18", 1500000m);
+
+            d.ForcedInvokeCalculate("H06180");
+
+            Assert.Equal(-500000m, d["H06180_T_5_1_1"].C);
+            Assert.Equal(0m, (decimal)row["C19"]);
+            Assert.Equal(0m, d["H06180_T_1_1_1"].C);
+        }
+
+        /// <summary>
+        /// H06090 (old rule): a carry-over of 1,000,000 against a cap of 200,000 (20% of a tax of
+        /// 1,000,000) that H06520 has already used up with 300,000 leaves no room, so nothing of the
+        /// carry-over is used this year.
+        /// </summary>
+        [Fact]
+        public void H06090UsesNoCarryOverWhenH06520TakesTheWholeCap()
+        {
+            DataManager d = new DataManager();
+            d.InvokeEvent = false;
+            d["H06090_T_2_2_1"].C = 1000000m;
+            d["H01010_T_1_1_2"].C = 1000000m;
+            d["H06520_T_1_1_6"].C = 300000m;
+
+            d.ForcedInvokeCalculate("H06090");
+
+            Assert.Equal(200000m, d["H06090_T_1_1_4"].C);
+            Assert.Equal(0m, d["H06090_T_1_1_12"].C);
+            Assert.Equal(0m, d["H06090_T_1_1_18"].C);
+            Assert.Equal(0m, d["H06090_T_2_3_1"].C);
+        }
+
         private static DataManager MakeReturn()
         {
             DataManager d = new DataManager();
