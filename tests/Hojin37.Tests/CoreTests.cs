@@ -84,6 +84,25 @@ namespace Hojin37.Tests
         }
 
         /// <summary>
+        /// A corporation with its one office in Tokyo's special wards (code 48), once recalculated, enters
+        /// 1,000 yen of loss before group relief (第二十号の四様式, item 12 of 2-ロ); 再計算 carries it to the
+        /// next term.
+        /// </summary>
+        [Fact]
+        public void C20400CarriesTheLossBeforeGroupReliefOfAWardsOnlyCorporation()
+        {
+            DataManager d = MakeReturn();
+            Office(d, "48", "本社", 5, "");
+            Recalculate(d);
+            d["C20400_T_2_2_12"].C = 1000m;
+            Recalculate(d);
+
+            Assert.Equal("東京都特別区のみ", d["CKKISO_T_1_1_9"].S);
+            Assert.Equal(1000m, d["C20400_T_2_4_12"].C);
+            Assert.Equal(1000m, d["C20400_T_2_4_18"].C);
+        }
+
+        /// <summary>
         /// The row commands of the menus on 別表四's list of additions (H040001) recalculate the form as a
         /// cell change does: its total H04000_T_3_1_1 follows each command, in the saved return too.
         /// </summary>
