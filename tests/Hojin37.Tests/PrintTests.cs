@@ -136,7 +136,7 @@ namespace Hojin37.Tests
             Assert.Contains("H09020_D_1_C17  222", selected);
         }
 
-        /// <summary>印刷プレビュー of the balance sheet and of the P&amp;L (extended items only with a value: setting 1) once amounts are typed.</summary>
+        /// <summary>印刷プレビュー of the balance sheet, of the P&amp;L (extended items only with a value: setting 1) and of the statement of changes in equity once amounts are typed.</summary>
         [Fact]
         public void StatementsPreviewWithTheAmountsTyped()
         {
@@ -145,13 +145,15 @@ namespace Hojin37.Tests
             XBRLManager.SetHinagataXBRLDataSet(dm, new DataSet());   // the statements' rows, as the import brings them
             dm.T.Tables["XBRLBS"].Select("ElementName = 'CashAndDeposits'")[0]["Value"] = "1200";
             dm.T.Tables["XBRLPL"].Select("ElementName = 'InterestIncomeNOI'")[0]["Value"] = "30";
+            dm.T.Tables["XBRLSE"].Select("ElementName = 'CapitalStockBeginning'")[0]["Value"] = "1000";
             dm["DZAIMU_T_3_1_1"].I = 1;
 
-            string bs = Preview("DZAIMU", 0), pl = Preview("DZAIMU", 1);
+            string bs = Preview("DZAIMU", 0), pl = Preview("DZAIMU", 1), se = Preview("DZAIMU", 3);
 
             Assert.Contains("XBRLBS_UserValue  1,200", bs);
             Assert.Contains("XBRLPL_UserValue  30", pl);
             Assert.Contains("XBRLPL_ElementName  OperatingIncome", pl);   // the subtotal above the entered item, found by its Level
+            Assert.Contains("XBRLSE_UserValue  1,000", se);
         }
 
         /// <summary>白紙印刷 prints the forms chosen from those the menu shows, a per-office form once per office.</summary>
