@@ -58,10 +58,10 @@ namespace Hand.Fendevio.Hojin37
             }
         }
 
-        /// <summary>カーソル行の VIEWIDX（行のない画面では 1）</summary>
+        /// <summary>表にしたタブの番号: 印刷プレビュー（PrintHojin.Preview）は 0 から 3 で各表を、ほかは個別注記表を印刷する</summary>
         public int ViewIdx
         {
-            get { return GetActiveRow() == null ? 1 : Convert.ToInt32(GetActiveRow()["VIEWIDX"]); }
+            get { return tabControl1.SelectedIndex; }
         }
 
         /// <summary>名前の付いたタブを表にする</summary>

@@ -280,7 +280,7 @@ namespace Hojin37.Tests
             Assert.Null(form.GetCell("DZAIMU_T_999_999_999"));
             Enter(form, "XBRLBS_D_1_Value", 1, "1,200");
             Assert.Equal("1200", d.T.Tables["XBRLBS"].Select("VIEWIDX = 2")[0]["Value"]);
-            Assert.Equal(2, ((Table_DZAIMU)form).ViewIdx);
+            Assert.Equal(0, ((Table_DZAIMU)form).ViewIdx);   // 印刷プレビュー prints the balance sheet, the tab shown
             Enter(form, "XBRLNT_D_1_Value", 1, "Note-1");
             form.Close();
 
