@@ -84,6 +84,25 @@ namespace Hojin37.Tests
         }
 
         /// <summary>
+        /// A corporation with its one office in Tokyo's special wards (code 48), once recalculated, enters
+        /// 1,000 yen of loss before group relief (第二十号の四様式, item 12 of 2-ロ); 再計算 carries it to the
+        /// next term.
+        /// </summary>
+        [Fact]
+        public void C20400CarriesTheLossBeforeGroupReliefOfAWardsOnlyCorporation()
+        {
+            DataManager d = MakeReturn();
+            Office(d, "48", "本社", 5, "");
+            Recalculate(d);
+            d["C20400_T_2_2_12"].C = 1000m;
+            Recalculate(d);
+
+            Assert.Equal("東京都特別区のみ", d["CKKISO_T_1_1_9"].S);
+            Assert.Equal(1000m, d["C20400_T_2_4_12"].C);
+            Assert.Equal(1000m, d["C20400_T_2_4_18"].C);
+        }
+
+        /// <summary>
         /// The row commands of the menus on 別表四's list of additions (H040001) recalculate the form as a
         /// cell change does: its total H04000_T_3_1_1 follows each command, in the saved return too.
         /// </summary>
@@ -141,6 +160,93 @@ namespace Hojin37.Tests
             Assert.Equal(3765433m, d["C06900_T_1_8_1"].C);
             Assert.Equal(100m, d["C06900_T_1_8_2"].C);
             Assert.Equal(3765433m, d["C06900_T_1_8_3"].C);
+        }
+
+        /// <summary>
+        /// A refund account typed where the forms open it: on HKANPU and HSINS1 (T_3_1_9 = 1) the bank,
+        /// branch, deposit kind and number, on HSINS2 (T_3_1_9 = 0) the account holder. 再計算 keeps
+        /// them and codes the bank (銀行 1), the branch (支店 2) and the deposit kind (普通 1).
+        /// </summary>
+        [Fact]
+        public void RecalculatingKeepsTheRefundAccountTypedOnTheRefundForms()
+        {
+            DataManager d = MakeReturn();
+            d.InvokeEvent = false;
+            foreach (string form in new[] { "HKANPU", "HSINS1" })
+            {
+                d[form + "_T_3_1_9"].I = 1;
+                d[form + "_T_3_1_11"].S = "銀行";
+                d[form + "_T_3_1_14"].S = "支店";
+                d[form + "_T_3_1_16"].S = "普通";
+                d[form + "_T_3_1_18"].S = "1234567";
+            }
+            d["HSINS2_T_3_1_19"].S = "カブシキガイシャ";
+
+            Recalculate(d);
+
+            foreach (string form in new[] { "HKANPU", "HSINS1" })
+                Assert.Equal(new object[] { "銀行", 1, "支店", 2, "普通", 1, "1234567" }, new object[] { d[form + "_T_3_1_11"].S,
+                    d[form + "_T_3_1_12"].I, d[form + "_T_3_1_14"].S, d[form + "_T_3_1_15"].I, d[form + "_T_3_1_16"].S, d[form + "_T_3_1_17"].I, d[form + "_T_3_1_18"].S });
+            Assert.Equal("カブシキガイシャ", d["HSINS2_T_3_1_19"].S);
+        }
+
+        /// <summary>
+        /// 適用 on H08000's summary (T_8_1_2) opens its three amounts; 再計算 keeps the amounts typed
+        /// there and takes their balance, 500,000 - 100,000 + 20,000.
+        /// </summary>
+        [Fact]
+        public void RecalculatingKeepsTheAmountsTypedOnH08000sSummary()
+        {
+            DataManager d = MakeReturn();
+            d.InvokeEvent = false;
+            d["H08000_T_8_1_2"].S = "適用";
+            d["H08000_T_8_1_3"].C = 500000m;
+            d["H08000_T_8_1_4"].C = 100000m;
+            d["H08000_T_8_1_5"].C = 20000m;
+
+            Recalculate(d);
+
+            Assert.Equal(420000m, d["H08000_T_8_1_6"].C);
+        }
+
+        /// <summary>
+        /// H06180: one row whose C18 (1,500,000) exceeds its C17 (1,000,000) makes the C20 total
+        /// negative; that row and the form count nothing, not 8,000,000,000.
+        /// </summary>
+        [Fact]
+        public void H06180CountsNothingWhenItsTotalIsNegative()
+        {
+            DataManager d = new DataManager();
+            d.InvokeEvent = false;
+            DataRow row = Row(d, "H061801", "C17", 1000000m, "C18", 1500000m);
+
+            d.ForcedInvokeCalculate("H06180");
+
+            Assert.Equal(-500000m, d["H06180_T_5_1_1"].C);
+            Assert.Equal(0m, (decimal)row["C19"]);
+            Assert.Equal(0m, d["H06180_T_1_1_1"].C);
+        }
+
+        /// <summary>
+        /// H06090 (old rule): a carry-over of 1,000,000 against a cap of 200,000 (20% of a tax of
+        /// 1,000,000) that H06520 has already used up with 300,000 leaves no room, so nothing of the
+        /// carry-over is used this year.
+        /// </summary>
+        [Fact]
+        public void H06090UsesNoCarryOverWhenH06520TakesTheWholeCap()
+        {
+            DataManager d = new DataManager();
+            d.InvokeEvent = false;
+            d["H06090_T_2_2_1"].C = 1000000m;
+            d["H01010_T_1_1_2"].C = 1000000m;
+            d["H06520_T_1_1_6"].C = 300000m;
+
+            d.ForcedInvokeCalculate("H06090");
+
+            Assert.Equal(200000m, d["H06090_T_1_1_4"].C);
+            Assert.Equal(0m, d["H06090_T_1_1_12"].C);
+            Assert.Equal(0m, d["H06090_T_1_1_18"].C);
+            Assert.Equal(0m, d["H06090_T_2_3_1"].C);
         }
 
         private static DataManager MakeReturn()
