@@ -62,7 +62,7 @@ namespace Hand.Fendevio.Hojin37 {
                     // 特別控除額
                     D["C20400_T_1_1_14"].C = D["C20400_T_1_1_10"].C;
 
-                    // 合計欄セット----issue127691対応
+                    // 合計欄セット
                     // 当事業年度の控除額（２）---11
                     decimal subtotal1 = 0;
                     // Totals items 1 to 6 into 8 and items 11 to 16 into 18. Item 7 is left out of
@@ -191,7 +191,7 @@ namespace Hand.Fendevio.Hojin37 {
                     D["C20400_T_1_1_9"].C = decimal.Zero;
                     D["C20400_T_1_1_10"].C = decimal.Zero;
                     D["C20400_T_1_1_14"].C = decimal.Zero;
-                    // 合計欄セット----issue127691対応
+                    // 合計欄セット
                     // 当事業年度の控除額（２）---11
                     decimal subtotal1 = 0;
                     for (int i = 0; i <= 5; i++)
@@ -310,7 +310,6 @@ namespace Hand.Fendevio.Hojin37 {
             }
             // 年度末（次期３年目）で使われているかどうかの判定符号も作っておく。
             // 必要で計算で出しているもの
-            /// issue 138151対応 10/07/21 
             D["C20400_T_2_5_6"].I = (D["C20400_T_2_4_7"].C != decimal.Zero || D["C20400_T_2_4_17"].C != decimal.Zero) ? crrSymbol : 0;  // ６
             // 次期繰越専用の２年前以降分を初期化する
             for (int cnt = 0; cnt <= 11; cnt++) {
