@@ -1458,7 +1458,7 @@ namespace Hand.Fendevio.Hojin37
                     dataManager[reportID + "_T_2_1_" + i.ToString()].A = FieldAttribute.NoInputCopy;
                 }
 
-                // デザイン変更対応（項目型の変更等)Bug #73694
+                // デザイン変更対応（項目型の変更等)
                 #region DataMangerのテーブルを、XBRL帳票IDEの最新版に更新
                 System.Data.DataTable tblD = dataManager.T.Tables[reportID + "1"];
                 // Source rows are taken in VIEWIDX order and renumbered from 1. For example,
@@ -1611,7 +1611,7 @@ namespace Hand.Fendevio.Hojin37
                     dataManager[reportID + "_T_2_1_" + i.ToString()].A = FieldAttribute.NoInputCopy;
                 }
 
-                // デザイン変更対応（項目型の変更等)Bug #73694
+                // デザイン変更対応（項目型の変更等)
                 #region DataMangerのテーブルを、XBRL帳票IDEの最新版に更新
                 System.Data.DataTable tblD = dataManager.T.Tables[reportID + "1"];
                 DataRow[] dtRowArray = genkaDataManager.T.Tables[reportID + "1"].Select("", "VIEWIDX");
@@ -1767,7 +1767,7 @@ namespace Hand.Fendevio.Hojin37
                     dataManager[reportID + "_T_2_1_" + i.ToString()].A = FieldAttribute.NoInputCopy;
                 }
                 
-                // デザイン変更対応（項目型の変更等)Bug #73694
+                // デザイン変更対応（項目型の変更等)
                 #region DataMangerのテーブルを、XBRL帳票IDEの最新版に更新
                 System.Data.DataTable tblD = dataManager.T.Tables[reportID + "1"];
                 DataRow[] dtRowArray = genkaDataManager.T.Tables[reportID + "1"].Select("", "VIEWIDX");
@@ -1935,7 +1935,7 @@ namespace Hand.Fendevio.Hojin37
                     dataManager[reportID + "_T_2_1_" + i.ToString()].A = FieldAttribute.NoInputCopy;
                 }
 
-                // デザイン変更対応（項目型の変更等)Bug #73694
+                // デザイン変更対応（項目型の変更等)
                 #region DataMangerのテーブルを、XBRL帳票IDEの最新版に更新
                 System.Data.DataTable tblD = dataManager.T.Tables[reportID + "1"];
                 System.Data.DataTable tblG = genkaDataManager.T.Tables[reportID + "1"];
@@ -2107,7 +2107,7 @@ namespace Hand.Fendevio.Hojin37
 
                 #region DataMangerのテーブルを、XBRL帳票IDEの最新版に更新
 
-                    // デザイン変更対応（項目型の変更等)Bug #73694
+                    // デザイン変更対応（項目型の変更等)
                 System.Data.DataTable tblD = dataManager.T.Tables[reportID + "1"];
                 System.Data.DataTable tblG = genkaDataManager.T.Tables[reportID + "1"];
                 DataRow[] dtRowArray = tblG.Select("", "VIEWIDX");
@@ -2236,7 +2236,7 @@ namespace Hand.Fendevio.Hojin37
                             // Items 1 and 5 are left exactly as the deletion above left them.
                             case "1":
                             case "5":
-                                // デザイン変更対応（項目型の変更等)Bug #73694
+                                // デザイン変更対応（項目型の変更等)
                                 // 番号
                                 // 資産区分
                                 continue;
@@ -2269,7 +2269,7 @@ namespace Hand.Fendevio.Hojin37
                     }
                 }
 
-                // デザイン変更対応（項目型の変更等)Bug #73694
+                // デザイン変更対応（項目型の変更等)
                 // *****  前年度から繰り越されてきた金額の計算  *****
                 // 1000円単位
                 dataManager[reportID + "_T_1_6_1"].A = FieldAttribute.NoInputCopy;
