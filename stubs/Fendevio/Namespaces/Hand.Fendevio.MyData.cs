@@ -1,4 +1,4 @@
-// Stand-in for the maker's namespace Hand.Fendevio.MyData: FormDebug.4.cs names it in a using line and uses nothing from it.
+// Stand-in for the maker's namespace Hand.Fendevio.MyData: FormDebug.ReDrawCKYOTUC06900.cs names it in a using line and uses nothing from it.
 namespace Hand.Fendevio.MyData
 {
     public static class NamespaceDoc

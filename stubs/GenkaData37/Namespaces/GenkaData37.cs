@@ -1,4 +1,4 @@
-// Stand-in for the maker's namespace GenkaData37: C07100.cs names it in a using line and uses nothing from it.
+// Stand-in for the maker's namespace GenkaData37: CalculateC07100.cs names it in a using line and uses nothing from it.
 namespace GenkaData37
 {
     public static class NamespaceDoc
