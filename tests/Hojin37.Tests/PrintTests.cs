@@ -151,6 +151,8 @@ namespace Hojin37.Tests
             string bs = Preview("DZAIMU", 0), pl = Preview("DZAIMU", 1), se = Preview("DZAIMU", 3);
 
             Assert.Contains("XBRLBS_UserValue  1,200", bs);
+            Assert.Contains("現金及び預金", bs);   // the whole name: the print drops only the template's padding
+            Assert.Contains("受取利息", pl);
             Assert.Contains("XBRLPL_UserValue  30", pl);
             Assert.Contains("XBRLPL_ElementName  OperatingIncome", pl);   // the subtotal above the entered item, found by its Level
             Assert.Contains("XBRLSE_UserValue  1,000", se);

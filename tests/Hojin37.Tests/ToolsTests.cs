@@ -315,7 +315,7 @@ namespace Hojin37.Tests
                     "雑損失 電子申告勘定科目一覧に存在しない科目名です" },
                 listed);
             Assert.Equal(5, left);
-            Func<string, string, string> value = (table, label) => d.T.Tables[table].Select("LabelValue = '" + label + "'")[0]["Value"].ToString();
+            Func<string, string, string> value = (table, label) => d.T.Tables[table].Select().First(r => r["LabelValue"].ToString().Trim() == label)["Value"].ToString();
             Assert.Equal("1,200,000", value("XBRLBS", "現金及び預金"));
             Assert.Equal("1,200,000", value("XBRLBS", "流動資産合計"));
             Assert.Equal("2,000,000", value("XBRLPL", "売上総利益"));
