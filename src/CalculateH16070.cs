@@ -17,11 +17,9 @@ namespace Hand.Fendevio.Hojin37
         {
             try
             {
-                ClearFields(D);
-
-                // Kei_ is read after ClearFields, so it holds the value as cleared, not the
-                // previous total.
+                // Kei_ is read before ClearFields, so it holds the previous total.
                 decimal Kei_ = D["H16070_T_1_1_1"].C;
+                ClearFields(D);
 
                 // Every row is included. This table has no subtotal rows.
                 for (int y = 0; y < D.T.Tables["H160701"].Rows.Count; y++)

@@ -41,9 +41,9 @@ namespace Hand.Fendevio.Hojin37
                     dr.BeginEdit();
                     dr["C2"] = Utility.GengoNo(dr["C3"].ToString());
                     dr["C12"] = (decimal)dr["C9"] + (decimal)dr["C10"] + (decimal)dr["C11"];
-                    // The formula applies only when the row's own total is zero; otherwise the
-                    // amount is forced to 0. Example: C8 = 30 with a base of 1,000 gives 300.
-                    if (Utility.DataFieldInputCheck(dr, "C13")) dr["C13"] = (decimal)dr["C12"] == 0 ?  Utility.RoundDown((decimal)dr["C8"] * 試験研究費の額 / 100 ,0): 0;
+                    // The formula applies only when the row's own total is nonzero; otherwise the
+                    // amount is 0. Example: C8 = 30 with a base of 1,000 gives 300.
+                    if (Utility.DataFieldInputCheck(dr, "C13")) dr["C13"] = (decimal)dr["C12"] != 0 ?  Utility.RoundDown((decimal)dr["C8"] * 試験研究費の額 / 100 ,0): 0;
                     試験研究費の額の合計 += (decimal)dr["C12"];
                     特定新規中小企業者等が支出した試験研究費の額等の合計 += (decimal)dr["C13"];
                     dr.EndEdit();

@@ -130,9 +130,9 @@ namespace Hand.Fendevio.Hojin37
                                 {
 
                                     string query = string.Format("Sum(C{0})", int.Parse(outrec_.FieldName.要素３));
-                                    // The filter takes VIEWIDX >= 5, so it sums only rows beyond
-                                    // the main sheet; this assumes VIEWIDX runs from 0 in display
-                                    // order.
+                                    // The filter takes VIEWIDX >= 5; VIEWIDX runs from 1 in display
+                                    // order, so it sums the fifth row, which the marker replaces, and
+                                    // every row after it.
                                     object ret = dm_.T.Tables[outrec_.FieldName.タグ名 + outrec_.FieldName.要素１].Compute(query, string.Format("VIEWIDX >= {0}", _row[tblno]));
                                     decimal sum = ret != DBNull.Value ? (decimal)ret : 0;
                                     outrec_.IsMinus = sum < 0;

@@ -249,6 +249,35 @@ namespace Hojin37.Tests
             Assert.Equal(0m, d["H06090_T_2_3_1"].C);
         }
 
+        /// <summary>
+        /// 別表十（十一）, 別表十六（七） and 別表十七（二十）付表八 by their rules: H10110's line 10
+        /// adds line 9 once; H16070's flag tells whether a recalculation changed the total; H17208's
+        /// C13 is C8 percent of T_4_2_2 on a row with research expenses (C9).
+        /// </summary>
+        [Fact]
+        public void H10110H16070AndH17208FollowTheirLines()
+        {
+            DataManager d = new DataManager();
+            d.InvokeEvent = false;
+            d["H10110_T_1_2_5"].C = 1000m;
+            d["H10110_T_1_1_4"].C = 5000m;
+            Row(d, "H160701", "C7", 1000m, "C8", 400m);
+            d["H17208_T_4_2_2"].S = "1000";
+            DataRow research = Row(d, "H172082", "C8", 30m, "C9", 500m);
+
+            foreach (string id in new[] { "H10110", "H16070", "H17208" }) d.ForcedInvokeCalculate(id);
+
+            Assert.Equal(1000m, d["H10110_T_1_2_10"].C);
+            Assert.Equal(4000m, d["H10110_T_1_1_9"].C);
+            Assert.Equal(600m, d["H16070_T_1_1_1"].C);
+            Assert.True(d["H16070_T_Flag01"].B);
+            Assert.Equal(300m, (decimal)research["C13"]);
+            Assert.Equal(300m, d["H17208_T_4_1_2"].C);
+
+            d.ForcedInvokeCalculate("H16070");
+            Assert.False(d["H16070_T_Flag01"].B);
+        }
+
         private static DataManager MakeReturn()
         {
             DataManager d = new DataManager();
